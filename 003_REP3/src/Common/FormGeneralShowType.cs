@@ -1,0 +1,8 @@
+namespace Dalvonor.Treasury.UI
+{
+	public enum FormGeneralShowType
+	{
+		FormOnlyViewMode = 1,
+		FormEditableMode = 2
+	}
+}
