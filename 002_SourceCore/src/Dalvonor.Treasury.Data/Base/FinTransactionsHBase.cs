@@ -2,9 +2,6 @@ using System;
 using System.Data;
 
 using MGS.Data;
-using MGS.Data.Orm;
-using MGS.Data.SqlPersistence;
-using MGS.Data.Serialization;
 
 namespace Dalvonor.Treasury.Data.Base
 {
