@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Dalvonor.Treasury.UI.Data;
-using FENLEREN.Infra.UI.Messages;
+using MGS.Infra.UI.Messages;
 
 namespace Dalvonor.Treasury.UI.Common
 {

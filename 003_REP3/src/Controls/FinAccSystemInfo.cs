@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 
-using FENLEREN.Infra.UI.Controls;
-using FENLEREN.Infra.UI.Messages;
-using FENLEREN.Infra.Common.Utils;
-using FENLEREN.Infra.UI.Controls.Ultra;
+using MGS.Infra.UI.Controls;
+using MGS.Infra.UI.Messages;
+using MGS.Infra.Common.Utils;
+using MGS.Infra.UI.Controls.Ultra;
 using Dalvonor.Treasury.UI.Data;
 
 using Janus.Windows.GridEX;

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using MGS.Infra.UI.Messages;
 using Janus.Windows.ExplorerBar;
 using MGS.Infra.UI;
-using Braviro.General.DataAccess;
+using Shaar.General.DataAccess;
 using MGS.Infra.Tiers;
 using MGS.Infra.Tiers.Interfaces;
 using MGS.Infra.UI.Utils;

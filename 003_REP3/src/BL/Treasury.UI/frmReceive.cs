@@ -1,15 +1,15 @@
 using System;
 using System.Windows.Forms;
-using FENLEREN.Data;
-using FENLEREN.Infra.UI;
-using FENLEREN.Infra.UI.Controls.Ultra.Grid;
-using FENLEREN.Infra.UI.Messages;
+using MGS.Data;
+using MGS.Infra.UI;
+using MGS.Infra.UI.Controls.Ultra.Grid;
+using MGS.Infra.UI.Messages;
 using Dalvonor.Treasury.BizFacadeLayer;
-using FENLEREN.Infra.Contexts;
+using MGS.Infra.Contexts;
 using Janus.Windows.GridEX;
-using FENLEREN.Infra.UI.Utils;
+using MGS.Infra.UI.Utils;
 using System.ComponentModel;
-using FENLEREN.Data.Helper;
+using MGS.Data.Helper;
 using Dalvonor.Treasury.UI.Controls;
 using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;
@@ -62,7 +62,7 @@ namespace Dalvonor.Treasury.UI
                         {
                             if (Convert.ToBoolean(finAccCodeMask.FinAccItem.FinAccDataRow[FinAccCodesTableBase.FinAccIsBlock.ColumnName]))
                             {
-                                FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("سرفصل مورد نظر غير فعال ميباشد. لذا امکان صدور سند با اين سرفصل ميسر نميباشد.");
+                                MGS.Infra.UI.Messages.MessageBox.ShowMessage("سرفصل مورد نظر غير فعال ميباشد. لذا امکان صدور سند با اين سرفصل ميسر نميباشد.");
 
                                 //Restore current value
                                 gridDocs.SetValue(colIndex, currentValue);

@@ -7,13 +7,13 @@ namespace Dalvonor.Treasury.UI
 	using System.Windows.Forms;
 	using System.Data;
 	using Janus.Windows.GridEX;
-	using FENLEREN.Infra.UI.Controls.Ultra.Grid ;
+	using MGS.Infra.UI.Controls.Ultra.Grid ;
 	using Dalvonor.Treasury.Data;
 	using Dalvonor.Treasury.Data.Base;
 	using Dalvonor.Treasury.UI.Reports;
 	using Dalvonor.Treasury.BizFacadeLayer;
 	using Dalvonor.Treasury.UI.Reports.FinAccLedger;
-	using FENLEREN.Data;		
+	using MGS.Data;		
 	/// <summary>
 	/// Summary description for FinReportViewerWin.
 	/// </summary>
@@ -52,7 +52,7 @@ namespace Dalvonor.Treasury.UI
 		private System.Windows.Forms.Button btnGeneralLedger;
 		private System.Windows.Forms.Button btnDownLevel;
 		private System.Windows.Forms.Button btnOK;		
-		private FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGrid gridReport ;		
+		private MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid gridReport ;		
 		private System.Windows.Forms.Button btnPrint;
 		private System.Windows.Forms.ContextMenu cntxMenuPrintType;
 		#endregion
@@ -125,7 +125,7 @@ namespace Dalvonor.Treasury.UI
 			this.btnGeneralLedger = new System.Windows.Forms.Button();
 			this.btnDownLevel = new System.Windows.Forms.Button();
 			this.btnOK = new System.Windows.Forms.Button();
-			this.gridReport = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGrid();
+			this.gridReport = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid();
 			this.cntxMenuPrintType = new System.Windows.Forms.ContextMenu();
 			this.panel1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.gridReport)).BeginInit();

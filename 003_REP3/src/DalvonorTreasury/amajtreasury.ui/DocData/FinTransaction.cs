@@ -25,7 +25,7 @@ using Dalvonor.QUARERIO.ProxyData;
 using Dalvonor.SHSaramadClients;
 using MGS.Security.Common.ClientProxy;
 using Dalvonor.Treasury.Data;
-using MG.Security.Common.Share;
+using MGS.Security.Common.Share;
 using MGS.Security.WinUI.UC;
 using MGS.Infra.UI;
 using Dalvonor.QUARERIO.Common;

@@ -1,13 +1,13 @@
 using System;
 using System.Data;
 using System.Collections;
-using FENLEREN.Infra.Contexts;
-using FENLEREN.Infra.UI.Controls.Ultra.Grid;
+using MGS.Infra.Contexts;
+using MGS.Infra.UI.Controls.Ultra.Grid;
 using Dalvonor.QUARERIO.SharedGeneralLedger;
 using Dalvonor.QUARERIO.SharedGeneralLedger.DataAccess;
 using Dalvonor.Treasury.BizFacadeLayer;
 using Janus.Windows.GridEX;
-using FENLEREN.Data.MemoryStructures.GlobalDataCaching;
+using MGS.Data.MemoryStructures.GlobalDataCaching;
 using Dalvonor.Treasury.UICommon;
 using System.Windows.Forms;
 using Janus.Windows.UI.CommandBars;
@@ -30,7 +30,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
             //************ ستون رديف
             UltraGridColumn grm = new UltraGridColumn();
             grm.Caption = "رديف";
-            grm.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.ROWNUMBER;
+            grm.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.ROWNUMBER;
             grm.OwnerDrawnMode = ColumnOwnerDrawnMode.OwnerDrawnHeaderText;
             grm.Width = (gr.Width * 5) / 100;
             grm.HeaderAlignment = TextAlignment.Center;

@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FENLEREN.Infra.UI;
-using FENLEREN.Infra.UI.Controls;
-using FENLEREN.Data;
+using MGS.Infra.UI;
+using MGS.Infra.UI.Controls;
+using MGS.Data;
 using Janus.Windows.GridEX;
-using FENLEREN.Infra.UI.Utils;
+using MGS.Infra.UI.Utils;
 using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.Data.Base;
 
@@ -17,17 +17,17 @@ namespace Dalvonor.Treasury.UI
 	{
 		private System.Windows.Forms.Button btnExit;
 		private System.Windows.Forms.ImageList imlButtons;
-		private FENLEREN.Infra.UI.Controls.GridEditor gridEditor;
-		private FENLEREN.Infra.UI.Controls.GroupBox groupBox1;
-		private FENLEREN.Infra.UI.Controls.Label label1;
+		private MGS.Infra.UI.Controls.GridEditor gridEditor;
+		private MGS.Infra.UI.Controls.GroupBox groupBox1;
+		private MGS.Infra.UI.Controls.Label label1;
 		private System.Windows.Forms.Label label2;
-		private FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGrid gridCenters;
-		private FENLEREN.Infra.UI.Controls.ComboBox cmbCenterType;
+		private MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid gridCenters;
+		private MGS.Infra.UI.Controls.ComboBox cmbCenterType;
 		private System.ComponentModel.IContainer components;
 
 		FinAccCentersBFL fl;
 
-		private FENLEREN.Infra.UI.Utils.GridBindManager gridBindManager;
+		private MGS.Infra.UI.Utils.GridBindManager gridBindManager;
 		
 		public FinAccCenters()
 		{
@@ -54,12 +54,12 @@ namespace Dalvonor.Treasury.UI
             Janus.Windows.GridEX.GridEXLayout gridCenters_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
             this.btnExit = new System.Windows.Forms.Button();
             this.imlButtons = new System.Windows.Forms.ImageList(this.components);
-            this.gridEditor = new FENLEREN.Infra.UI.Controls.GridEditor();
-            this.groupBox1 = new FENLEREN.Infra.UI.Controls.GroupBox();
-            this.cmbCenterType = new FENLEREN.Infra.UI.Controls.ComboBox();
+            this.gridEditor = new MGS.Infra.UI.Controls.GridEditor();
+            this.groupBox1 = new MGS.Infra.UI.Controls.GroupBox();
+            this.cmbCenterType = new MGS.Infra.UI.Controls.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.label1 = new FENLEREN.Infra.UI.Controls.Label();
-            this.gridCenters = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGrid();
+            this.label1 = new MGS.Infra.UI.Controls.Label();
+            this.gridCenters = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridCenters)).BeginInit();
             this.SuspendLayout();
@@ -135,7 +135,7 @@ namespace Dalvonor.Treasury.UI
             this.cmbCenterType.DisplayMember = "FinAccCenterTypeDesc";
             this.cmbCenterType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCenterType.FarsiName = "ارز پيش فرض";
-            this.cmbCenterType.Language = FENLEREN.Infra.UI.KeyboardLanguages.Farsi;
+            this.cmbCenterType.Language = MGS.Infra.UI.KeyboardLanguages.Farsi;
             this.cmbCenterType.Location = new System.Drawing.Point(47, 17);
             this.cmbCenterType.Name = "cmbCenterType";
             this.cmbCenterType.NullDisplayText = "--انتخاب از ليست--";
@@ -244,7 +244,7 @@ namespace Dalvonor.Treasury.UI
 
             this.InitGrid();
 
-            this.gridBindManager = new FENLEREN.Infra.UI.Utils.GridBindManager();
+            this.gridBindManager = new MGS.Infra.UI.Utils.GridBindManager();
             this.gridBindManager.Navigator = this.gridEditor;
             OrderByItem oCenter = new OrderByItem(FinAccCentersTableBase.FinAccCenterCode.ColumnName, OrderingType.Ascending);
             this.fl.OrderBy = new OrderBy();
@@ -253,7 +253,7 @@ namespace Dalvonor.Treasury.UI
             this.gridBindManager.Service = this.fl;
             this.gridBindManager.Grid = (IGrid)this.gridCenters;
 
-            gridBindManager.BeforeCommandExec += new FENLEREN.Infra.UI.Utils.CommandExecEventHandler(gridBindManager_BeforeCommandExec);
+            gridBindManager.BeforeCommandExec += new MGS.Infra.UI.Utils.CommandExecEventHandler(gridBindManager_BeforeCommandExec);
 
             //---For filling cmbCenterType :
             this.FillCenterTypesCombo();
@@ -265,7 +265,7 @@ namespace Dalvonor.Treasury.UI
 
         
         //---Ezafe shodan fild Mask be ghesmate Save va New grid
-        private void gridBindManager_BeforeCommandExec(object sender, FENLEREN.Infra.UI.Utils.CommandExecEventArgs e)
+        private void gridBindManager_BeforeCommandExec(object sender, MGS.Infra.UI.Utils.CommandExecEventArgs e)
         {
             if (e.Command == CommandExecTypes.Save || e.Command == CommandExecTypes.New)
                 this.gridCenters.Columns.GetColumnInPosition(
@@ -278,15 +278,15 @@ namespace Dalvonor.Treasury.UI
         }
         private void InitGrid()
         {
-            FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccRowNo = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccRowNo = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gccRowNo.Caption = "رديف";
             gccRowNo.Width = this.gridCenters.Width * 10 / 100;
-            gccRowNo.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.NoEdit;
+            gccRowNo.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.NoEdit;
             gccRowNo.OwnerDrawnMode = Janus.Windows.GridEX.ColumnOwnerDrawnMode.RowNumber;
             gccRowNo.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             this.gridCenters.Columns.Add(gccRowNo);
 
-            FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccCode = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccCode = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gccCode.DataMember = FinAccCentersTableBase.FinAccCenterCode.ColumnName;
             gccCode.Caption = "کد مرکز";
             gccCode.Width = this.gridCenters.Width * 15 / 100;
@@ -294,30 +294,30 @@ namespace Dalvonor.Treasury.UI
             gccCode.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             this.gridCenters.Columns.Add(gccCode);
 
-            FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccPName = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccPName = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gccPName.DataMember = FinAccCentersTableBase.FinAccCenterPersianName.ColumnName;
             gccPName.Caption = "نام فارسي";
             gccPName.Width = this.gridCenters.Width * 50 / 100;
             gccPName.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             this.gridCenters.Columns.Add(gccPName);
 
-            FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccELName = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccELName = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gccELName.DataMember = FinAccCentersTableBase.FinAccCenterEnglishName.ColumnName;
             gccELName.Caption = "نام لاتين";
             gccELName.Width = this.gridCenters.Width * 10 / 100;
             gccELName.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             this.gridCenters.Columns.Add(gccELName);
 
-            FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gcbIsBlock = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
-            gcbIsBlock.ColumnType = FENLEREN.Infra.UI.Controls.Ultra.Grid.ColumnType.CheckBox;
-            gcbIsBlock.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.NumericEdit;
+            MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gcbIsBlock = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gcbIsBlock.ColumnType = MGS.Infra.UI.Controls.Ultra.Grid.ColumnType.CheckBox;
+            gcbIsBlock.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.NumericEdit;
             gcbIsBlock.DataMember = FinAccCentersTableBase.FinAccCenterIsBlock.ColumnName;
             gcbIsBlock.Caption = "غیرفعال";
             gcbIsBlock.Width = this.gridCenters.Width * 15 / 100;
             gcbIsBlock.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             this.gridCenters.Columns.Add(gcbIsBlock);
 
-            FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccCenterType = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gccCenterType = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gccCenterType.DataMember = FinAccCentersTableBase.FinAccCenterTypeID.ColumnName;
             gccCenterType.Caption = "نوع مرکز";
             gccCenterType.Key = "CenterTypeID";

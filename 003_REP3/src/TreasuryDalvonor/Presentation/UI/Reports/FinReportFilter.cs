@@ -6,13 +6,13 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Data;
-using FENLEREN.Data;
+using MGS.Data;
 using Dalvonor.Treasury.BizFacadeLayer;
-using FENLEREN.Infra.UI.Messages;
+using MGS.Infra.UI.Messages;
 using Dalvonor.Treasury.Data.Base;
 using Dalvonor.Treasury.UI.Reports;
-using FENLEREN.Infra.Common.Utils;
-using FENLEREN.Security.Common.Share;
+using MGS.Infra.Common.Utils;
+using MGS.Security.Common.Share;
 
 namespace Dalvonor.Treasury.UI
 {
@@ -45,8 +45,8 @@ namespace Dalvonor.Treasury.UI
         private Janus.Windows.GridEX.EditControls.NumericEditBox txtFromTransNo;
         private Janus.Windows.GridEX.EditControls.NumericEditBox txtToTransNo;
         private System.Windows.Forms.RadioButton rdDateRange;
-        private FENLEREN.Infra.UI.Controls.DateTimePicker dtFrom;
-        private FENLEREN.Infra.UI.Controls.DateTimePicker dtTo;
+        private MGS.Infra.UI.Controls.DateTimePicker dtFrom;
+        private MGS.Infra.UI.Controls.DateTimePicker dtTo;
         private GroupBox groupBox4;
         private Button btnAddFinCenters;
         private Dalvonor.Treasury.UI.Controls.FinAccCenters finAccCentersList;
@@ -56,20 +56,20 @@ namespace Dalvonor.Treasury.UI
         private Dalvonor.Treasury.UI.Controls.FinAccCodeQuickSearch finAccCodeQuickSearch;
         private Button btnAddFinAccListFromTree;
         private Button btnDeleteSelectedItem;
-        private FENLEREN.Infra.UI.Controls.ComboBox cmbFinPeriod;
+        private MGS.Infra.UI.Controls.ComboBox cmbFinPeriod;
 
         private System.Windows.Forms.RadioButton rdInMonth;
         private System.Windows.Forms.RadioButton rdToMonth;
-        private FENLEREN.Infra.UI.Controls.ComboBox cmbInMonth;
-        private FENLEREN.Infra.UI.Controls.ComboBox cmbToMonth;
+        private MGS.Infra.UI.Controls.ComboBox cmbInMonth;
+        private MGS.Infra.UI.Controls.ComboBox cmbToMonth;
         private Janus.Windows.UI.Tab.UITab tabCtrlRptOptions;
         private GroupBox groupBox1;
         private RadioButton rdoAccWithOnlyRem;
         private Janus.Windows.UI.Tab.UITabPage tabPageTransTypes;
-        private FENLEREN.Infra.UI.Controls.ListBox lstTransactionType;
-        private FENLEREN.Infra.UI.Controls.GroupBox grp_In_Ex_Clude;
-        private FENLEREN.Infra.UI.Controls.RadioButton rdoIncludeTransType;
-        private FENLEREN.Infra.UI.Controls.RadioButton rdoExcludeTransType;
+        private MGS.Infra.UI.Controls.ListBox lstTransactionType;
+        private MGS.Infra.UI.Controls.GroupBox grp_In_Ex_Clude;
+        private MGS.Infra.UI.Controls.RadioButton rdoIncludeTransType;
+        private MGS.Infra.UI.Controls.RadioButton rdoExcludeTransType;
         private FinAccCodesTree finAccCodesTree;
         private CheckedListBox chklstReportItem;
         private GroupBox grpRemainderOption;
@@ -82,9 +82,9 @@ namespace Dalvonor.Treasury.UI
         private System.Windows.Forms.TabPage tabPageSelectedFinAcc;
         private System.Windows.Forms.TabPage tabPageSelectedCenters;
         private System.Windows.Forms.GroupBox gBoxSelectedFinAcc;
-        private FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGrid gridSelectedAccList;
+        private MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid gridSelectedAccList;
         private System.Windows.Forms.GroupBox groupBox3;
-        private FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGrid gridSelectedAccCenter;
+        private MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid gridSelectedAccCenter;
         private GroupBox groupBox2;
         private Button btnSelectAllIndeptAcc;
         private Button btnAddSelectedIndepAcc;
@@ -96,13 +96,13 @@ namespace Dalvonor.Treasury.UI
         private GroupBox groupBox7;
         private GroupBox groupBox8;
         private Janus.Windows.GridEX.GridEX gridRanges;
-        private FENLEREN.Infra.UI.Controls.Label label7;
-        private FENLEREN.Infra.UI.Controls.Label label8;
-        private FENLEREN.Infra.UI.Controls.TextBox txtToPriceSrch;
-        private FENLEREN.Infra.UI.Controls.TextBox txtFromPriceSrch;
+        private MGS.Infra.UI.Controls.Label label7;
+        private MGS.Infra.UI.Controls.Label label8;
+        private MGS.Infra.UI.Controls.TextBox txtToPriceSrch;
+        private MGS.Infra.UI.Controls.TextBox txtFromPriceSrch;
         private Label label2;
-        private FENLEREN.Infra.UI.Controls.DateTimePicker dtToPassDate;
-        private FENLEREN.Infra.UI.Controls.DateTimePicker dtFromPassDate;
+        private MGS.Infra.UI.Controls.DateTimePicker dtToPassDate;
+        private MGS.Infra.UI.Controls.DateTimePicker dtFromPassDate;
         private CheckBox chkPassDate;
         private CheckBox chkDocNo;
         private CheckBox chkCreateDate;
@@ -206,20 +206,20 @@ namespace Dalvonor.Treasury.UI
             this.chkPassDate = new System.Windows.Forms.CheckBox();
             this.chkDocNo = new System.Windows.Forms.CheckBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.dtToPassDate = new FENLEREN.Infra.UI.Controls.DateTimePicker();
-            this.dtFromPassDate = new FENLEREN.Infra.UI.Controls.DateTimePicker();
-            this.label7 = new FENLEREN.Infra.UI.Controls.Label();
-            this.label8 = new FENLEREN.Infra.UI.Controls.Label();
-            this.txtToPriceSrch = new FENLEREN.Infra.UI.Controls.TextBox();
-            this.txtFromPriceSrch = new FENLEREN.Infra.UI.Controls.TextBox();
-            this.dtTo = new FENLEREN.Infra.UI.Controls.DateTimePicker();
-            this.dtFrom = new FENLEREN.Infra.UI.Controls.DateTimePicker();
+            this.dtToPassDate = new MGS.Infra.UI.Controls.DateTimePicker();
+            this.dtFromPassDate = new MGS.Infra.UI.Controls.DateTimePicker();
+            this.label7 = new MGS.Infra.UI.Controls.Label();
+            this.label8 = new MGS.Infra.UI.Controls.Label();
+            this.txtToPriceSrch = new MGS.Infra.UI.Controls.TextBox();
+            this.txtFromPriceSrch = new MGS.Infra.UI.Controls.TextBox();
+            this.dtTo = new MGS.Infra.UI.Controls.DateTimePicker();
+            this.dtFrom = new MGS.Infra.UI.Controls.DateTimePicker();
             this.dtToLabel = new System.Windows.Forms.Label();
             this.lblAddRange = new System.Windows.Forms.Label();
             this.txtAddRange = new System.Windows.Forms.TextBox();
             this.btnAddRange = new System.Windows.Forms.Button();
-            this.cmbToMonth = new FENLEREN.Infra.UI.Controls.ComboBox();
-            this.cmbInMonth = new FENLEREN.Infra.UI.Controls.ComboBox();
+            this.cmbToMonth = new MGS.Infra.UI.Controls.ComboBox();
+            this.cmbInMonth = new MGS.Infra.UI.Controls.ComboBox();
             this.rdToMonth = new System.Windows.Forms.RadioButton();
             this.rdInMonth = new System.Windows.Forms.RadioButton();
             this.rdDateRange = new System.Windows.Forms.RadioButton();
@@ -231,14 +231,14 @@ namespace Dalvonor.Treasury.UI
             this.btnDeleteSelectedItem = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
-            this.cmbFinPeriod = new FENLEREN.Infra.UI.Controls.ComboBox();
+            this.cmbFinPeriod = new MGS.Infra.UI.Controls.ComboBox();
             this.tabCtrlRptOptions = new Janus.Windows.UI.Tab.UITab();
             this.tabPageTransTypes = new Janus.Windows.UI.Tab.UITabPage();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.lstTransactionType = new FENLEREN.Infra.UI.Controls.ListBox();
-            this.grp_In_Ex_Clude = new FENLEREN.Infra.UI.Controls.GroupBox();
-            this.rdoIncludeTransType = new FENLEREN.Infra.UI.Controls.RadioButton();
-            this.rdoExcludeTransType = new FENLEREN.Infra.UI.Controls.RadioButton();
+            this.lstTransactionType = new MGS.Infra.UI.Controls.ListBox();
+            this.grp_In_Ex_Clude = new MGS.Infra.UI.Controls.GroupBox();
+            this.rdoIncludeTransType = new MGS.Infra.UI.Controls.RadioButton();
+            this.rdoExcludeTransType = new MGS.Infra.UI.Controls.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.grpRemainderOption = new System.Windows.Forms.GroupBox();
             this.rdoAccWithCreditRem = new System.Windows.Forms.RadioButton();
@@ -252,10 +252,10 @@ namespace Dalvonor.Treasury.UI
             this.tabFinAccLists = new System.Windows.Forms.TabControl();
             this.tabPageSelectedFinAcc = new System.Windows.Forms.TabPage();
             this.gBoxSelectedFinAcc = new System.Windows.Forms.GroupBox();
-            this.gridSelectedAccList = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGrid();
+            this.gridSelectedAccList = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid();
             this.tabPageSelectedCenters = new System.Windows.Forms.TabPage();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.gridSelectedAccCenter = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGrid();
+            this.gridSelectedAccCenter = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid();
             this.btnSetDefault = new System.Windows.Forms.Button();
             this.toolTipDesc = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.uiPanelManager1)).BeginInit();
@@ -743,7 +743,7 @@ namespace Dalvonor.Treasury.UI
             this.dtToPassDate.CutCopyMaskFormat = System.Windows.Forms.MaskFormat.IncludeLiterals;
             this.dtToPassDate.DataMember = "";
             this.dtToPassDate.FarsiName = "";
-            this.dtToPassDate.FocusStyle = FENLEREN.Infra.UI.ControlFocusStyle.Changeable;
+            this.dtToPassDate.FocusStyle = MGS.Infra.UI.ControlFocusStyle.Changeable;
             this.dtToPassDate.HidePromptOnLeave = false;
             this.dtToPassDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Default;
             this.dtToPassDate.Location = new System.Drawing.Point(150, 90);
@@ -772,7 +772,7 @@ namespace Dalvonor.Treasury.UI
             this.dtFromPassDate.CutCopyMaskFormat = System.Windows.Forms.MaskFormat.IncludeLiterals;
             this.dtFromPassDate.DataMember = "";
             this.dtFromPassDate.FarsiName = "";
-            this.dtFromPassDate.FocusStyle = FENLEREN.Infra.UI.ControlFocusStyle.Changeable;
+            this.dtFromPassDate.FocusStyle = MGS.Infra.UI.ControlFocusStyle.Changeable;
             this.dtFromPassDate.HidePromptOnLeave = false;
             this.dtFromPassDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Default;
             this.dtFromPassDate.Location = new System.Drawing.Point(309, 90);
@@ -831,7 +831,7 @@ namespace Dalvonor.Treasury.UI
             this.txtToPriceSrch.DataMember = "";
             this.txtToPriceSrch.DefaultValue = "";
             this.txtToPriceSrch.FarsiName = "عنوان سند";
-            this.txtToPriceSrch.FocusStyle = FENLEREN.Infra.UI.ControlFocusStyle.None;
+            this.txtToPriceSrch.FocusStyle = MGS.Infra.UI.ControlFocusStyle.None;
             this.txtToPriceSrch.ForeColor = System.Drawing.Color.Red;
             this.txtToPriceSrch.Location = new System.Drawing.Point(1, 87);
             this.txtToPriceSrch.Name = "txtToPriceSrch";
@@ -849,7 +849,7 @@ namespace Dalvonor.Treasury.UI
             this.txtFromPriceSrch.DataMember = "";
             this.txtFromPriceSrch.DefaultValue = "";
             this.txtFromPriceSrch.FarsiName = "عنوان سند";
-            this.txtFromPriceSrch.FocusStyle = FENLEREN.Infra.UI.ControlFocusStyle.None;
+            this.txtFromPriceSrch.FocusStyle = MGS.Infra.UI.ControlFocusStyle.None;
             this.txtFromPriceSrch.ForeColor = System.Drawing.Color.Red;
             this.txtFromPriceSrch.Location = new System.Drawing.Point(1, 63);
             this.txtFromPriceSrch.Name = "txtFromPriceSrch";
@@ -867,7 +867,7 @@ namespace Dalvonor.Treasury.UI
             this.dtTo.CutCopyMaskFormat = System.Windows.Forms.MaskFormat.IncludeLiterals;
             this.dtTo.DataMember = "";
             this.dtTo.FarsiName = "";
-            this.dtTo.FocusStyle = FENLEREN.Infra.UI.ControlFocusStyle.Changeable;
+            this.dtTo.FocusStyle = MGS.Infra.UI.ControlFocusStyle.Changeable;
             this.dtTo.HidePromptOnLeave = false;
             this.dtTo.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Default;
             this.dtTo.Location = new System.Drawing.Point(150, 38);
@@ -896,7 +896,7 @@ namespace Dalvonor.Treasury.UI
             this.dtFrom.CutCopyMaskFormat = System.Windows.Forms.MaskFormat.IncludeLiterals;
             this.dtFrom.DataMember = "";
             this.dtFrom.FarsiName = "";
-            this.dtFrom.FocusStyle = FENLEREN.Infra.UI.ControlFocusStyle.Changeable;
+            this.dtFrom.FocusStyle = MGS.Infra.UI.ControlFocusStyle.Changeable;
             this.dtFrom.HidePromptOnLeave = false;
             this.dtFrom.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Default;
             this.dtFrom.Location = new System.Drawing.Point(309, 38);
@@ -965,7 +965,7 @@ namespace Dalvonor.Treasury.UI
             this.cmbToMonth.DisplayMember = "FinPeriodDesc";
             this.cmbToMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbToMonth.FarsiName = "دوره مالي";
-            this.cmbToMonth.Language = FENLEREN.Infra.UI.KeyboardLanguages.Farsi;
+            this.cmbToMonth.Language = MGS.Infra.UI.KeyboardLanguages.Farsi;
             this.cmbToMonth.Location = new System.Drawing.Point(240, 140);
             this.cmbToMonth.Name = "cmbToMonth";
             this.cmbToMonth.NullDisplayText = "--انتخاب از ليست--";
@@ -986,7 +986,7 @@ namespace Dalvonor.Treasury.UI
             this.cmbInMonth.DisplayMember = "FinPeriodDesc";
             this.cmbInMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbInMonth.FarsiName = "دوره مالي";
-            this.cmbInMonth.Language = FENLEREN.Infra.UI.KeyboardLanguages.Farsi;
+            this.cmbInMonth.Language = MGS.Infra.UI.KeyboardLanguages.Farsi;
             this.cmbInMonth.Location = new System.Drawing.Point(240, 115);
             this.cmbInMonth.Name = "cmbInMonth";
             this.cmbInMonth.NullDisplayText = "--انتخاب از ليست--";
@@ -1132,7 +1132,7 @@ namespace Dalvonor.Treasury.UI
             this.cmbFinPeriod.DisplayMember = "FinPeriodDesc";
             this.cmbFinPeriod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbFinPeriod.FarsiName = "دوره مالي";
-            this.cmbFinPeriod.Language = FENLEREN.Infra.UI.KeyboardLanguages.Farsi;
+            this.cmbFinPeriod.Language = MGS.Infra.UI.KeyboardLanguages.Farsi;
             this.cmbFinPeriod.Location = new System.Drawing.Point(11, 9);
             this.cmbFinPeriod.Name = "cmbFinPeriod";
             this.cmbFinPeriod.NullDisplayText = "--انتخاب از ليست--";
@@ -1190,7 +1190,7 @@ namespace Dalvonor.Treasury.UI
             this.lstTransactionType.DataMember = "";
             this.lstTransactionType.DefaultValue = resources.GetObject("lstTransactionType.DefaultValue");
             this.lstTransactionType.FarsiName = "";
-            this.lstTransactionType.Language = FENLEREN.Infra.UI.KeyboardLanguages.English;
+            this.lstTransactionType.Language = MGS.Infra.UI.KeyboardLanguages.English;
             this.lstTransactionType.Location = new System.Drawing.Point(3, 56);
             this.lstTransactionType.Name = "lstTransactionType";
             this.lstTransactionType.NullDisplayText = "";
@@ -1706,15 +1706,15 @@ namespace Dalvonor.Treasury.UI
         }
         private void InitSelectedAccGrid()
         {
-            FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.Caption = "رديف";
             gridCol.Width = gridSelectedAccList.Width * 10 / 100;
-            gridCol.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.NumericEdit;
+            gridCol.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.NumericEdit;
             gridCol.OwnerDrawnMode = Janus.Windows.GridEX.ColumnOwnerDrawnMode.Column;
             gridCol.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             gridCol.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             gridSelectedAccList.Columns.Add(gridCol);
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.DataMember = FinAccCodesTableBase.FinAccCompleteCode.ColumnName;
             gridCol.Caption = "کد سرفصل";
             gridCol.Width = gridSelectedAccList.Width * 30 / 100;
@@ -1722,13 +1722,13 @@ namespace Dalvonor.Treasury.UI
             gridCol.OwnerDrawnMode = Janus.Windows.GridEX.ColumnOwnerDrawnMode.Column;
             gridCol.LeftReadingOrder = true;
             gridSelectedAccList.Columns.Add(gridCol);
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.DataMember = FinAccCodesTableBase.FinAccPersianName.ColumnName;
             gridCol.Caption = "شرح سرفصل";
             gridCol.Width = gridSelectedAccList.Width * 60 / 100;
             gridCol.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             gridSelectedAccList.Columns.Add(gridCol);
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.DataMember = FinAccCodesTableBase.FinAccID.ColumnName;
             gridCol.Caption = "ID";
             gridCol.Key = "FinAccID";
@@ -1739,26 +1739,26 @@ namespace Dalvonor.Treasury.UI
         }
         private void InitSelectedCentersGrid()
         {
-            FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.Caption = "رديف";
             gridCol.Width = gridSelectedAccCenter.Width * 10 / 100;
-            gridCol.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.NumericEdit;
+            gridCol.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.NumericEdit;
             gridCol.OwnerDrawnMode = Janus.Windows.GridEX.ColumnOwnerDrawnMode.Column;
             gridCol.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             gridSelectedAccCenter.Columns.Add(gridCol);
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.DataMember = "FinAccCenterCode";
             gridCol.Caption = "کد مرکز";
             gridCol.Width = gridSelectedAccCenter.Width * 20 / 100;
             gridCol.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             gridSelectedAccCenter.Columns.Add(gridCol);
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.DataMember = "FinAccCenterPersianName";
             gridCol.Caption = "نام فارسي";
             gridCol.Width = gridSelectedAccCenter.Width * 70 / 100;
             gridCol.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             gridSelectedAccCenter.Columns.Add(gridCol);
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.DataMember = "FinAccCenterID";
             gridCol.Caption = "مشخصه مرکز";
             gridCol.Key = "FinAccCenterID";
@@ -2114,7 +2114,7 @@ namespace Dalvonor.Treasury.UI
                     report.RegReportDataSources();
                     report.RegBusinessObject("dsData", ds);
                     report.Load(ReportPath + "\\ReportfPaymentTreasury.mrt");
-                    report.Dictionary.Variables["ReportDate"].Value = Braviro.General.UtilProject.GeneralModules.ConvertToSolarDate(DateTime.Now);
+                    report.Dictionary.Variables["ReportDate"].Value = Shaar.General.UtilProject.GeneralModules.ConvertToSolarDate(DateTime.Now);
                     report.Compile();
                     report.Render(true);
                     report.Show();
@@ -2148,9 +2148,9 @@ namespace Dalvonor.Treasury.UI
                     report.RegReportDataSources();
                     report.RegBusinessObject("dsData", dsData);
                     report.Load(Path.GetDirectoryName(ReportPath) + "\\ReportPass.mrt");
-                    report.Dictionary.Variables["ReportDate"].Value = Braviro.General.UtilProject.GeneralModules.ConvertToSolarDate(DateTime.Now);
-                    report.Dictionary.Variables["ToReportPreDate"].Value = Braviro.General.UtilProject.GeneralModules.ConvertToSolarDate(DateHelper.ToDateTime(year, toMonth - 1, daysInToMonthBefore));
-                    report.Dictionary.Variables["ToReportDate"].Value = Braviro.General.UtilProject.GeneralModules.ConvertToSolarDate(DateHelper.ToDateTime(year, toMonth, daysInToMonth));
+                    report.Dictionary.Variables["ReportDate"].Value = Shaar.General.UtilProject.GeneralModules.ConvertToSolarDate(DateTime.Now);
+                    report.Dictionary.Variables["ToReportPreDate"].Value = Shaar.General.UtilProject.GeneralModules.ConvertToSolarDate(DateHelper.ToDateTime(year, toMonth - 1, daysInToMonthBefore));
+                    report.Dictionary.Variables["ToReportDate"].Value = Shaar.General.UtilProject.GeneralModules.ConvertToSolarDate(DateHelper.ToDateTime(year, toMonth, daysInToMonth));
                     report.Dictionary.Variables["MonthName"].Value = cmbToMonth.SelectedItem.Text;
                     report.Compile();
                     report.Render(true);
@@ -2166,10 +2166,10 @@ namespace Dalvonor.Treasury.UI
         private void SetFinTransTypes()
         {
             rptClass.SelectedFinTransTypes.Clear();
-            FENLEREN.Infra.UI.Controls.ListBox.ComboItem cmbItem;
+            MGS.Infra.UI.Controls.ListBox.ComboItem cmbItem;
             for (int i = 0; i < lstTransactionType.SelectedItems.Count; i++)
             {
-                cmbItem = (FENLEREN.Infra.UI.Controls.ListBox.ComboItem)lstTransactionType.SelectedItems[i];
+                cmbItem = (MGS.Infra.UI.Controls.ListBox.ComboItem)lstTransactionType.SelectedItems[i];
                 rptClass.SelectedFinTransTypes.Add(((decimal)cmbItem.Value).ToString());
             }
             if (rdoIncludeTransType.Checked)
@@ -2256,13 +2256,13 @@ namespace Dalvonor.Treasury.UI
 
             if (rptClass.StartTransNo <= 0)
             {
-                FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("محدوده انتخاب شده براي شروع ، قبل از تاريخ يا شماره اولين سند  و يا بعد از تاريخ يا شماره آخرين سند ميباشد. ", "اخطار", MessageBoxButtons.OK,
+                MGS.Infra.UI.Messages.MessageBox.ShowMessage("محدوده انتخاب شده براي شروع ، قبل از تاريخ يا شماره اولين سند  و يا بعد از تاريخ يا شماره آخرين سند ميباشد. ", "اخطار", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Information);
                 return false;
             }
             else if (rptClass.EndTransNo <= 0)
             {
-                FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("محدوده انتخاب شده براي پايان ، بعد از تاريخ يا شماره آخرين سند و يا قبل از تاريخ يا شماره اولين سند ميباشد. ", "اخطار", MessageBoxButtons.OK,
+                MGS.Infra.UI.Messages.MessageBox.ShowMessage("محدوده انتخاب شده براي پايان ، بعد از تاريخ يا شماره آخرين سند و يا قبل از تاريخ يا شماره اولين سند ميباشد. ", "اخطار", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Information);
                 return false;
             }
@@ -2467,7 +2467,7 @@ namespace Dalvonor.Treasury.UI
 
             if (rw == null)
             {
-                FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("اطلاعات دوره مالي مورد نظر يافت نشد.", "اخطار", MessageBoxButtons.OK,
+                MGS.Infra.UI.Messages.MessageBox.ShowMessage("اطلاعات دوره مالي مورد نظر يافت نشد.", "اخطار", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Information);
                 return;
             }
@@ -2492,7 +2492,7 @@ namespace Dalvonor.Treasury.UI
 
             if (rw == null)
             {
-                FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("اطلاعات دوره مالي مورد نظر يافت نشد.", "اخطار", MessageBoxButtons.OK,
+                MGS.Infra.UI.Messages.MessageBox.ShowMessage("اطلاعات دوره مالي مورد نظر يافت نشد.", "اخطار", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Information);
                 return;
             }
@@ -2577,7 +2577,7 @@ namespace Dalvonor.Treasury.UI
             else if (rdoAccWithCreditRem.Checked)
                 rptClass.RemainderTypeDefault = FinRptTransBase.RemainderTypes.OnlyCreditRem;
             if (rptClass.SaveReportsOptionsDefault())
-                FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("موارد انتخاب شده بعنوان پیش فرض این گزارش ذخيره گرديد", "پیغام", MessageBoxButtons.OK,
+                MGS.Infra.UI.Messages.MessageBox.ShowMessage("موارد انتخاب شده بعنوان پیش فرض این گزارش ذخيره گرديد", "پیغام", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Information);
         }
 
@@ -2646,48 +2646,48 @@ namespace Dalvonor.Treasury.UI
 
         private void PrepareGridRanges()
         {
-            FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
 
             gridCol.Key = GridRangesColumns.FinPeriodID.ToString();
             gridCol.DataMember = GridRangesColumns.FinPeriodID.ToString();
             gridCol.Visible = false;
-            gridCol.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.TextBox;
+            gridCol.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.TextBox;
             gridCol.Caption = "";
             this.gridRanges.RootTable.Columns.Add(gridCol);
 
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.Key = GridRangesColumns.FinPeriodDesc.ToString();
             gridCol.DataMember = GridRangesColumns.FinPeriodDesc.ToString();
             gridCol.Visible = true;
-            gridCol.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.TextBox;
+            gridCol.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.TextBox;
             gridCol.Caption = "سال مالی";
             gridCol.Width = this.gridRanges.Width / 4;
             this.gridRanges.RootTable.Columns.Add(gridCol);
 
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.Key = GridRangesColumns.Desc.ToString();
             gridCol.DataMember = GridRangesColumns.Desc.ToString();
             gridCol.Visible = true;
-            gridCol.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.RichTextBox;
+            gridCol.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.RichTextBox;
             gridCol.Caption = "شرح";
             gridCol.Width = this.gridRanges.Width / 4;
             this.gridRanges.RootTable.Columns.Add(gridCol);
 
             
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.Key = GridRangesColumns.FinTransBegin.ToString();
             gridCol.DataMember = GridRangesColumns.FinTransBegin.ToString();
             gridCol.Visible = true;
-            gridCol.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.TextBox;
+            gridCol.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.TextBox;
             gridCol.Caption = "از سند";
             gridCol.Width = this.gridRanges.Width / 4-10;
             this.gridRanges.RootTable.Columns.Add(gridCol);
 
-            gridCol = new FENLEREN.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+            gridCol = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             gridCol.Key = GridRangesColumns.FinTransEnd.ToString();
             gridCol.DataMember = GridRangesColumns.FinTransEnd.ToString();
             gridCol.Visible = true;
-            gridCol.EditType = FENLEREN.Infra.UI.Controls.Ultra.Grid.EditType.TextBox;
+            gridCol.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.TextBox;
             gridCol.Caption = "تا سند";
             gridCol.Width = this.gridRanges.Width / 4-10;
             this.gridRanges.RootTable.Columns.Add(gridCol);
@@ -2884,19 +2884,19 @@ namespace Dalvonor.Treasury.UI
                 ChartSearchReport c = this.rptClass as ChartSearchReport;
                 if (!(this.gridRanges.RowCount > 0))
                 {
-                    FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("لطفا محدوده زمانی مورد نظر را با استفاده از دکمه افزودن محدوده به لیست محدوده های زمانی اضافه کنید");
+                    MGS.Infra.UI.Messages.MessageBox.ShowMessage("لطفا محدوده زمانی مورد نظر را با استفاده از دکمه افزودن محدوده به لیست محدوده های زمانی اضافه کنید");
                     return false;
                 }
                 if (c.OnlySelectOneAcc)
                 {
                     if (this.rptClass.SelectedFinCodes.Count > 1)
                     {
-                        FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("شما فقط می توانید یک سرفصل را انتخاب کنید");
+                        MGS.Infra.UI.Messages.MessageBox.ShowMessage("شما فقط می توانید یک سرفصل را انتخاب کنید");
                         return false;
                     }
                     else if (this.rptClass.SelectedFinCodes.Count < 1)
                     {
-                        FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("لطفا سرفصل مورد نظر را انتخاب کنید");
+                        MGS.Infra.UI.Messages.MessageBox.ShowMessage("لطفا سرفصل مورد نظر را انتخاب کنید");
                         return false;
                     }
                 }
@@ -2904,12 +2904,12 @@ namespace Dalvonor.Treasury.UI
                 {
                     if (this.rptClass.SelectedFinCenters.Count > 1)
                     {
-                        FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("شما فقط می توانید یک مرکز را انتخاب کنید");
+                        MGS.Infra.UI.Messages.MessageBox.ShowMessage("شما فقط می توانید یک مرکز را انتخاب کنید");
                         return false;
                     }
                     else if (this.rptClass.SelectedFinCenters.Count <  1)
                     {
-                        FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("لطفا مرکز مورد نظر را انتخاب کنید");
+                        MGS.Infra.UI.Messages.MessageBox.ShowMessage("لطفا مرکز مورد نظر را انتخاب کنید");
                         return false;
                     }
                 }
@@ -2917,7 +2917,7 @@ namespace Dalvonor.Treasury.UI
                 {
                     if (this.gridRanges.RowCount > 1)
                     {
-                        FENLEREN.Infra.UI.Messages.MessageBox.ShowMessage("شما فقط می توانید یک محدوده زمانی را انتخاب کنید");
+                        MGS.Infra.UI.Messages.MessageBox.ShowMessage("شما فقط می توانید یک محدوده زمانی را انتخاب کنید");
                         return false;
                     }
                 }

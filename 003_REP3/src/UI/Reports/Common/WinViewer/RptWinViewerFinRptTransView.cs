@@ -2,9 +2,9 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data;
-using FENLEREN.Infra.UI.Controls.Ultra.Grid;
-using FENLEREN.Data;
-using FENLEREN.Infra.Common.Utils;
+using MGS.Infra.UI.Controls.Ultra.Grid;
+using MGS.Data;
+using MGS.Infra.Common.Utils;
 using Janus.Windows.GridEX;
 
 using Dalvonor.Treasury.BizFacadeLayer;
