@@ -215,6 +215,8 @@ CREATE TABLE FinAccCodes (
     FinAccHaveCenter boolean,
     FinAccParentID real,
     FinAccMinorCode real,
+    FinAccCompleteCode varchar(100),
+    FinAccCompleteDesc text,
     PRIMARY KEY (FinAccID)
 );
 
@@ -496,17 +498,9 @@ END;
 $$ LANGUAGE plpgsql IMMUTABLE;
 
 CREATE VIEW v_FinAccCodes AS
-WITH RECURSIVE tree AS (
-    SELECT FinAccID, FinAccCode::text AS code, FinAccCode::text AS dash, FinAccPersianName::text AS description
-    FROM FinAccCodes WHERE FinAccParentID IS NULL
-    UNION ALL
-    SELECT c.FinAccID, t.code || c.FinAccCode, t.dash || '-' || c.FinAccCode, t.description || ' - ' || c.FinAccPersianName
-    FROM FinAccCodes c JOIN tree t ON c.FinAccParentID = t.FinAccID
-)
-SELECT a.*, tree.dash::varchar(100) AS FinAccCompleteCodeWithDash, cur.CurrencyPersianName, essence.GeneralName::varchar(50) AS FinAccEssenceDesc,
-    tree.code::varchar(100) AS FinAccCompleteCode, tree.description AS FinAccCompleteDesc
+SELECT a.*, ('-' || a.FinAccCompleteCode || '-')::varchar(100) AS FinAccCompleteCodeWithDash, cur.CurrencyPersianName,
+    essence.GeneralName::varchar(50) AS FinAccEssenceDesc
 FROM FinAccCodes a
-JOIN tree ON tree.FinAccID = a.FinAccID
 LEFT JOIN GeneralCurrencyInfo cur ON cur.CurrencyID = a.CurrencyID
 LEFT JOIN GeneralTable essence ON essence.GeneralType = 3 AND essence.GeneralCode = a.FinAccEssence;
 
@@ -557,20 +551,54 @@ FROM TreasuryPayment p
 LEFT JOIN v_FinAccCodes a ON a.FinAccID = p.FinAccId
 LEFT JOIN v_TreasuryAccount ta ON ta.TreasuryAccountId = p.AccountId
 LEFT JOIN v_TreasuryAccount aa ON aa.TreasuryAccountId = p.AssignmentAccountId
-LEFT JOIN GeneralTable pt ON pt.GeneralType = 701 AND pt.GeneralCode = p.PaymentType
-LEFT JOIN GeneralTable dt ON dt.GeneralType = 702 AND dt.GeneralCode = p.DocTypeId;
+LEFT JOIN GeneralTable pt ON pt.GeneralType = 702 AND pt.GeneralCode = p.PaymentType
+LEFT JOIN GeneralTable dt ON dt.GeneralType = 701 AND dt.GeneralCode = p.DocTypeId;
 
 CREATE VIEW v_FinEntityInfoTemplateItems AS
 SELECT ti.*, it.FinEntityID, it.FinEntityItemName, it.FinEntityItemDesc, it.FinEntityItemFkIDField, it.FinEntityItemSelectBaseTableDetails,
     acc.FinEntityFieldName AS AccFinEntityFieldName, acc.FinEntityFieldDesc AS AccFinEntityFieldDesc,
     center.FinEntityFieldName AS CenterFinEntityFieldName, center.FinEntityFieldDesc AS CenterFinEntityFieldDesc,
-    mode.GeneralName::varchar AS FinEntityInfoTemplateItemModeDesc
+    (CASE ti.FinEntityInfoTemplateItemMode WHEN 0 THEN 'بدهکار' ELSE 'بستانکار' END)::varchar AS FinEntityInfoTemplateItemModeDesc
 FROM FinEntityInfoTemplateItems ti
 LEFT JOIN FinEntityInfoItems it ON it.FinEntityItemID = ti.FinEntityItemID
 LEFT JOIN FinEntityInfoFields acc ON acc.FinEntityFieldID = ti.FinEntityInfoTemplateItemAccCodeField
-LEFT JOIN FinEntityInfoFields center ON center.FinEntityFieldID = ti.FinEntityInfoTemplateItemCenterField
-LEFT JOIN GeneralTable mode ON mode.GeneralType = 703 AND mode.GeneralCode = ti.FinEntityInfoTemplateItemMode;
+LEFT JOIN FinEntityInfoFields center ON center.FinEntityFieldID = ti.FinEntityInfoTemplateItemCenterField;
 
 CREATE VIEW v_FinEntityInfoTemplCriteria AS
 SELECT tc.*, f.FinEntityID AS Expr1, f.FinEntityFieldName, f.FinEntityFieldDesc, f.FinEntityFieldType
 FROM FinEntityInfoTemplateCriteria tc LEFT JOIN FinEntityInfoFields f ON f.FinEntityFieldID = tc.FinEntityFieldID;
+
+-- The account tree. Each account keeps its complete code (the codes of its path joined by '-', e.g. 1-01-001), its
+-- complete description and FinAccLevel (the digits of its complete code); a change reaches the accounts below it.
+-- Sibling accounts have distinct codes. An independent (detail) code is linked to an account as a child account whose
+-- code is the independent code.
+CREATE FUNCTION FinAccCodes_path() RETURNS trigger AS $$
+DECLARE
+    parent FinAccCodes%ROWTYPE;
+BEGIN
+    IF NEW.FinAccParentID IS NULL THEN
+        NEW.FinAccCompleteCode := NEW.FinAccCode;
+        NEW.FinAccCompleteDesc := NEW.FinAccPersianName;
+        NEW.FinAccLevel := length(NEW.FinAccCode);
+    ELSE
+        SELECT * INTO STRICT parent FROM FinAccCodes WHERE FinAccID = NEW.FinAccParentID;
+        NEW.FinAccCompleteCode := parent.FinAccCompleteCode || '-' || NEW.FinAccCode;
+        NEW.FinAccCompleteDesc := parent.FinAccCompleteDesc || ' - ' || NEW.FinAccPersianName;
+        NEW.FinAccLevel := parent.FinAccLevel + length(NEW.FinAccCode);
+    END IF;
+    RETURN NEW;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE FUNCTION FinAccCodes_children() RETURNS trigger AS $$
+BEGIN
+    IF NEW.FinAccCompleteCode IS DISTINCT FROM OLD.FinAccCompleteCode OR NEW.FinAccCompleteDesc IS DISTINCT FROM OLD.FinAccCompleteDesc THEN
+        UPDATE FinAccCodes SET FinAccCode = FinAccCode WHERE FinAccParentID = NEW.FinAccID;
+    END IF;
+    RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER FinAccCodes_path BEFORE INSERT OR UPDATE ON FinAccCodes FOR EACH ROW EXECUTE FUNCTION FinAccCodes_path();
+CREATE TRIGGER FinAccCodes_children AFTER UPDATE ON FinAccCodes FOR EACH ROW EXECUTE FUNCTION FinAccCodes_children();
+CREATE UNIQUE INDEX FinAccCodes_sibling_code ON FinAccCodes (FinAccParentID, FinAccCode) NULLS NOT DISTINCT;

@@ -119,7 +119,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
 		{
 			AppointmentFinAccLastLevel(SelectedFinCodes);
 
-			Forms.Reports.FinRptBalance2 innerLevel = new Dalvonor.Treasury.UI.Forms.Reports.FinRptBalance2();
+			FinRptBalance2 innerLevel = new Dalvonor.Treasury.UI.Reports.FinRptBalance2();
 			FinReportViewerWin newWindow = new FinReportViewerWin();
 			
 			innerLevel.winViewer.SelectedOptionsKey = this.SelectedOptionsKey ;

@@ -143,7 +143,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
 		{
 			AppointmentFinAccLastLevel(SelectedFinCodes);
 
-			Forms.Reports.FinRptBalance4 innerLevel = new Dalvonor.Treasury.UI.Forms.Reports.FinRptBalance4();
+			FinRptBalance4 innerLevel = new Dalvonor.Treasury.UI.Reports.FinRptBalance4();
 			FinReportViewerWin newWindow = new FinReportViewerWin();
 			
 			innerLevel.winViewer.SelectedOptionsKey = this.SelectedOptionsKey ;

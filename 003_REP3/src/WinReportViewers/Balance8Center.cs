@@ -140,7 +140,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
 		{
 			AppointmentFinAccLastLevel(SelectedFinCodes);
 
-			Forms.Reports.FinRptBalance8 innerLevel = new Dalvonor.Treasury.UI.Forms.Reports.FinRptBalance8();
+			FinRptBalance8 innerLevel = new Dalvonor.Treasury.UI.Reports.FinRptBalance8();
 			FinReportViewerWin newWindow = new FinReportViewerWin();
 			
 			innerLevel.winViewer.SelectedOptionsKey = this.SelectedOptionsKey ;

@@ -139,7 +139,7 @@ namespace Dalvonor.Treasury.UI
                 return;
             }
 
-            ps.Criteria = MGS.Data.Criteria.AndCriteria (MGS.Data.Criteria.AndCriteria (MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.TreasuryFundTableBase.FundId.ColumnName, this.cmbFund.SelectedValue), MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.TreasuryPaymentTableBase.FinPeriodId.ColumnName, Dalvonor.Treasury.UI.App.finAccSysInfo.CurrentFinPeriodID)), MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.TreasuryPaymentTableBase.PaymentType.ColumnName, (int) Dalvonor.Treasury.UI.Types.Enumes.PaymentType.Receive));
+            ps.Criteria = MGS.Data.Criteria.AndCriteria (MGS.Data.Criteria.AndCriteria (MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.TreasuryFundTableBase.FundId.ColumnName, this.cmbFund.SelectedValue), MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.TreasuryPaymentTableBase.FinPeriodId.ColumnName, Dalvonor.Treasury.UI.App.finAccSysInfo.CurrentFinPeriodID)), MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.TreasuryPaymentTableBase.PaymentType.ColumnName, (int) Dalvonor.Treasury.UI.Common.GeneralEnum.PaymentType.Receive));
 
             this.gridBindManager.Service = ps;
 			int i = ps.LoadData ();

@@ -29,8 +29,8 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
             col.DataMember = "FinAccID";
             gr.Columns.Add(col);
 
-            if (SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetShowSeprateForEveryAcc().strKey) &&
-                SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetAccByCentersInfo().strKey))
+            if (SelectedOptionsKey.Contains(ReportOptionsInfo.GetShowSeprateForEveryAcc().strKey) &&
+                SelectedOptionsKey.Contains(ReportOptionsInfo.GetAccByCentersInfo().strKey))
             {
                 col = new UltraGridColumn();                
                 col.Caption = "کد سرفصل"; col.Visible = false; col.Width = 0;
@@ -72,8 +72,8 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
                 col.OwnerDrawnMode = ColumnOwnerDrawnMode.All;
                 gr.Columns.Add(col);
             }
-            else if (SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetShowSeprateForEveryAcc().strKey) &&
-                SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetShowSeprateForEveryIndepAcc().strKey))
+            else if (SelectedOptionsKey.Contains(ReportOptionsInfo.GetShowSeprateForEveryAcc().strKey) &&
+                SelectedOptionsKey.Contains(ReportOptionsInfo.GetShowSeprateForEveryIndepAcc().strKey))
             {
                 col = new UltraGridColumn();
                 col.Caption = "کد سرفصل پدر"; col.Width = 0; col.Visible = false;
@@ -118,7 +118,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
             }
             else
             {
-                if (SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetShowSeprateForEveryAcc().strKey))
+                if (SelectedOptionsKey.Contains(ReportOptionsInfo.GetShowSeprateForEveryAcc().strKey))
                 {
                     col = new UltraGridColumn();
                     col.Caption = "کد سرفصل پدر"; col.Width = 0; col.Visible = false;
@@ -130,7 +130,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
                     grGroup.GroupPrefix = "زير سرفصلهاي مرتبط با سرفصل : ";
                     gr.Tables[0].Groups.Add(grGroup);
                 }
-                if (SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetAccByCentersInfo().strKey))
+                if (SelectedOptionsKey.Contains(ReportOptionsInfo.GetAccByCentersInfo().strKey))
                 {
                     col = new UltraGridColumn();
                     col.Caption = "ID مرکز"; col.Width = 0; col.Visible = false;
@@ -154,7 +154,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
                     col.LeftReadingOrder = true;
                     gr.Columns.Add(col);
                 }
-                if (SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetShowSeprateForEveryIndepAcc().strKey))
+                if (SelectedOptionsKey.Contains(ReportOptionsInfo.GetShowSeprateForEveryIndepAcc().strKey))
                 {
                     col = new UltraGridColumn();
                     col.Caption = "کد سرفصل سطح آخر"; col.Visible = false; col.Width = 0;
@@ -277,7 +277,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
                     strRowFilter += "SumCreditRemainder > 0";
                     break;
             }
-            if (!SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetAccWithoutTransactionInfo().strKey))
+            if (!SelectedOptionsKey.Contains(ReportOptionsInfo.GetAccWithoutTransactionInfo().strKey))
             {
                 if (strRowFilter.Trim() != "")
                     strRowFilter += " AND ";
@@ -304,8 +304,8 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
                 return false ;
             }
 
-            FinReportViewer.FinRptBalance4 objBalance4 = new FinReportViewer.FinRptBalance4();
-            UI.Windows.FinMdi.FinReportViewerWin frmViewer = new UI.Windows.FinMdi.FinReportViewerWin();
+            FinRptBalance4 objBalance4 = new FinRptBalance4();
+            FinReportViewerWin frmViewer = new FinReportViewerWin();
             objBalance4.winViewer.SelectedOptionsKey = this.SelectedOptionsKey;
             frmViewer.MdiParent = frmParent;
             objBalance4.FinAccLevel = this.FinAccLevel + 1 ;
@@ -328,21 +328,21 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
         {
             if (SeprateForEveryIndepAcc)
             {
-                SelectedOptionsKey.Add(FinReportsBFL.ReportOptionsInfo.GetShowSeprateForEveryIndepAcc().strKey);
+                SelectedOptionsKey.Add(ReportOptionsInfo.GetShowSeprateForEveryIndepAcc().strKey);
             }
             if (SeprateForEveryCenterAcc)
             {
-                SelectedOptionsKey.Add(FinReportsBFL.ReportOptionsInfo.GetAccByCentersInfo().strKey);
+                SelectedOptionsKey.Add(ReportOptionsInfo.GetAccByCentersInfo().strKey);
             }
         }
 
         public override string GetReportFileName()
         {
-            if (SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetShowSeprateForEveryAcc().strKey))
+            if (SelectedOptionsKey.Contains(ReportOptionsInfo.GetShowSeprateForEveryAcc().strKey))
             {
                 return "Balance4SeprateAcc.rdlc";
             }
-            else if (SelectedOptionsKey.Contains(FinReportsBFL.ReportOptionsInfo.GetAccByCentersInfo().strKey) )
+            else if (SelectedOptionsKey.Contains(ReportOptionsInfo.GetAccByCentersInfo().strKey) )
             {
                 return "Balance4ByCenter.rdlc" ;
             }

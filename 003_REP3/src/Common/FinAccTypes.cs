@@ -1,0 +1,39 @@
+namespace Dalvonor.Treasury.UI
+{
+    /// <summary>
+    /// نوع ماسک کد حساب (تعداد سطح‌ها؛ صفر يعني کد کامل تا آخرين سطح)
+    /// </summary>
+    public static class FinAccCodeMaskTypes
+    {
+        public const int Complete = 0;
+    }
+
+    /// <summary>
+    /// سطح حساب‌هاي درخت حساب‌ها (صفر يعني همه سطح‌ها)
+    /// </summary>
+    public static class FinAccLevelTypes
+    {
+        public const int AllFinAccLevels = 0;
+    }
+}
+
+namespace Dalvonor.Treasury.UI.Controls
+{
+    public static class FinAccMaskType
+    {
+        public const int Last = 0;
+    }
+}
+
+namespace Dalvonor.Treasury.UI.Types.Enumes
+{
+    /// <summary>
+    /// نوع اقلام سند خزانه بر حسب عمليات (GeneralEnum.TreasuryOprationType): نزد صندوق، نقدي صندوق، در جريان وصول
+    /// </summary>
+    public enum TreasuryTempDocItemType
+    {
+        Cash = 1,
+        Check = 2,
+        Transaction = 3
+    }
+}
