@@ -602,3 +602,154 @@ $$ LANGUAGE plpgsql;
 CREATE TRIGGER FinAccCodes_path BEFORE INSERT OR UPDATE ON FinAccCodes FOR EACH ROW EXECUTE FUNCTION FinAccCodes_path();
 CREATE TRIGGER FinAccCodes_children AFTER UPDATE ON FinAccCodes FOR EACH ROW EXECUTE FUNCTION FinAccCodes_children();
 CREATE UNIQUE INDEX FinAccCodes_sibling_code ON FinAccCodes (FinAccParentID, FinAccCode) NULLS NOT DISTINCT;
+
+-- Vouchers entered as treasury documents. A treasury document becomes a ledger voucher under its own key
+-- (TreasuryTempDocs.FinTempDocID = FinTransactionsH.FinTransactionsHID = TreasuryTempDocID) with its rows under theirs
+-- (FinTransactionsDID = TreasuryTempDocItemID), so each pair draws from one sequence; a document row keeps its place.
+ALTER TABLE TreasuryTempDocs ALTER COLUMN TreasuryTempDocID SET DEFAULT nextval('FinTransactionsH_seq');
+ALTER TABLE TreasuryTempDocItems ALTER COLUMN TreasuryTempDocItemID SET DEFAULT nextval('FinTransactionRow_seq');
+ALTER TABLE TreasuryTempDocItems ADD COLUMN FinTransactionsDRow real;
+CREATE INDEX FinTransactionsH_number ON FinTransactionsH (FinPeriodID, FinTransactionsNo);
+CREATE INDEX FinTransactionRow_voucher ON FinTransactionRow (FinTransactionsHID);
+CREATE INDEX TreasuryTempDocItems_document ON TreasuryTempDocItems (TreasuryTempDocID);
+
+-- The shared ledger's branch data transfer (GeneralExportData, GeneralImportData). Transfer_SysTables lists the tables
+-- a system sends; the screens read its rows by column position (ImportExportCommon.SysTablesColumns), and the export
+-- screen reads six settings under other names: the last six columns. A log row's key comes last because the import
+-- inserts the other eight values in order.
+CREATE TABLE Transfer_SysTables (
+    Transfer_SysTableName varchar(100) NOT NULL,
+    Transfer_SysTableSystem varchar(50) NOT NULL,
+    Transfer_SysTableViewName varchar(100) NOT NULL,
+    Transfer_SysTableDesc varchar(200) NOT NULL,
+    Transfer_SysTableSequence integer NOT NULL DEFAULT 0,
+    Transfer_SysTableWriteMode integer NOT NULL DEFAULT 1,
+    Transfer_TableSelectQuery text,
+    Transfer_TableSelectQueryOrderBy varchar(500),
+    Transfer_TableSelectQuerySequence integer NOT NULL DEFAULT 0,
+    Transfer_TableIsBase boolean NOT NULL DEFAULT false,
+    Transfer_TablePK varchar(100),
+    Transfer_TableDetailTableName varchar(100),
+    Transfer_TableDetailViewName varchar(100),
+    Transfer_TableDetailFK varchar(100),
+    Transfer_TableDetailOrderBy varchar(500),
+    Transfer_TableExistQuery text,
+    Transfer_TableInsertQuery text,
+    Transfer_TableUpdateQuery text,
+    Transfer_TableMessageQuery text,
+    Transfer_SysTableAddLog boolean NOT NULL DEFAULT false,
+    Transfer_TableDetailView varchar(100) GENERATED ALWAYS AS (Transfer_TableDetailViewName) STORED,
+    Transfer_DetailLinkingColName varchar(100) GENERATED ALWAYS AS (Transfer_TableDetailFK) STORED,
+    Transfer_TablePkColumnName varchar(100) GENERATED ALWAYS AS (Transfer_TablePK) STORED,
+    Transfer_DetailTableSelectQueryOrderBy varchar(500) GENERATED ALWAYS AS (Transfer_TableDetailOrderBy) STORED,
+    Transfer_MustAddLog boolean GENERATED ALWAYS AS (Transfer_SysTableAddLog) STORED,
+    Transfer_TableViewName varchar(100) GENERATED ALWAYS AS (Transfer_SysTableViewName) STORED,
+    PRIMARY KEY (Transfer_SysTableSystem, Transfer_SysTableName)
+);
+
+CREATE TABLE Transfer_RelationInfo (
+    Transfer_RelationOwnerTableName varchar(100) NOT NULL,
+    Transfer_RalationOwnerColumnName varchar(100) NOT NULL,
+    Transfer_RelationSequence integer NOT NULL DEFAULT 0,
+    Transfer_RalationReferTableName varchar(100) NOT NULL,
+    Transfer_RalationReferColumnName varchar(100) NOT NULL,
+    PRIMARY KEY (Transfer_RelationOwnerTableName, Transfer_RalationOwnerColumnName)
+);
+
+CREATE TABLE Transfer_Branchs (
+    Transfer_BranchID bigint NOT NULL,
+    Transfer_BranchDesc varchar(200) NOT NULL,
+    PRIMARY KEY (Transfer_BranchID)
+);
+
+CREATE SEQUENCE Transfer_Logs_seq;
+CREATE TABLE Transfer_Logs (
+    Transfer_SysTableSystem varchar(50) NOT NULL,
+    Transfer_SysTableName varchar(100) NOT NULL,
+    Transfer_LogMode smallint NOT NULL,
+    Transfer_BranchID bigint NOT NULL,
+    Transfer_LogPkID numeric NOT NULL,
+    Transfer_LogPkMatchID numeric,
+    Transfer_LogUserDesc varchar(500),
+    Transfer_LogDateTime timestamp NOT NULL,
+    Transfer_LogID bigint NOT NULL DEFAULT nextval('Transfer_Logs_seq'),
+    PRIMARY KEY (Transfer_LogID)
+);
+
+-- Groups an entity's temporary documents (FinTempDocs and their items) into temporary vouchers (FinTransactionsTempH
+-- and FinTransactionsTempRow), as FinTempDocsManager registers them: the ungrouped documents whose IDs
+-- "paramFinTempDocIDs" lists (comma-separated; when empty, those of the date range). With "paramUseDefaultGrouping" the
+-- documents of one date and the same group values (FinTempDocGroup1..10, set by the entity's template) make a voucher,
+-- with "paramAllItemsInOneDocument" they all make one, otherwise each document makes one. A voucher row adds up the
+-- items of one account, center, side (item type 1 debit, 2 credit) and description. The voucher's period is
+-- "paramFinPeriodID", or the period of its date when that is 0. "paramTempTransactionsDBName" named another database
+-- on the original server; the vouchers are kept in this one.
+CREATE FUNCTION CLR_InsertToFinTransactionsTemp_Runner("paramTempTransactionsDBName" text, "paramSysName" text,
+    "paramSysDesc" text, "paramFinEntityID" numeric, "paramFinTempDocIDs" text, "paramFinTempDocDateFrom" timestamp,
+    "paramFinTempDocDateTo" timestamp, "paramFinPeriodID" numeric, "paramUseDefaultGrouping" boolean,
+    "paramAllItemsInOneDocument" boolean) RETURNS void AS $$
+DECLARE
+    ids numeric[] := string_to_array(nullif(trim("paramFinTempDocIDs"), ''), ',')::numeric[];
+    grp record;
+    hid real;
+BEGIN
+    FOR grp IN
+        SELECT array_agg(d.FinTempDocID) AS docs, max(d.FinTempDocDate) AS docdate,
+            left(string_agg(DISTINCT d.FinTempDocDesc, '، '), 512) AS title
+        FROM FinTempDocs d
+        WHERE d.FinEntityID = "paramFinEntityID" AND d.FinTransactionsTempHID IS NULL
+            AND (ids IS NULL OR d.FinTempDocID::numeric = ANY (ids))
+            AND ("paramFinTempDocDateFrom" IS NULL OR d.FinTempDocDate >= "paramFinTempDocDateFrom")
+            AND ("paramFinTempDocDateTo" IS NULL OR d.FinTempDocDate < "paramFinTempDocDateTo"::date + 1)
+        GROUP BY CASE
+            WHEN coalesce("paramUseDefaultGrouping", false) THEN ROW(d.FinTempDocDate::date, d.FinTempDocGroup1,
+                d.FinTempDocGroup2, d.FinTempDocGroup3, d.FinTempDocGroup4, d.FinTempDocGroup5, d.FinTempDocGroup6,
+                d.FinTempDocGroup7, d.FinTempDocGroup8, d.FinTempDocGroup9, d.FinTempDocGroup10)::text
+            WHEN coalesce("paramAllItemsInOneDocument", false) THEN ''
+            ELSE d.FinTempDocID::text END
+        ORDER BY 2
+    LOOP
+        INSERT INTO FinTransactionsTempH (FinPeriodID, FinTransactionsTempHDate, FinTransactionsTempHTitle,
+            FinTransactionsTempHType, FinTransactionsTempHSysName, FinTransactionsTempHSysDesc)
+        VALUES (coalesce(nullif("paramFinPeriodID", 0), (SELECT p.FinPeriodID FROM FinPeriodInfo p
+                WHERE grp.docdate::date BETWEEN p.FinPeriodStartDate::date AND p.FinPeriodEndDate::date
+                ORDER BY p.FinPeriodStartDate DESC LIMIT 1)),
+            grp.docdate, coalesce(grp.title, "paramSysDesc"), 1, coalesce("paramSysName", ''), coalesce("paramSysDesc", ''))
+        RETURNING FinTransactionsTempHID INTO hid;
+
+        INSERT INTO FinTransactionsTempRow (FinTransactionsTempHID, FinAccCode, FinAccCenterCode, FinTransactionsTempDRow,
+            FinTransactionsTempDDesc, FinTransactionsTempDDebitPrice, FinTransactionsTempDCreditPrice)
+        SELECT hid, r.acc, r.center, row_number() OVER (ORDER BY r.side, r.acc, r.center, r.descr), r.descr,
+            CASE r.side WHEN 1 THEN r.price ELSE 0 END, CASE r.side WHEN 2 THEN r.price ELSE 0 END
+        FROM (SELECT i.FinTempDocItemAccCode AS acc, i.FinTempDocItemCenterCode AS center, i.FinTempDocItemType AS side,
+                coalesce(nullif(i.FinTempDocItemDesc, ''), grp.title, '') AS descr, sum(coalesce(i.FinTempDocItemPrice, 0)) AS price
+            FROM FinTempDocItems i WHERE i.FinTempDocID = ANY (grp.docs)
+            GROUP BY 1, 2, 3, 4) r;
+
+        UPDATE FinTempDocs SET FinTransactionsTempHID = hid WHERE FinTempDocID = ANY (grp.docs);
+    END LOOP;
+END;
+$$ LANGUAGE plpgsql;
+
+-- Deletes an entity's temporary documents that are not grouped into a voucher yet, with their items, and releases
+-- the source rows that point at them (the entity's FinEntityBaseTableName.FinEntityBaseTableRelatedColumn).
+CREATE FUNCTION CLR_DeleteFromTempDoc_Runner("finEntityID" numeric, "finTempDocIDs" text) RETURNS void AS $$
+DECLARE
+    docs numeric[];
+    entity FinEntityInfo%ROWTYPE;
+BEGIN
+    SELECT array_agg(FinTempDocID::numeric) INTO docs FROM FinTempDocs
+    WHERE FinEntityID = "finEntityID" AND FinTransactionsTempHID IS NULL
+        AND FinTempDocID::numeric = ANY (string_to_array(nullif(trim("finTempDocIDs"), ''), ',')::numeric[]);
+    IF docs IS NULL THEN
+        RETURN;
+    END IF;
+    SELECT * INTO entity FROM FinEntityInfo WHERE FinEntityID = "finEntityID";
+    IF coalesce(entity.FinEntityBaseTableName, '') <> '' AND coalesce(entity.FinEntityBaseTableRelatedColumn, '') <> '' THEN
+        EXECUTE format('UPDATE %s SET %s = NULL WHERE %s = ANY ($1)', entity.FinEntityBaseTableName,
+            entity.FinEntityBaseTableRelatedColumn, entity.FinEntityBaseTableRelatedColumn) USING docs;
+    END IF;
+    DELETE FROM FinTempDocItems WHERE FinTempDocID::numeric = ANY (docs);
+    DELETE FROM FinTempDocs WHERE FinTempDocID::numeric = ANY (docs);
+END;
+$$ LANGUAGE plpgsql;

@@ -15,6 +15,25 @@ namespace Dalvonor.Treasury.UI
     {
         public const int AllFinAccLevels = 0;
     }
+
+    /// <summary>
+    /// نوع طول کد در FinAccSystemInfo.GetCompleteLevelLen: طول کد کامل با خط تيره‌ها
+    /// </summary>
+    public enum FinAccDigitTypes
+    {
+        AccDigit = 3
+    }
+}
+
+namespace Dalvonor.Treasury
+{
+    /// <summary>
+    /// نوع طول کد در FinAccSystemInfo.GetCompleteLevelLen: تعداد رقم‌هاي کد کامل
+    /// </summary>
+    public enum FinAccLevels
+    {
+        Minor = 0
+    }
 }
 
 namespace Dalvonor.Treasury.UI.Controls

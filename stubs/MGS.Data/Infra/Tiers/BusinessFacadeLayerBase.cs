@@ -177,13 +177,19 @@ namespace MGS.Infra.Tiers
             {
                 if (generated.Count > 0 && reader.Read())
                 {
+                    // The child rows are found by the temporary key, then follow the master to its new one.
+                    List<DataRow> children = new List<DataRow>();
+                    foreach (FacadeRelation relation in relations)
+                        children.AddRange(ChildRows(row, relation));
                     for (int i = 0; i < generated.Count; i++)
                     {
                         object newKey = Convert.ChangeType(reader.GetValue(i), generated[i].DataType);
                         row[generated[i]] = newKey;
-                        foreach (FacadeRelation relation in relations)
-                            foreach (DataRow child in ChildRows(row, relation))
-                                child[relation.ForeignKeyColumn] = newKey;
+                        if (i == 0)
+                            foreach (FacadeRelation relation in relations)
+                                foreach (DataRow child in children)
+                                    if (child.Table.Columns.Contains(relation.ForeignKeyColumn))
+                                        child[relation.ForeignKeyColumn] = newKey;
                     }
                 }
             }
