@@ -13,9 +13,6 @@ using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.Data.Base;
 using MGS.Infra.UI.Messages;
 using Dalvonor.Treasury.Data;
-using MGS.Infra.Contexts;
-using MGS.Infra.UIContextManager;
-using MGS.Security.WinUI;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
 

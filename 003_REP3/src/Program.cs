@@ -6,7 +6,6 @@ namespace Dalvonor.Treasury.UI
     using global::Shaar.ActiveLock3;
     using global::Shaar.ActiveLock4;
     using Dalvonor.Treasury.BizFacadeLayer;
-    using MGS.Infra.Contexts;
     using MGS.Infra.UI.Messages;
     using MGS.Security.Common;
     using MGS.Security.Common.Share;

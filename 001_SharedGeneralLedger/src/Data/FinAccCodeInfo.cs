@@ -6,7 +6,6 @@ using MGS.Infra.Tiers;
 using MGS.Data;
 using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Utils;
-using CoreLayer;
 
 namespace Dalvonor.QUARERIO.SharedGeneralLedger
 {

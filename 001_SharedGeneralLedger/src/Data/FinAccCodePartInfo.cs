@@ -1,7 +1,6 @@
 using System;
 using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.Data;
-using Dalvonor.Treasury.DataAccess;
 using MGS.Infra.Tiers;
 using MGS.Data;
 using Dalvonor.Treasury.Data.Base;
@@ -9,7 +8,6 @@ using System.Data;
 using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Utils;
 using System.Collections;
-using CoreLayer;
 
 
 namespace Dalvonor.QUARERIO.SharedGeneralLedger

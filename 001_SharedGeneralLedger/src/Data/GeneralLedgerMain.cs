@@ -8,7 +8,6 @@ using MGS.Infra.UI.Messages;
 using MGS.Data;
 using System;
 using Dalvonor.Treasury.Data;
-using CoreLayer;
 using Microsoft.Reporting.WinForms;
 using Janus.Windows.GridEX;
 using MGS.Infra.UI.Utils;

@@ -15,6 +15,7 @@ using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Utils;
 using ComboBox = MGS.Infra.UI.Controls.ComboBox;
 using EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType;
+using FinAccCenters = Dalvonor.Treasury.UI.Controls.FinAccCenters;
 
 namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
 {

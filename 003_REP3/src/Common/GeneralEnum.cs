@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Dalvonor.Treasury.UI.Data;
 using MGS.Infra.UI.Messages;
 
 namespace Dalvonor.Treasury.UI.Common

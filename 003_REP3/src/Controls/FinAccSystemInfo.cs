@@ -8,7 +8,6 @@ using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Messages;
 using MGS.Infra.Common.Utils;
 using MGS.Infra.UI.Controls.Ultra;
-using Dalvonor.Treasury.UI.Data;
 
 using Janus.Windows.GridEX;
 

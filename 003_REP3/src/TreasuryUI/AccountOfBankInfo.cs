@@ -10,7 +10,6 @@ using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;
 using Dalvonor.Treasury.BizFacadeLayer;
 using System.Data;
-using App = Dalvonor.Treasury.UI.AppData;
 
 
 namespace Dalvonor.Treasury.UI

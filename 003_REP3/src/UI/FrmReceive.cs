@@ -3,7 +3,6 @@ using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;
 using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Controls.Ultra.Grid;
-using MGS.Infra.UI.Controls.Ultra.Labels;
 using MGS.Infra.UI.Messages;
 using MGS.Security.Common;
 using System.Windows.Forms;

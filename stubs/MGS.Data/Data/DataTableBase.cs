@@ -131,5 +131,11 @@ namespace MGS.Data
 
         public string Name { get; set; }
         public object Value { get; set; }
+
+        /// <summary>A key part named after a column, its value not yet known.</summary>
+        public static implicit operator DataField(DataColumn column)
+        {
+            return new DataField(column.ColumnName, DBNull.Value);
+        }
     }
 }

@@ -406,3 +406,15 @@ namespace MGS.Infra.UI.Controls
         }
     }
 }
+
+namespace MGS.Infra.UI
+{
+    public static class ComboBoxItems
+    {
+        /// <summary>Adds an item shown as its text and standing for its value.</summary>
+        public static int Add(this System.Windows.Forms.ComboBox.ObjectCollection items, string text, object value)
+        {
+            return items.Add(new Controls.ComboBox.ComboItem(text, value));
+        }
+    }
+}

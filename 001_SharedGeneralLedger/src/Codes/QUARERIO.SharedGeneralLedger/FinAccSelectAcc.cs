@@ -8,6 +8,11 @@ using Dalvonor.Treasury.Data;
 using MGS.Data;
 using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Controls.Ultra.Grid;
+using FinAccCodesTree = Dalvonor.Treasury.UI.FinAccCodesTree;
+using CheckBox = System.Windows.Forms.CheckBox;
+using Label = System.Windows.Forms.Label;
+using TabControl = System.Windows.Forms.TabControl;
+using TextBox = System.Windows.Forms.TextBox;
 
 namespace Dalvonor.QUARERIO.SharedGeneralLedger
 {
@@ -82,7 +87,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
             this.timerFind = new System.Windows.Forms.Timer(this.components);
             this.tabCtrl = new System.Windows.Forms.TabControl();
             this.tabTreeView = new System.Windows.Forms.TabPage();
-            this.finAccCodesTree = new Dalvonor.QUARERIO.SharedGeneralLedger.FinAccCodesTree();
+            this.finAccCodesTree = new Dalvonor.Treasury.UI.FinAccCodesTree();
             this.tabSearch = new System.Windows.Forms.TabPage();
             this.chkShowOnlyLastLevel = new System.Windows.Forms.CheckBox();
             this.chkShowAllLevelDesc = new System.Windows.Forms.CheckBox();
@@ -198,8 +203,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
             this.finAccCodesTree.SelectedNode = null;
             this.finAccCodesTree.Size = new System.Drawing.Size(447, 316);
             this.finAccCodesTree.TabIndex = 0;
-            this.finAccCodesTree.FinAccChange += new Dalvonor.QUARERIO.SharedGeneralLedger.FinAccCodesTree.FinAccChangeHandler(this.finAccCodesTree_FinAccChange);
-            this.finAccCodesTree.FinAccDoubleClick += new Dalvonor.QUARERIO.SharedGeneralLedger.FinAccCodesTree.FinAccDoubleClickHandler(this.finAccCodesTree_FinAccDoubleClick);
+            this.finAccCodesTree.FinAccChange += new Dalvonor.Treasury.UI.FinAccCodesTree.FinAccChangeHandler(this.finAccCodesTree_FinAccChange);
+            this.finAccCodesTree.FinAccDoubleClick += new Dalvonor.Treasury.UI.FinAccCodesTree.FinAccDoubleClickHandler(this.finAccCodesTree_FinAccDoubleClick);
             this.finAccCodesTree.KeyDown += new System.Windows.Forms.KeyEventHandler(this.finAccCodesTree_KeyDown);
             // 
             // tabSearch

@@ -7,7 +7,6 @@ using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.EditControls;
 using MGS.Infra.UI.Controls;
 using MGS.Data;
-using MGS.Data.Query;
 using MGS.Infra.UI;
 using System.Drawing;
 using System.Data;

@@ -17,6 +17,7 @@ using Janus.Windows.GridEX;
 using Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs;
 using ComboBox = MGS.Infra.UI.Controls.ComboBox;
 using EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType;
+using FinAccCenters = Dalvonor.Treasury.UI.Controls.FinAccCenters;
 
 namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
 {

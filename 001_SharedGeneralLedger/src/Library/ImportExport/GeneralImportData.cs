@@ -13,7 +13,9 @@ using MGS.Infra.UI.Controls.Ultra.Grid;
 using System.IO;
 using System.Xml;
 using System.Data.Common;
-using System.Data.SqlClient;
+using SqlConnection = Npgsql.NpgsqlConnection;
+using SqlCommand = Npgsql.NpgsqlCommand;
+using SqlTransaction = Npgsql.NpgsqlTransaction;
 using SHSaramadLock.Schema;
 
 namespace Dalvonor.QUARERIO.SharedGeneralLedger

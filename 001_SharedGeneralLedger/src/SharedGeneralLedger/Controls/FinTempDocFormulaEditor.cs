@@ -18,7 +18,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
         MGS.Infra.UI.Controls.TextBox txtMain;
         private Button btnEdit;
 
-        public enum FormulaTypes { Price, Desc }
+        public enum FormulaTypes { Price = 4, Desc = 3, GroupField = 1, CriteriaField = 2, Acc = 5, Center = 6 }
 
         #region Infra IControl Properties and Methods
 

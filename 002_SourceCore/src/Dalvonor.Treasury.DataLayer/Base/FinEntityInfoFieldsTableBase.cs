@@ -11,7 +11,7 @@ namespace Dalvonor.Treasury.Data.Base {
     "FinEntityInfoFields",
     "Dalvonor.Treasury"
     )]
-    public class FinEntityInfoFieldsTableBase : DataTableBase {
+    public partial class FinEntityInfoFieldsTableBase : DataTableBase {
 
         // Data columns definition		
         public static DataColumnBase FinEntityFieldID;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using MGS.Data;
-using MGS.Security.WinUI;
 using MGS.Infra.UI.Messages;
 
 using Dalvonor.Treasury.BizFacadeLayer;

@@ -9,7 +9,6 @@ using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 using MGS.Infra.Tiers.Interfaces;
 using MGS.Data;
-using MGS.Data.Helper;
 using Janus.Windows.GridEX;
 using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;

@@ -7,10 +7,8 @@ using Dalvonor.Treasury.BizFacadeLayer;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 using MGS.Infra.UI.Messages;
 using Janus.Windows.GridEX;
-using Dalvonor.Treasury.UI.TreasuryConfig;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Report.Components;
 namespace Dalvonor.Treasury.UI.Reports.WinViewer
 {
     public class RptWinViewerBalance8 : RptBalanceWinViewer

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using MGS.Infra.UI.Controls.Ultra.Grid;
 using MGS.Security.Common;
-using MGS.Security.WinUI;
 
 using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.Data;

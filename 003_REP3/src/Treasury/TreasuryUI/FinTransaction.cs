@@ -12,7 +12,6 @@ using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;
 using MGS.Data;
-using MGS.Data.Helper;
 using Janus.Windows.GridEX;
 using Stimulsoft.Report;
 

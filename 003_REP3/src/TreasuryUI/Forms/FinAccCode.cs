@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MGS.Data;
-using MGS.Data.Helper;
 using MGS.Infra.Tiers.Interfaces;
 using MGS.Infra.UI;
 using MGS.Infra.UI.Messages;
@@ -14,6 +13,7 @@ using MGS.Infra.UI.Utils;
 using Janus.Windows.GridEX.EditControls;
 using MGS.Infra.UI.Controls;
 using Dalvonor.Treasury.BizFacadeLayer;
+using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;
 using Dalvonor.QUARERIO.SharedGeneralLedger;
 using MessageBox = MGS.Infra.UI.Messages.MessageBox;
@@ -457,7 +457,7 @@ namespace Dalvonor.Treasury.UI
         {
             bool find = false;
             this.Cursor = Cursors.WaitCursor;
-            if (e.direction == FrmQuickSearch.Direct.Up && NextFindIndex > 0 )
+            if (e.direction == FrmQuickSearch.Direct.UP && NextFindIndex > 0 )
             {
                 NextFindIndex--;
                 string f1 = dtRecords.Rows[NextFindIndex]["FinAccCompleteCode"].ToString();

@@ -18,9 +18,7 @@ using Dalvonor.Treasury.BizFacadeLayer;
 using MGS.Infra.UI.Messages;
 using MGS.Infra.UI.Utils;
 using MGS.Infra.Tiers;
-using MGS.Infra.Contexts;
 using MGS.Infra.Common.Utils;
-using MGS.Security.WinUI;
 
 using SHCtrl;
 using SHSaramadLock.Device;

@@ -12,7 +12,6 @@ namespace Dalvonor.Treasury.UI
 	using Dalvonor.Treasury.Data.Base;
 	using Dalvonor.Treasury.UI.Reports;
 	using Dalvonor.Treasury.BizFacadeLayer;
-	using Dalvonor.Treasury.UI.Reports.FinAccLedger;
 	using MGS.Data;		
 	/// <summary>
 	/// Summary description for FinReportViewerWin.

@@ -7,8 +7,8 @@ using MGS.Infra.UI.Controls.Ultra.Grid;
 using System.Drawing;
 using System.Windows.Forms;
 using MGS.Data;
-using DalvonorLib;
-using System.Data.SqlClient;
+using SqlConnection = Npgsql.NpgsqlConnection;
+using SqlDataAdapter = Npgsql.NpgsqlDataAdapter;
 
 namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
 {

@@ -64,12 +64,22 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.ImportExport
             Transfer_TableUpdateQuery,
             Transfer_TableMessageQuery,
             Transfer_SysTableAddLog,
+            Transfer_TableDetailView,
+            Transfer_DetailLinkingColName,
+            Transfer_TablePkColumnName,
+            Transfer_DetailTableSelectQueryOrderBy,
+            Transfer_MustAddLog,
+            Transfer_TableViewName,
         }
         public enum WriteModes
         {
             OverWrite = 1,
             Cancel,
             Confirm
+        }
+        public enum LogStatus
+        {
+            ToDestination = 1
         }
         public enum LogModes
         {
@@ -103,8 +113,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.ImportExport
 
         public static System.Data.DataTable FetchDataFromDB(string connectionString, string command, string returnTableName)
         {
-            System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(connectionString);
-            System.Data.SqlClient.SqlDataAdapter sqlDataAdapter = new System.Data.SqlClient.SqlDataAdapter(command, sqlConnection);
+            Npgsql.NpgsqlConnection sqlConnection = new Npgsql.NpgsqlConnection(connectionString);
+            Npgsql.NpgsqlDataAdapter sqlDataAdapter = new Npgsql.NpgsqlDataAdapter(command, sqlConnection);
             System.Data.DataTable dtReturn = null;
             sqlDataAdapter.SelectCommand.CommandTimeout = sqlConnection.ConnectionTimeout;
             if (!string.IsNullOrEmpty(returnTableName))
@@ -132,8 +142,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.ImportExport
 
         public static string ExecuteQueryScalar(string connectionString, string command)
         {
-            System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(connectionString);
-            System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand(command, sqlConnection);
+            Npgsql.NpgsqlConnection sqlConnection = new Npgsql.NpgsqlConnection(connectionString);
+            Npgsql.NpgsqlCommand sqlCommand = new Npgsql.NpgsqlCommand(command, sqlConnection);
             object objReturn = string.Empty;
             sqlCommand.CommandTimeout = sqlConnection.ConnectionTimeout;
             try

@@ -9,26 +9,14 @@ using MGS.Infra.Tiers;
 using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 using Dalvonor.Treasury.BizFacadeLayer;
-using Dalvonor.Treasury.UI.Report;
-using Dalvonor.QUARERIO.SharedGeneralLedger.UI;
 using MGS.Infra.UI.Messages;
-using MGS.Infra.Contexts;
 using SHCtrl;
 using Stimulsoft.Report;
 using Janus.Windows.GridEX.EditControls;
-using Dalvonor.QUARERIO.SharedObjects;
 using Janus.Windows.GridEX;
-using Dalvonor.QUARERIO.SharedController;
-using Janus.Windows.GridEX.Internal;
-using Dalvonor.QUARERIO.UI.BaseInfo;
-using Dalvonor.QUARERIO.ProxyData;
-using Dalvonor.SHSaramadClients;
-using MGS.Security.Common.ClientProxy;
 using Dalvonor.Treasury.Data;
 using MGS.Security.Common.Share;
-using MGS.Security.WinUI.UC;
 using MGS.Infra.UI;
-using Dalvonor.QUARERIO.Common;
 
 namespace Dalvonor.Treasury.UI
 {

@@ -13,7 +13,7 @@ namespace Dalvonor.Treasury.UI
             Janus.Windows.GridEX.GridEXLayout gridPayment_Layout_0 = new Janus.Windows.GridEX.GridEXLayout();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmReceive));
             Janus.Windows.GridEX.GridEXLayout gridDocs_Layout_0 = new Janus.Windows.GridEX.GridEXLayout();
-            Dalvonor.Treasury.UI.Controls.FinAccCodeInfo finAccCodeInfo1 = new Dalvonor.Treasury.UI.Controls.FinAccCodeInfo();
+            Dalvonor.Treasury.UI.FinAccCodeInfo finAccCodeInfo1 = new Dalvonor.Treasury.UI.FinAccCodeInfo();
             this.gridPayment = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid();
             this.gridEditor = new MGS.Infra.UI.Controls.GridEditor();
             this.btnToTheFund = new System.Windows.Forms.Button();

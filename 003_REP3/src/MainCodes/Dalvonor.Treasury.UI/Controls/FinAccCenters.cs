@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using MGS.Data;
 using MGS.Infra.UI;
 using MGS.Infra.Tiers;
-using MGS.Infra.Contexts;
 using MGS.Infra.UI.Utils;
 using MGS.Infra.UI.Messages;
 using MGS.Infra.UI.Controls;
@@ -22,7 +21,7 @@ namespace Dalvonor.Treasury.UI.Controls
 	/// <summary>
 	/// Summary description for FinAccCenters.
 	/// </summary>
-	public class FinAccCenters : System.Windows.Forms.UserControl
+	public partial class FinAccCenters : System.Windows.Forms.UserControl
 	{
         public delegate void FinCenterDoubleClickHandler(object sender, Janus.Windows.GridEX.RowActionEventArgs e);
         public event FinCenterDoubleClickHandler FinCenterDoubleClick;

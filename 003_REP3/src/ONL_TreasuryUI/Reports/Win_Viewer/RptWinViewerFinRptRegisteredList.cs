@@ -3,10 +3,6 @@ using System.Collections;
 using Dalvonor.Treasury.BizFacadeLayer;
 using MGS.Infra.Tiers.Interfaces;
 using MGS.Infra.Tiers;
-using MGS.Security.WinUI;
-using Dalvonor.Treasury.Paya.Common.UI;
-using Shaar.ExceptionHandle;
-using MGS.Infra.UI.Controls.Ultra.Editors;
 
 namespace Dalvonor.Treasury.UI.Reports.WinViewer
 {

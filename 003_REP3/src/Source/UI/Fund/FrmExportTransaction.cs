@@ -6,11 +6,7 @@ using System.Data;
 using System.Drawing;
 using MGS.Infra.UI.Messages;
 
-using MGS.Infra.Common.Constants;
-using MGS.Infra.Contexts;
-using MGS.Infra.UI.Controls.UltraListView;
 using MGS.Infra.UI.Controls;
-using MGS.Infra.Tiers.Validation;
 using MGS.Data;
 using MGS.Infra.Common.Utils;
 using MGS.Infra.UI.Utils;

@@ -104,7 +104,7 @@ namespace Dalvonor.Treasury.UI.Controls
 			this.timerFind = new System.Windows.Forms.Timer(this.components);
 			this.tabCtrl = new System.Windows.Forms.TabControl();
 			this.tabTreeView = new System.Windows.Forms.TabPage();
-			this.finAccCodesTree = new Dalvonor.Treasury.UI.Controls.FinAccCodesTree();
+			this.finAccCodesTree = new Dalvonor.Treasury.UI.FinAccCodesTree();
 			this.tabSearch = new System.Windows.Forms.TabPage();
 			this.chkShowOnlyLastLevel = new System.Windows.Forms.CheckBox();
 			this.chkShowAllLevelDesc = new System.Windows.Forms.CheckBox();
@@ -227,8 +227,8 @@ namespace Dalvonor.Treasury.UI.Controls
 			this.finAccCodesTree.SelectedNode = null;
 			this.finAccCodesTree.Size = new System.Drawing.Size(594, 259);
 			this.finAccCodesTree.TabIndex = 1;
-			this.finAccCodesTree.FinAccChange += new Dalvonor.Treasury.UI.Controls.FinAccCodesTree.FinAccChangeHandler(this.finAccCodesTree_FinAccChange);
-			this.finAccCodesTree.FinAccDoubleClick += new Dalvonor.Treasury.UI.Controls.FinAccCodesTree.FinAccDoubleClickHandler(this.finAccCodesTree_FinAccDoubleClick);
+			this.finAccCodesTree.FinAccChange += new Dalvonor.Treasury.UI.FinAccCodesTree.FinAccChangeHandler(this.finAccCodesTree_FinAccChange);
+			this.finAccCodesTree.FinAccDoubleClick += new Dalvonor.Treasury.UI.FinAccCodesTree.FinAccDoubleClickHandler(this.finAccCodesTree_FinAccDoubleClick);
             this.finAccCodesTree.KeyDown += new System.Windows.Forms.KeyEventHandler(this.finAccCodesTree_KeyDown);
 			// 
 			// tabSearch

@@ -9,9 +9,7 @@ using Dalvonor.Treasury.Data.Base;
 using Dalvonor.Treasury.UI.Common;
 using Dalvonor.Treasury.BizFacadeLayer;
 using MGS.Infra.UI.Messages;
-using MGS.Security.WinUI;
 using MGS.Infra.UI;
-using MGS.Data.Helper;
 using Janus.Data;
 using MGS.Infra.UI.Controls;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using MGS.Data;
-using MGS.Data.Helper;
 using MGS.Infra.Tiers;
 using MGS.Infra.UI;
 using MGS.Infra.UI.Messages;
@@ -337,12 +336,12 @@ namespace Dalvonor.Treasury.UI
             else if (e.direction == FrmQuickSearch.Direct.Down && !nextrow)
                 SearchColPos++;
 
-            if (e.direction == FrmQuickSearch.Direct.Up && nextrow)
+            if (e.direction == FrmQuickSearch.Direct.UP && nextrow)
             {
                 SearchRowPos--;
                 SearchColPos = gridRows.GetRow().Cells.Count - 1;
             }
-            else if (e.direction == FrmQuickSearch.Direct.Up && !nextrow)
+            else if (e.direction == FrmQuickSearch.Direct.UP && !nextrow)
                 SearchColPos--;
 
             int i = TextSearch(e.FindString, e.ReplaceString,

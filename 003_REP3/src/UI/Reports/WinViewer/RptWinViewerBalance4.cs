@@ -1,20 +1,12 @@
 using System;
 using System.Data;
 using System.Collections;
-using MGS.Infra.Contexts;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 using Dalvonor.QUARERIO.SharedGeneralLedger;
-using Dalvonor.QUARERIO.SharedGeneralLedger.DataAccess;
 using Dalvonor.Treasury.BizFacadeLayer;
 using Janus.Windows.GridEX;
-using MGS.Data.MemoryStructures.GlobalDataCaching;
-using Dalvonor.Treasury.UICommon;
 using System.Windows.Forms;
-using Janus.Windows.UI.CommandBars;
-using Dalvonor.Treasury.Data.DataAccess;
-using Dalvonor.Treasury.Data.DataAccess.DataAccessInterfaces;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Engine;
 
 namespace Dalvonor.Treasury.UI.Reports.WinViewer
 {

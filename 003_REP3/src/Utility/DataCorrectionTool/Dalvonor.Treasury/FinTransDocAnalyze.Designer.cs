@@ -10,7 +10,6 @@ namespace Dalvonor.Treasury.UI
     using Janus.Windows.EditControls;
     using Janus.Windows.GridEX;
     using MGS.Infra.UI.Controls.Ultra.Grid;
-    using MGS.Infra.Contexts;
     using EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType;
 
     public class FinTransDocAnalyze : System.Windows.Forms.Form

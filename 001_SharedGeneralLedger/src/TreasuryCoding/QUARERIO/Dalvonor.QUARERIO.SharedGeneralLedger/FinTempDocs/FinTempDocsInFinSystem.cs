@@ -16,6 +16,7 @@ using Dalvonor.Treasury.Data.Base;
 using Janus.Windows.GridEX;
 using Dalvonor.QUARERIO.SharedGeneralLedger;
 using MessageBox = MGS.Infra.UI.Messages.MessageBox;
+using FinAccCenters = Dalvonor.Treasury.UI.Controls.FinAccCenters;
 
 namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
 {
@@ -308,7 +309,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
             if (this.chkOnlyNewTempTransactions.Checked)
                 crit = Criteria.AndCriteria(crit, Criteria.IsNullCriteria(FinTransactionsTempHTableBase.FinTransactionsHID.ColumnName));
             
-            HeaderDataTbl = acbFacade.GetByCriteria(crit, odBy) as DataTable;
+            HeaderDataTbl = (DataTable)acbFacade.GetByCriteria(crit, odBy);
 
             this.grdHeader.SetDataSource(HeaderDataTbl);
         }
@@ -333,7 +334,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
 
                     FinTransactionsTempRowBFL acbFacade = new FinTransactionsTempRowBFL();
                     Criteria crit = Criteria.EqualCriteria(FinTransactionsTempHTableBase.FinTransactionsTempHID.ColumnName, this.grdHeader.GetRow().Cells[FinTransactionsTempHTableBase.FinTransactionsTempHID.ColumnName].Value);
-                    DataTable DetailsDataTbl = acbFacade.GetByCriteria(crit) as DataTable;
+                    DataTable DetailsDataTbl = (DataTable)acbFacade.GetByCriteria(crit);
                     DetailsDataTbl.DefaultView.Sort = string.Format("{0} ASC", FinTransactionsTempRowTableBase.FinTransactionsTempDRow.ColumnName);
                     this.grdDetails.DataSource = DetailsDataTbl.DefaultView.ToTable();
 
@@ -409,7 +410,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
             #region Get the Default Fin Periodid To Save New FinTransactions
             FinPeriodInfoBFL FinPeriodFacade = new FinPeriodInfoBFL();
             Criteria Crit = Criteria.AndCriteria(Criteria.LessThanOrEqualCriteria(FinPeriodInfoTableBase.FinPeriodStartDate.ColumnName, DateTime.Now.ToShortDateString()), Criteria.GreaterThanOrEqualCriteria(FinPeriodInfoTableBase.FinPeriodEndDate.ColumnName, DateTime.Now.ToShortDateString()));
-            DataTable dtFinPeriods = FinPeriodFacade.GetByCriteria(Crit) as DataTable;
+            DataTable dtFinPeriods = (DataTable)FinPeriodFacade.GetByCriteria(Crit);
             if (dtFinPeriods != null)
                 if (dtFinPeriods.Rows.Count > 0)
                 {

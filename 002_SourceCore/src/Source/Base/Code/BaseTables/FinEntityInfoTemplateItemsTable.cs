@@ -7,7 +7,7 @@ namespace Dalvonor.Treasury.Data
 		#region FinEntityInfoTemplateItemsTableBase
 
     [EntityDescriptor("FinEntityInfoTemplateItems", "FinEntityInfoTemplateItems", "Dalvonor.Treasury", ViewName = "v_FinEntityInfoTemplateItems", SequenceName = "AutoIncrement")]
-    public class FinEntityInfoTemplateItemsTableBase : DataTableBase
+    public partial class FinEntityInfoTemplateItemsTableBase : DataTableBase
     {
         #region Static
 

@@ -8,7 +8,7 @@ using Janus.Windows.GridEX;
 using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Utils;
 using MGS.Infra.UI.Controls.Ultra.Grid;
-using MGS.Data.Base;
+using MessageBox = MGS.Infra.UI.Messages.MessageBox;
 using MGS.Data;
 using MGS.Infra.UI.Messages;
 using MGS.Infra.UI;

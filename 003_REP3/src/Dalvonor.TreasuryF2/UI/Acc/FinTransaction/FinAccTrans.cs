@@ -9,25 +9,19 @@ using Janus.Windows.GridEX.EditControls;
 
 using MGS.Infra;
 using MGS.Data;
-using MGS.Data.Helper;
 using MGS.Infra.UI;
 using MGS.Infra.UI.Controls;
 using MGS.Infra.UI.Utils;
 using MGS.Infra.Common.Utils;
 using MGS.Infra.Tiers;
 using MGS.Infra.UI.Messages;
-using MGS.Infra.UI.ExtenderProvider.Toolbar;
-using MGS.Infra.Contexts;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 
 using Dalvonor.Treasury.Data.Base;
-using Dalvonor.Treasury.Data.Helper;
 using Dalvonor.Treasury.BizFacadeLayer;
 
-using Dalvonor.SharedGeneralLedgerFManager;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
-using MGS.Security.WinUI;
 #endregion
 
 namespace Dalvonor.Treasury.UI

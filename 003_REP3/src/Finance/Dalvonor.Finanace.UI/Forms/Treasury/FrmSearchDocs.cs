@@ -9,13 +9,11 @@ using System.Data;
 using MGS.Data;
 using MGS.Infra.Tiers;
 using Janus.Windows.GridEX;
-using Dalvonor.QUARERIO.SharedGeneralLedger.Tools;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 using MGS.Infra.UI.Messages;
 using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;
-using Dalvonor.QUARERIO.SharedGeneralLedger.DataTable;
 namespace Dalvonor.Treasury.UI
 {
   public partial class FrmSearchDocs : BaseForm

@@ -77,5 +77,10 @@ namespace Dalvonor.Treasury.UI
             }
             return new string(arr);
         }
+
+        public static string ConvertToSolarDate(DateTime date)
+        {
+            return Shaar.General.UtilProject.GeneralModules.ConvertToSolarDate(date);
+        }
     }
 }

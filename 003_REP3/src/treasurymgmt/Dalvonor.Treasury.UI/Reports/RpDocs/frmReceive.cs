@@ -8,7 +8,6 @@ namespace Dalvonor.Treasury.UI
 
     using Janus.Windows.GridEX;
 	using MGS.Data;
-	using MGS.Data.Helper;
 	using MGS.Infra.UI;
 	using MGS.Infra.UI.Controls;
 	using MGS.Infra.UI.Controls.Ultra;

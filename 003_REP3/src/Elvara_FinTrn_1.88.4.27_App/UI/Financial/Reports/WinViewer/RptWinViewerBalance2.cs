@@ -5,16 +5,11 @@ using System.Windows.Forms;
 
 using Janus.Windows.GridEX;
 using MGS.Infra.UI.Messages;
-using MGS.Infra.UI.Controls.Ultra.ImageList;
-using MGS.Infra.UI.Controls.Ultra.Toolbar;
-using MGS.Infra.UI.ErrorHandling;
 using MGS.Infra.UI.Utils;
 using Stimulsoft.Report;
 
-using MGS.Infra.UI.Controls.Ultra.Editors;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 
-using MGS.Infra.Contexts;
 using Dalvonor.Treasury.BizFacadeLayer;
 
 

@@ -5,11 +5,10 @@ using Janus.Windows.GridEX;
 using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;
 using Dalvonor.Treasury.BizFacadeLayer;
-using Dalvonor.Treasury.Data.SPCaller;
 using MGS.Data;
 using System.Windows.Forms;
 using MGS.Infra.UI;
-using MGS.Infra.UI.Controls.ListBox;
+using static MGS.Infra.UI.Controls.ListBox;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 
 namespace Dalvonor.Treasury.UI

@@ -7,17 +7,11 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
 	using System.Collections;
 	using System.Windows.Forms;
 
-	using Stimulsoft.Report.Chart;
-	using Stimulsoft.Report.Components;
-	using Stimulsoft.Report.Print;
 
 	using Dalvonor.Treasury.Data;
 	using Dalvonor.Treasury.Data.Base;
 	using Dalvonor.Treasury.BizFacadeLayer;
-	using Dalvonor.Treasury.UI.Reports.WinForm;
 
-	using MGS.Infra.UI.Utils.UltraGridUtils;
-	using MGS.Infra.Contexts;
 	using MGS.Infra.UI.Controls.Ultra.Grid;
 	using MGS.Infra.UI.Messages;
 	using MGS.Infra.Common.Utils;

@@ -8,19 +8,15 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Dalvonor.Treasury.UI.Reports.WinForm;
 
 using Dalvonor.QUARERIO.SharedGeneralLedger;
-using Dalvonor.QUARERIO.SharedGeneralLedger.DataAccess;
 
 using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;
 
 using MGS.Data;
-using MGS.Infra.Contexts;
 using MGS.Infra.Common.Utils;
-using MGS.Infra.UI.Utils.UltraGridUtils;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 using MGS.Infra.UI.Messages;
 using Janus.Windows.GridEX;

@@ -1,0 +1,31 @@
+namespace Dalvonor.Treasury.UI.Reports.WinForms
+{
+    partial class FrmFinalPriceReport
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // FrmFinalPriceReport
+            // 
+            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.Name = "FrmFinalPriceReport";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "گزارش قيمت تمام شده";
+            this.ResumeLayout(false);
+        }
+    }
+}
