@@ -11,6 +11,8 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("MGS.Infra.UI")]
+
 namespace Janus.Windows.GridEX
 {
     public class GridEX : Control, ISupportInitialize
@@ -48,7 +50,7 @@ namespace Janus.Windows.GridEX
 
         public GridEX()
         {
-            RootTable = new GridEXTable(this);
+            Table = new GridEXTable(this);
             Tables = new GridEXTableCollection(this);
             SelectedItems = new GridEXSelectedItemCollection(this);
             AlternatingRowFormatStyle = new GridEXFormatStyle();
@@ -127,12 +129,18 @@ namespace Janus.Windows.GridEX
 
         #region Properties
 
-        public GridEXTable RootTable { get; private set; }
+        // The root table: none until the grid has columns or data, as the designer leaves it.
+        public GridEXTable RootTable
+        {
+            get { return Table.Columns.Count == 0 && dataSource == null ? null : Table; }
+        }
+
+        internal GridEXTable Table { get; private set; }
         public GridEXTableCollection Tables { get; private set; }
 
         public GridEXTable CurrentTable
         {
-            get { return RootTable; }
+            get { return Table; }
         }
 
         public GridEXSelectedItemCollection SelectedItems { get; private set; }
@@ -239,9 +247,9 @@ namespace Janus.Windows.GridEX
             }
             set
             {
-                if (value >= 0 && value < RootTable.Columns.Count)
+                if (value >= 0 && value < Table.Columns.Count)
                 {
-                    CurrentColumn = RootTable.Columns[value];
+                    CurrentColumn = Table.Columns[value];
                 }
             }
         }
@@ -322,7 +330,7 @@ namespace Janus.Windows.GridEX
             if (boundView != null)
             {
                 boundView.ListChanged += BoundListChanged;
-                if (RootTable.Columns.Count == 0)
+                if (Table.Columns.Count == 0)
                 {
                     RetrieveStructure();
                     return;
@@ -336,7 +344,7 @@ namespace Janus.Windows.GridEX
             quiet++;
             try
             {
-                RootTable.Columns.Clear();
+                Table.Columns.Clear();
                 if (boundView != null)
                 {
                     foreach (DataColumn dc in boundView.Table.Columns)
@@ -345,7 +353,7 @@ namespace Janus.Windows.GridEX
                         c.Key = dc.ColumnName;
                         c.DataMember = dc.ColumnName;
                         c.Caption = dc.Caption;
-                        RootTable.Columns.Add(c);
+                        Table.Columns.Add(c);
                     }
                 }
             }
@@ -438,7 +446,7 @@ namespace Janus.Windows.GridEX
             totalBar.Invalidate();
         }
 
-        // Recreates the DataGridView columns from RootTable.Columns and rebinds the view.
+        // Recreates the DataGridView columns from Table.Columns and rebinds the view.
         private void Rebuild()
         {
             if (initDepth > 0)
@@ -453,7 +461,7 @@ namespace Janus.Windows.GridEX
             {
                 view.DataSource = null;
                 view.Columns.Clear();
-                foreach (GridEXColumn c in RootTable.Columns)
+                foreach (GridEXColumn c in Table.Columns)
                 {
                     view.Columns.Add(CreateViewColumn(c));
                 }
@@ -616,7 +624,7 @@ namespace Janus.Windows.GridEX
                 filterBar.BackColor = FilterRowFormatStyle.BackColor;
             }
             totalBar.Visible = totalRow == InheritableBoolean.True;
-            filterBar.Visible = filterMode == FilterMode.Automatic && RootTable.Columns.Count > 0;
+            filterBar.Visible = filterMode == FilterMode.Automatic && Table.Columns.Count > 0;
         }
 
         public void BeginInit()
@@ -688,12 +696,12 @@ namespace Janus.Windows.GridEX
 
         public object GetValue(string columnKey)
         {
-            return GetValue(RootTable.Columns[columnKey]);
+            return GetValue(Table.Columns[columnKey]);
         }
 
         public object GetValue(int columnIndex)
         {
-            return GetValue(RootTable.Columns[columnIndex]);
+            return GetValue(Table.Columns[columnIndex]);
         }
 
         public object GetValue(GridEXColumn column)
@@ -704,12 +712,12 @@ namespace Janus.Windows.GridEX
 
         public void SetValue(string columnKey, object value)
         {
-            SetValue(RootTable.Columns[columnKey], value);
+            SetValue(Table.Columns[columnKey], value);
         }
 
         public void SetValue(int columnIndex, object value)
         {
-            SetValue(RootTable.Columns[columnIndex], value);
+            SetValue(Table.Columns[columnIndex], value);
         }
 
         public void SetValue(GridEXColumn column, object value)
@@ -776,7 +784,7 @@ namespace Janus.Windows.GridEX
             {
                 pending = boundView.AddNew();
             }
-            foreach (GridEXColumn c in RootTable.Columns)
+            foreach (GridEXColumn c in Table.Columns)
             {
                 DataColumn dc = FindDataColumn(c.BoundName);
                 if (dc != null && c.DefaultValue != null && pending.Row.IsNull(dc))
@@ -1247,18 +1255,18 @@ namespace Janus.Windows.GridEX
         private void ApplySortToView()
         {
             StringBuilder sort = new StringBuilder();
-            foreach (GridEXGroup g in RootTable.Groups)
+            foreach (GridEXGroup g in Table.Groups)
             {
                 AppendSort(sort, g.Column, SortOrder.Ascending);
             }
-            foreach (GridEXSortKey k in RootTable.SortKeys)
+            foreach (GridEXSortKey k in Table.SortKeys)
             {
                 AppendSort(sort, k.Column, k.SortOrder);
             }
             foreach (DataGridViewColumn dc in view.Columns)
             {
                 dc.HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.None;
-                foreach (GridEXSortKey k in RootTable.SortKeys)
+                foreach (GridEXSortKey k in Table.SortKeys)
                 {
                     if (dc.Tag == k.Column)
                     {
@@ -1303,11 +1311,11 @@ namespace Janus.Windows.GridEX
                 return;
             }
             SortOrder order = SortOrder.Ascending;
-            if (RootTable.SortKeys.Count > 0 && RootTable.SortKeys[0].Column == c && RootTable.SortKeys[0].SortOrder == SortOrder.Ascending)
+            if (Table.SortKeys.Count > 0 && Table.SortKeys[0].Column == c && Table.SortKeys[0].SortOrder == SortOrder.Ascending)
             {
                 order = SortOrder.Descending;
             }
-            RootTable.SortKeys.Set(new GridEXSortKey(c, order));
+            Table.SortKeys.Set(new GridEXSortKey(c, order));
             ApplySort();
             OnSortKeysChanged(EventArgs.Empty);
         }
@@ -1318,7 +1326,7 @@ namespace Janus.Windows.GridEX
             int band = GroupBand;
             List<int> old = new List<int>(groupStarts);
             groupStarts.Clear();
-            if (RootTable.Groups.Count > 0 && boundView != null)
+            if (Table.Groups.Count > 0 && boundView != null)
             {
                 string previous = null;
                 for (int i = 0; i < boundView.Count; i++)
@@ -1362,7 +1370,7 @@ namespace Janus.Windows.GridEX
         {
             StringBuilder text = new StringBuilder();
             GridEXRow row = new GridEXRow(this, position, RowType.Record, boundView[position]);
-            foreach (GridEXGroup g in RootTable.Groups)
+            foreach (GridEXGroup g in Table.Groups)
             {
                 if (text.Length > 0)
                 {
@@ -1671,7 +1679,7 @@ namespace Janus.Windows.GridEX
         {
             ContextMenuStrip menu = new ContextMenuStrip();
             menu.RightToLeft = RightToLeft;
-            foreach (GridEXColumn c in RootTable.Columns)
+            foreach (GridEXColumn c in Table.Columns)
             {
                 if (c.Caption.Length == 0 || c.Width <= 0)
                 {
@@ -1878,7 +1886,7 @@ namespace Janus.Windows.GridEX
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemAdded
                 || e.ListChangedType == ListChangedType.ItemDeleted || e.ListChangedType == ListChangedType.ItemMoved)
             {
-                if (RootTable.Groups.Count > 0 && IsHandleCreated)
+                if (Table.Groups.Count > 0 && IsHandleCreated)
                 {
                     BeginInvoke(new Action(ComputeGroups));
                 }
@@ -2081,7 +2089,7 @@ namespace Janus.Windows.GridEX
                     box.Dispose();
                 }
                 boxes.Clear();
-                foreach (GridEXColumn c in owner.RootTable.Columns)
+                foreach (GridEXColumn c in owner.Table.Columns)
                 {
                     if (owner.FindDataColumn(c.BoundName) == null)
                     {

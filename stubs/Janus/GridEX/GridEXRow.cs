@@ -126,12 +126,12 @@ namespace Janus.Windows.GridEX
 
         public int Count
         {
-            get { return row.GridEX.RootTable.Columns.Count; }
+            get { return row.GridEX.Table.Columns.Count; }
         }
 
         public GridEXCell this[int index]
         {
-            get { return new GridEXCell(row, row.GridEX.RootTable.Columns[index], null); }
+            get { return new GridEXCell(row, row.GridEX.Table.Columns[index], null); }
         }
 
         public GridEXCell this[GridEXColumn column]
@@ -143,7 +143,7 @@ namespace Janus.Windows.GridEX
         {
             get
             {
-                GridEXColumn column = row.GridEX.RootTable.Columns[key];
+                GridEXColumn column = row.GridEX.Table.Columns[key];
                 if (column == null && !row.GridEX.HasDataColumn(key))
                 {
                     throw new ArgumentException("No column with key '" + key + "' in the grid.", "key");

@@ -37,12 +37,12 @@ namespace Janus.Windows.GridEX
 
         public GridEXTable this[int index]
         {
-            get { return index == 0 ? grid.RootTable : null; }
+            get { return index == 0 ? grid.Table : null; }
         }
 
         public IEnumerator<GridEXTable> GetEnumerator()
         {
-            yield return grid.RootTable;
+            yield return grid.Table;
         }
 
         IEnumerator IEnumerable.GetEnumerator()

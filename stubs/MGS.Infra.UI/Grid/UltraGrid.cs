@@ -115,17 +115,17 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
             get { return editType == EditType.Date || editType == EditType.DateNoEdit; }
         }
 
-        protected override bool ReadOnlyCell
+        protected internal override bool ReadOnlyCell
         {
             get { return editType == EditType.NoEdit || editType == EditType.RowNo || editType == EditType.DateNoEdit; }
         }
 
-        protected override bool CustomEditCell
+        protected internal override bool CustomEditCell
         {
             get { return editType == EditType.CustomEdit; }
         }
 
-        protected override bool CheckBoxCell
+        protected internal override bool CheckBoxCell
         {
             get { return editType == EditType.CheckBox || ColumnType == ColumnType.CheckBox; }
         }
@@ -162,13 +162,13 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
 
         public int Count
         {
-            get { return grid.RootTable.Columns.Count; }
+            get { return grid.Table.Columns.Count; }
         }
 
         public UltraGridColumn Add(UltraGridColumn column)
         {
             column.Grid = grid;
-            grid.RootTable.Columns.Add(column);
+            grid.Table.Columns.Add(column);
             column.LoadLookup();
             return column;
         }
@@ -176,23 +176,23 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
         // The position of the column with this key (or data member), or -1.
         public int ThisKeyPosition(string key)
         {
-            GridEXColumn column = grid.RootTable.Columns[key];
+            GridEXColumn column = grid.Table.Columns[key];
             return column == null ? -1 : column.Index;
         }
 
         public UltraGridColumn GetColumnInPosition(int position)
         {
-            return grid.RootTable.Columns[position] as UltraGridColumn;
+            return grid.Table.Columns[position] as UltraGridColumn;
         }
 
         public void RemoveAt(int position)
         {
-            grid.RootTable.Columns.RemoveAt(position);
+            grid.Table.Columns.RemoveAt(position);
         }
 
         public void Clear()
         {
-            grid.RootTable.Columns.Clear();
+            grid.Table.Columns.Clear();
         }
     }
 
@@ -334,7 +334,7 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
                 DataRowView data = row.DataRow as DataRowView;
                 if (data == null || data.Row.RowState != DataRowState.Added && data.Row.RowState != DataRowState.Modified)
                     continue;
-                foreach (GridEXColumn c in RootTable.Columns)
+                foreach (GridEXColumn c in Table.Columns)
                 {
                     UltraGridColumn column = c as UltraGridColumn;
                     if (column == null || !column.Required || string.IsNullOrEmpty(column.DataMember)
