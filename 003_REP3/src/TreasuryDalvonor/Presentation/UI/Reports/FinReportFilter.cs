@@ -117,9 +117,9 @@ namespace Dalvonor.Treasury.UI
                     Dalvonor.Treasury.BizFacadeLayer.FinAccSystemInfo finInfo = new Dalvonor.Treasury.BizFacadeLayer.FinAccSystemInfo();
                     finInfo.GetFinAccSystemInfo();
                     string IP = System.Configuration.ConfigurationManager.AppSettings["ServerIP"];
-                    SHDratadexLock.Device.Lock SoftLock = new SHDratadexLock.Device.Lock("LOCK-PRODUCT-KEY-PLACEHOLDER", IP);
-                    SHDratadexLock.Schema.Storage storage = new SHDratadexLock.Schema.Storage();
-                    SHDratadexLock.Schema.SystemSetting Setting = storage.Deserialize(SoftLock.NetworkRead(), finInfo.CompanyFarsiName);
+                    SHSaramadLock.Device.Lock SoftLock = new SHSaramadLock.Device.Lock("LOCK-PRODUCT-KEY-PLACEHOLDER", IP);
+                    SHSaramadLock.Schema.Storage storage = new SHSaramadLock.Schema.Storage();
+                    SHSaramadLock.Schema.SystemSetting Setting = storage.Deserialize(SoftLock.NetworkRead(), finInfo.CompanyFarsiName);
                     int x = finInfo.LevelCount - Setting.FinancialSystem.LevelCount;
                     if (x < 0)//Levle Count
                         return;
