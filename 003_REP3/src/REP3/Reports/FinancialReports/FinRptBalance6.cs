@@ -1,33 +1,15 @@
-using System.Collections.Generic;
-using Microsoft.Reporting.WinForms;
 using Dalvonor.Treasury.UI.Reports.WinViewer;
 namespace Dalvonor.Treasury.UI.Reports
 {
-    public class FinRptBalance6 : FinRptBalance
+    /// <summary>
+    /// تراز شش ستوني: همان تراز هشت ستوني با نمايشگر شش ستوني
+    /// </summary>
+    public class FinRptBalance6 : FinRptBalance8
     {
         public FinRptBalance6()
         {
             this.ReportFileName = "Balance6.rdlc";
-            RptOptionsList.Add(ReportOptionsInfo.GetFirstPeriodInSeprateColumn());
-
-            RptWinViewerBalance6 ReportWinViewer = new RptWinViewerBalance6();
-            winViewer = ReportWinViewer;
-            RptOptionsList.Add(ReportOptionsInfo.GetShowSeprateForEveryAcc());
-            RptOptionsList.Add(ReportOptionsInfo.GetShowInSepratePagesInfo());
-
-        }
-
-        public override List<ReportParameter> GetReportParameters()
-        {
-            List<ReportParameter> Params = new List<ReportParameter>();
-            Params.Add(new ReportParameter("ReportLevel", this.FinAccLevel.ToString()));
-            Params.Add(new ReportParameter("StartDate", this.startDate.ToString()));
-            Params.Add(new ReportParameter("FinishDate", this.endDate.ToString()));
-            Params.Add(new ReportParameter("StartTransNo", this.startTransNo.ToString()));
-            Params.Add(new ReportParameter("FinishTransNo", this.endTransNo.ToString()));
-            Params.Add(new ReportParameter("HideDetailSummerize", repParamHideDetailSummerize.ToString()));
-            return Params;
-
+            winViewer = new RptWinViewerBalance6();
         }
     }
 }
