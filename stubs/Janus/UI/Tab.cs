@@ -110,7 +110,6 @@ namespace Janus.Windows.UI.Tab
             TabPages = new UITabPageCollection(this);
             TabStripFormatStyle = new TabFormatStyle();
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
-            Padding = new Padding(2, StripHeight, 2, 2);
         }
 
         public event TabEventHandler SelectedTabChanged;
@@ -146,6 +145,24 @@ namespace Janus.Windows.UI.Tab
         private int StripHeight
         {
             get { return Font.Height + 10; }
+        }
+
+        // The pages fill the area below the strip.
+        public override Rectangle DisplayRectangle
+        {
+            get
+            {
+                Rectangle r = ClientRectangle;
+                return new Rectangle(r.X + 2, r.Y + StripHeight, Math.Max(0, r.Width - 4), Math.Max(0, r.Height - StripHeight - 2));
+            }
+        }
+
+        // A designer that never calls EndInit still ends the initialization when the control is shown.
+        protected override void OnCreateControl()
+        {
+            initDepth = 0;
+            base.OnCreateControl();
+            PerformLayout();
         }
 
         public void BeginInit()
