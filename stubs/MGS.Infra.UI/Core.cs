@@ -37,7 +37,7 @@ namespace MGS.Infra.UI
     }
 
     // Commands a bind manager raises Before/AfterCommandExec for. The numbers are those the callers cast
-    // (frmReceive: 7 leaves edit mode, 8 enters it, 11 is a new record).
+    // (frmReceive: 7 leaves edit mode, 8 enters it, 11 is a new record). Insert follows the writing of a new record.
     public enum CommandExecTypes
     {
         Nothing = 0,
@@ -48,7 +48,8 @@ namespace MGS.Infra.UI
         AddNew = 11,
         Cancel = 12,
         Delete = 13,
-        DataNavigation_AddNew = AddNew, AddNewRow = AddNew, Insert = AddNew, New = AddNew,
+        Insert = 14,
+        DataNavigation_AddNew = AddNew, AddNewRow = AddNew, New = AddNew,
         SaveEdit = Save, Update = Save,
         Cancell = Cancel,
         DataNavigation_Delete = Delete, DeleteRow = Delete

@@ -264,7 +264,8 @@ namespace MGS.Infra.UI.Utils
             OnStateChanged();
         }
 
-        // Validates the record, then writes the table (and the child rows of its relations) through the Service.
+        // Validates the record, then writes the table (and the child rows of its relations) through the Service; a new
+        // record that was written raises AfterCommandExec(Insert).
         private bool Save()
         {
             DataRow row = CurrentRow;
@@ -277,10 +278,13 @@ namespace MGS.Infra.UI.Utils
                 e.IsValid = false;
             if (e.IsValid && AfterValidateData != null)
                 AfterValidateData(this, e);
+            bool added = row != null && row.RowState == DataRowState.Added;
             if (!e.IsValid || !Write())
                 return false;
             if (row != null && row.RowState != DataRowState.Detached)
                 MoveTo(row);
+            if (added && AfterCommandExec != null)
+                AfterCommandExec(this, new CommandExecEventArgs(CommandExecTypes.Insert, row));
             return true;
         }
 
@@ -583,7 +587,7 @@ namespace MGS.Infra.UI.Utils
                 grid.EditLock = locked;
         }
 
-        // A user's change in a bound control (while it has the focus) puts the record into edit mode.
+        // A user's change in a bound control (while it has the focus; a pick from a combo's list) puts the record into edit mode.
         private void Hook(IControl control)
         {
             Control c = control as Control;
@@ -605,6 +609,8 @@ namespace MGS.Infra.UI.Utils
                 ((System.Windows.Forms.CheckBox)c).CheckedChanged += changed;
             else if (c is System.Windows.Forms.RadioButton)
                 ((System.Windows.Forms.RadioButton)c).CheckedChanged += changed;
+            else if (c is System.Windows.Forms.ComboBox)
+                ((System.Windows.Forms.ComboBox)c).SelectionChangeCommitted += changed;
             else if (c is ListControl)
                 ((ListControl)c).SelectedValueChanged += changed;
             else
