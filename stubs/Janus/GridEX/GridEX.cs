@@ -321,6 +321,7 @@ namespace Janus.Windows.GridEX
             if (boundView != null)
             {
                 boundView.ListChanged -= BoundListChanged;
+                boundView.Table.TableNewRow -= NewRowDefaults;
             }
             this.dataSource = dataSource;
             this.dataMember = dataMember ?? "";
@@ -330,6 +331,7 @@ namespace Janus.Windows.GridEX
             if (boundView != null)
             {
                 boundView.ListChanged += BoundListChanged;
+                boundView.Table.TableNewRow += NewRowDefaults;
                 if (Table.Columns.Count == 0)
                 {
                     RetrieveStructure();
@@ -784,15 +786,20 @@ namespace Janus.Windows.GridEX
             {
                 pending = boundView.AddNew();
             }
+            return pending;
+        }
+
+        // A new record of the data, made in the grid or by its owner, gets the columns' default values.
+        private void NewRowDefaults(object sender, DataTableNewRowEventArgs e)
+        {
             foreach (GridEXColumn c in Table.Columns)
             {
                 DataColumn dc = FindDataColumn(c.BoundName);
-                if (dc != null && c.DefaultValue != null && pending.Row.IsNull(dc))
+                if (dc != null && c.DefaultValue != null && e.Row.IsNull(dc))
                 {
-                    pending.Row[dc] = ConvertTo(c.DefaultValue, dc.DataType);
+                    e.Row[dc] = ConvertTo(c.DefaultValue, dc.DataType);
                 }
             }
-            return pending;
         }
 
         internal void EndRowEdit(GridEXRow row, DataRowView r)
