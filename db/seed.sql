@@ -38,3 +38,12 @@ SELECT row_number() OVER (), t, c, n FROM (VALUES
     (702, 1, 'عادی'), (702, 2, 'افتتاحیه'), (702, 3, 'اختتامیه'),
     (703, 1, 'دریافت'), (703, 2, 'پرداخت')
 ) AS v(t, c, n);
+
+-- The account states are picked by their description, which is the FinAccIsBlock value they stand for.
+UPDATE GeneralTable SET GeneralDesc = CASE GeneralCode WHEN 0 THEN 'False' ELSE 'True' END WHERE GeneralType = 6;
+
+-- The currencies (no screen of the program defines them): the national currency.
+INSERT INTO GeneralCurrencyInfo (CurrencyPersianName, CurrencyEnglishName, CurrencyDefineBySystem) VALUES ('ریال', 'Rial', true);
+
+-- The kinds of cost centre (no screen of the program defines them).
+INSERT INTO FinAccCenterType (FinAccCenterTypeDesc) VALUES ('مرکز هزینه'), ('پروژه');
