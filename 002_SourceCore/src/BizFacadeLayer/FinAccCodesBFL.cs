@@ -149,12 +149,17 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             }
         }
 
-        /// <summary>Saves the rows (refusing to delete accounts in use) and reads back the complete codes the database gave them.</summary>
+        /// <summary>
+        /// Saves the rows (refusing to delete accounts in use, and codes that don't fit their level or repeat a sibling's)
+        /// and reads back the complete codes the database gave them.
+        /// </summary>
         public override void SaveChanges(NpgsqlConnection connection, NpgsqlTransaction transaction, DataTable table)
         {
             foreach (DataRow row in table.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Deleted))
                 CheckDeletable(connection, transaction, row["FinAccID", DataRowVersion.Original]);
             DataRow[] saved = table.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified).ToArray();
+            foreach (DataRow row in saved)
+                CheckCode(connection, transaction, row);
             base.SaveChanges(connection, transaction, table);
             foreach (DataRow row in saved)
             {
@@ -167,6 +172,22 @@ namespace Dalvonor.Treasury.BizFacadeLayer
                                 row[reader.GetName(i)] = reader.GetValue(i);
                 }
             }
+        }
+
+        // An account's code has the digits of its level (the one below its parent's, GeneralSystemInfo keys 101…) and
+        // differs from its siblings' codes.
+        private static void CheckCode(NpgsqlConnection connection, NpgsqlTransaction transaction, DataRow row)
+        {
+            string code = Convert.ToString(row["FinAccCode"]).Trim();
+            object levelLen = Command(connection, transaction, "SELECT SystemInfoValue FROM GeneralSystemInfo WHERE SystemInfoKey = 101 + "
+                + "COALESCE((SELECT array_length(string_to_array(FinAccCompleteCode, '-'), 1) FROM FinAccCodes WHERE FinAccID = @p0), 0)",
+                Id(row["FinAccParentID"])).ExecuteScalar();
+            if (levelLen == null || code.Length != Convert.ToInt32(levelLen) || !code.All(char.IsDigit))
+                throw new InvalidOperationException("طول کد سرفصل با کدینگ سیستم مطابقت ندارد.");
+            object same = Command(connection, transaction, "SELECT 1 FROM FinAccCodes WHERE FinAccParentID IS NOT DISTINCT FROM @p0 "
+                + "AND FinAccCode = @p1 AND FinAccID IS DISTINCT FROM @p2", Id(row["FinAccParentID"]), code, Id(row["FinAccID"])).ExecuteScalar();
+            if (same != null)
+                throw new InvalidOperationException("کد سرفصل تکراری است.");
         }
 
         // An account with sub-accounts, voucher rows or treasury document rows stays.
