@@ -1,0 +1,169 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Dalvonor.QUARERIO.SharedGeneralLedger;
+using Dalvonor.Treasury.UI;
+using MGS.Infra.Tiers;
+using Xunit;
+
+namespace Dalvonor.Treasury.Tests.Jobs
+{
+    // What the setup screens' tests do as a user: find a control, press a button, read a record.
+    public static class SetupScreen
+    {
+        public static T Get<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        public static void Press(Control root, string name)
+        {
+            Get<Button>(root, name).PerformClick();
+            ShownMessages.Wait(100);
+        }
+
+        public static void Type(Control root, string name, string text)
+        {
+            Get<Control>(root, name).Text = text;
+        }
+
+        // A first-level account code that no account has yet.
+        public static string FreeRootCode()
+        {
+            return Enumerable.Range(10, 90).Select(i => i.ToString())
+                .First(c => QueryBFL.ExecuteScalar("SELECT 1 FROM FinAccCodes WHERE FinAccParentID IS NULL AND FinAccCode = @p0", c) == null);
+        }
+
+        public static object Account(string completeCode, string column)
+        {
+            return QueryBFL.ExecuteScalar("SELECT " + column + " FROM FinAccCodes WHERE FinAccCompleteCode = @p0", completeCode);
+        }
+
+        // Adds an account on the chart as a user does: New, the parent picked from the list (the tree follows it), code
+        // and name typed, Save.
+        public static void AddAccount(FinAccCode form, string parent, string code, string name)
+        {
+            Press(form, "btnAddNew");
+            if (parent != null)
+            {
+                Get<ComboBox>(form, "cmbFinAccParentCode").SelectedValue = Account(parent, "FinAccID");
+                ShownMessages.Wait(1200);
+            }
+            Type(form, "txtFinAccCode", code);
+            Type(form, "txtFinAccPersianName", name);
+            Press(form, "btnOk");
+        }
+
+        // A first-level account with a sub-account and its last-level account (codes root-01-001), made on the chart.
+        public static string Branch(FinAccCode form)
+        {
+            string root = FreeRootCode();
+            AddAccount(form, null, root, "دارایی " + root);
+            AddAccount(form, root, "01", "دارایی جاری");
+            AddAccount(form, root + "-01", "001", "صندوق");
+            return root;
+        }
+
+        // A final voucher of the current period with one row on an account.
+        public static void VoucherRow(string completeCode, long number)
+        {
+            object voucher = QueryBFL.ExecuteScalar("INSERT INTO FinTransactionsH (FinPeriodID, FinTransactionsNo, FinTransactionsDate, "
+                + "FinTransactionsHReferNo, FinTransactionsHStatus, FinTransactionType) VALUES (@p0, @p1, '2026-05-01', 0, 1, 1) "
+                + "RETURNING FinTransactionsHID", App.finAccSysInfo.CurrentFinPeriodID, number);
+            QueryBFL.ExecuteNonQuery("INSERT INTO FinTransactionRow (FinAccID, FinTransactionsHID, FinTransactionsDRow, FinTransactionsDDesc, "
+                + "FinTransactionsDDebitPrice, FinTransactionsDCreditPrice) VALUES (@p0, @p1, 1, 'row', 1000, 0)",
+                Account(completeCode, "FinAccID"), voucher);
+        }
+    }
+
+    [Collection("Program")]
+    public class AccountTests
+    {
+        [Fact]
+        public void AccountsAreAddedAtEachLevelEditedBlockedShownAndPrinted()
+        {
+            FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
+            string root = SetupScreen.Branch(form);
+            Assert.Equal("دارایی " + root + " - دارایی جاری - صندوق", SetupScreen.Account(root + "-01-001", "FinAccCompleteDesc"));
+
+            SetupScreen.Press(form, "btnEdit");
+            SetupScreen.Type(form, "txtFinAccPersianName", "صندوق مرکزی");
+            SetupScreen.Get<MGS.Infra.UI.Controls.StatusChanger>(form, "statusChangerMGS").SelectedValue = "True";
+            SetupScreen.Press(form, "btnOk");
+            Assert.Equal("صندوق مرکزی", SetupScreen.Account(root + "-01-001", "FinAccPersianName"));
+            Assert.Equal(true, SetupScreen.Account(root + "-01-001", "FinAccIsBlock"));
+
+            SetupScreen.Press(form, "btnShowStatus");
+            Assert.Contains("سطح حساب: 3", SetupScreen.Get<MGS.Infra.UI.Controls.TextBox>(form, "txtShowStatus").Text);
+
+            form.SelectFinAccNode(root);
+            ShownMessages.Wait();
+            ContextMenu print = (ContextMenu)typeof(FinAccCode).GetField("cntxMenuPrintType",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            print.MenuItems[0].PerformClick();
+            GeneralReportViewer viewer = (GeneralReportViewer)ProgramStart.MainWindow().MdiChildren.Last(f => f is GeneralReportViewer);
+            Assert.Equal(3, viewer.DataForView.Count);
+            viewer.Close();
+            form.Close();
+        }
+
+        [Fact]
+        public void CodeThatDoesNotFitItsLevelOrRepeatsASiblingsIsRefused()
+        {
+            FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
+            string root = SetupScreen.FreeRootCode();
+            SetupScreen.AddAccount(form, null, root, "بدهی " + root);
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.AddAccount(form, root, "1", "کوتاه");
+                SetupScreen.Press(form, "btnCancel");
+                SetupScreen.AddAccount(form, null, root, "تکراری");
+                SetupScreen.Press(form, "btnCancel");
+                Assert.Contains("طول کد سرفصل با کدینگ سیستم مطابقت ندارد.", messages.Texts[0]);
+                Assert.Contains("کد سرفصل تکراری است.", messages.Texts[1]);
+            }
+            Assert.Equal(0L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinAccCodes WHERE FinAccCompleteCode LIKE @p0 || '-%' "
+                + "OR FinAccPersianName = 'تکراری'", root));
+            form.Close();
+        }
+
+        [Fact]
+        public void AccountWithSubAccountsOrVoucherRowsIsNotDeletedNorGivenSubAccounts()
+        {
+            FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
+            string root = SetupScreen.Branch(form);
+            SetupScreen.VoucherRow(root + "-01-001", 1);
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.AddAccount(form, root + "-01-001", "", "زیر حساب");
+                SetupScreen.Press(form, "btnCancel");
+                form.SelectFinAccNode(root + "-01");
+                ShownMessages.Wait();
+                SetupScreen.Press(form, "btnDelete");
+                form.SelectFinAccNode(root + "-01-001");
+                ShownMessages.Wait();
+                SetupScreen.Press(form, "btnDelete");
+                Assert.Equal("با این سرفصل سند زده شده است.", messages.Texts[0]);
+                Assert.Contains("سرفصل زیرمجموعه دارد و قابل حذف نیست.", messages.Texts[2]);
+                Assert.Contains("با این سرفصل سند صادر شده و قابل حذف نیست.", messages.Texts[4]);
+            }
+            Assert.Equal(3L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinAccCodes WHERE FinAccCompleteCode LIKE @p0 || '%'", root));
+            form.Close();
+        }
+
+        [Fact]
+        public void AccountWithoutNameIsRefused()
+        {
+            FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
+            string root = SetupScreen.FreeRootCode();
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.AddAccount(form, null, root, "");
+                SetupScreen.Press(form, "btnCancel");
+                Assert.Equal("لطفا «شرح فارسي سرفصل» را وارد کنید.", messages.Texts.Single());
+            }
+            Assert.Null(SetupScreen.Account(root, "FinAccID"));
+            form.Close();
+        }
+    }
+}
