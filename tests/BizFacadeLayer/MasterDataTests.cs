@@ -76,12 +76,14 @@ namespace Dalvonor.Treasury.Tests.BizFacadeLayer
             float root = Account(tag, null);
             float leaf = Account("001", Account("01", root));
 
+            string code = Convert.ToString(QueryBFL.ExecuteScalar("SELECT min(c)::text FROM generate_series(10, 99) c "
+                + "WHERE NOT EXISTS (SELECT 1 FROM FinAccCodes WHERE FinAccParentID IS NULL AND FinAccCode = c::text)"));
             DataTable table = (DataTable)accounts.GetByCriteria(Criteria.EqualCriteria("FinAccID", root));
-            table.Rows[0]["FinAccCode"] = tag + "9";
+            table.Rows[0]["FinAccCode"] = code;
             accounts.SaveChanges(table);
 
-            Assert.Equal("-" + tag + "9-", table.Rows[0]["FinAccCompleteCodeWithDash"]);
-            Assert.Equal(tag + "9-01-001", accounts.GetByID(new Identity(new[] { new DataField("FinAccID", leaf) }))["FinAccCompleteCode"]);
+            Assert.Equal("-" + code + "-", table.Rows[0]["FinAccCompleteCodeWithDash"]);
+            Assert.Equal(code + "-01-001", accounts.GetByID(new Identity(new[] { new DataField("FinAccID", leaf) }))["FinAccCompleteCode"]);
         }
 
         [Fact]
