@@ -332,13 +332,20 @@ namespace Janus.Windows.GridEX
             {
                 boundView.ListChanged += BoundListChanged;
                 boundView.Table.TableNewRow += NewRowDefaults;
-                if (Table.Columns.Count == 0)
-                {
-                    RetrieveStructure();
-                    return;
-                }
             }
-            Rebuild();
+            if (boundView != null && Table.Columns.Count == 0)
+            {
+                RetrieveStructure();
+            }
+            else
+            {
+                Rebuild();
+            }
+            // Binding puts the grid on its first row (or on none): the selection has changed.
+            if (quiet == 0)
+            {
+                OnSelectionChanged(EventArgs.Empty);
+            }
         }
 
         public void RetrieveStructure()
@@ -1097,12 +1104,13 @@ namespace Janus.Windows.GridEX
             List<int> positions = new List<int>();
             foreach (DataGridViewRow r in view.SelectedRows)
             {
-                if (!r.IsNewRow || view.CurrentCellAddress.Y == r.Index)
+                // (a row the data has just lost may still be selected while the view catches up)
+                if ((!r.IsNewRow || view.CurrentCellAddress.Y == r.Index) && GetRow(r.Index) != null)
                 {
                     positions.Add(r.Index);
                 }
             }
-            if (positions.Count == 0 && Row >= 0)
+            if (positions.Count == 0 && GetRow(Row) != null)
             {
                 positions.Add(Row);
             }
@@ -1575,7 +1583,7 @@ namespace Janus.Windows.GridEX
             };
             view.SelectionChanged += (s, e) =>
             {
-                if (quiet == 0)
+                if (quiet == 0 && !Disposing && !IsDisposed)
                 {
                     OnSelectionChanged(EventArgs.Empty);
                 }
@@ -1996,6 +2004,13 @@ namespace Janus.Windows.GridEX
             protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress,
                 bool validateCurrentCell, bool throughMouseClick)
             {
+                // When the data loses its last row, Mono's view moves the current cell onto the new-record row, which
+                // starts a new record: it goes to the row before instead.
+                if (AllowUserToAddRows && rowIndex >= 0 && rowIndex == NewRowIndex && owner.boundView != null && owner.boundView.Count < NewRowIndex)
+                {
+                    rowIndex = NewRowIndex - 2;
+                    columnIndex = rowIndex < 0 ? -1 : columnIndex;
+                }
                 if (owner.quiet == 0 && columnIndex >= 0 && rowIndex >= 0 && CurrentCellAddress != new Point(columnIndex, rowIndex))
                 {
                     CurrentCellChangingEventArgs e = new CurrentCellChangingEventArgs();
