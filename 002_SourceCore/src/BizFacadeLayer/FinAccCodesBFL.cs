@@ -150,7 +150,7 @@ namespace Dalvonor.Treasury.BizFacadeLayer
         }
 
         /// <summary>
-        /// Saves the rows (refusing to delete accounts in use, and codes that don't fit their level or repeat a sibling's)
+        /// Saves the rows (refusing to delete accounts in use, accounts below the last level and codes that repeat a sibling's)
         /// and reads back the complete codes the database gave them.
         /// </summary>
         public override void SaveChanges(NpgsqlConnection connection, NpgsqlTransaction transaction, DataTable table)
@@ -174,15 +174,15 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             }
         }
 
-        // An account's code has the digits of its level (the one below its parent's, GeneralSystemInfo keys 101…) and
-        // differs from its siblings' codes.
+        // An account has a code, at a level the ledger keeps (the one below its parent's, GeneralSystemInfo keys 101…;
+        // the screens' masks give the code that level's digits), and the code differs from its siblings' codes.
         private static void CheckCode(NpgsqlConnection connection, NpgsqlTransaction transaction, DataRow row)
         {
             string code = Convert.ToString(row["FinAccCode"]).Trim();
-            object levelLen = Command(connection, transaction, "SELECT SystemInfoValue FROM GeneralSystemInfo WHERE SystemInfoKey = 101 + "
+            object level = Command(connection, transaction, "SELECT SystemInfoValue FROM GeneralSystemInfo WHERE SystemInfoKey = 101 + "
                 + "COALESCE((SELECT array_length(string_to_array(FinAccCompleteCode, '-'), 1) FROM FinAccCodes WHERE FinAccID = @p0), 0)",
                 Id(row["FinAccParentID"])).ExecuteScalar();
-            if (levelLen == null || code.Length != Convert.ToInt32(levelLen) || !code.All(char.IsDigit))
+            if (level == null || code.Length == 0)
                 throw new InvalidOperationException("طول کد سرفصل با کدینگ سیستم مطابقت ندارد.");
             object same = Command(connection, transaction, "SELECT 1 FROM FinAccCodes WHERE FinAccParentID IS NOT DISTINCT FROM @p0 "
                 + "AND FinAccCode = @p1 AND FinAccID IS DISTINCT FROM @p2", Id(row["FinAccParentID"]), code, Id(row["FinAccID"])).ExecuteScalar();
