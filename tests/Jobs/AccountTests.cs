@@ -76,7 +76,6 @@ namespace Dalvonor.Treasury.Tests.Jobs
         }
     }
 
-    [Collection("Program")]
     public class AccountTests
     {
         [Fact]
@@ -108,22 +107,63 @@ namespace Dalvonor.Treasury.Tests.Jobs
         }
 
         [Fact]
-        public void CodeThatDoesNotFitItsLevelOrRepeatsASiblingsIsRefused()
+        public void IndependentAccountIsDefinedLinkedToAnAccountAndRemoved()
         {
             FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
-            string root = SetupScreen.FreeRootCode();
-            SetupScreen.AddAccount(form, null, root, "بدهی " + root);
+            string root = SetupScreen.Branch(form);
+            string code = Enumerable.Range(100, 900).Select(i => i.ToString()).First(c =>
+                QueryBFL.ExecuteScalar("SELECT 1 FROM FinAccIndependentCodes WHERE FinInDepCode = @p0", c) == null);
+            SetupScreen.Get<Janus.Windows.UI.Tab.UITab>(form, "uiTab").SelectedIndex = 1;
+            Control independents = SetupScreen.Get<Control>(form, "finAccCodesIndependList");
+            SetupScreen.Press(independents, "btnAddNew");
+            Janus.Windows.GridEX.GridEXRow row = SetupScreen.Get<Janus.Windows.GridEX.GridEX>(independents, "gridCodes").GetRow();
+            row.Cells["FinAccCode"].Value = code;
+            row.Cells["FinInDepFarsiName"].Value = "شخص " + code;
+            SetupScreen.Press(independents, "btnOk");
+            object id = QueryBFL.ExecuteScalar("SELECT FinAccIndependentID FROM FinAccIndependentCodes WHERE FinInDepCode = @p0", code);
+            Assert.NotNull(id);
+
+            SetupScreen.Get<Janus.Windows.GridEX.GridEX>(independents, "gridCodes").MoveLast();
+            Control links = SetupScreen.Get<Control>(form, "finAccInDependCodesList");
+            SetupScreen.Press(links, "btnAddNewIndeptAcc");
+            Form select = Application.OpenForms.OfType<Dalvonor.Treasury.UI.Controls.FinAccCodeForIndependSelect>().Single();
+            SetupScreen.Get<FinAccCodesTree>(select, "finAccCodesTree").SelectFinAccNode(root + "-01");
+            ShownMessages.Wait();
             using (ShownMessages messages = new ShownMessages())
             {
-                SetupScreen.AddAccount(form, root, "1", "کوتاه");
+                SetupScreen.Press(select, "btnAdd");
+                Assert.Equal("کد تفصيلي به سرفصل " + root + "-01 افزوده شد.", messages.Texts.Single());
+            }
+            Assert.Equal("شخص " + code, SetupScreen.Account(root + "-01-" + code, "FinAccPersianName"));
+            // The window manager deactivates the dialog when the user goes back to the chart; the list reloads then.
+            typeof(Form).GetMethod("OnDeactivate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(select, new object[] { EventArgs.Empty });
+            select.Close();
+            Janus.Windows.GridEX.GridEX linked = SetupScreen.Get<Janus.Windows.GridEX.GridEX>(links, "gridCodes");
+            Assert.Equal(root + "-01", linked.GetRow(0).Cells[1].Value);
+
+            using (new ShownMessages())
+                SetupScreen.Press(independents, "btnDelete");
+            Assert.Null(SetupScreen.Account(root + "-01-" + code, "FinAccID"));
+            Assert.Null(QueryBFL.ExecuteScalar("SELECT 1 FROM FinAccIndependentCodes WHERE FinInDepCode = @p0", code));
+            form.Close();
+        }
+
+        [Fact]
+        public void AccountBelowTheLastLevelOrWithASiblingsCodeIsRefused()
+        {
+            FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
+            string root = SetupScreen.Branch(form);
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.AddAccount(form, root + "-01-001", "", "زیر آخرین سطح");
                 SetupScreen.Press(form, "btnCancel");
                 SetupScreen.AddAccount(form, null, root, "تکراری");
                 SetupScreen.Press(form, "btnCancel");
                 Assert.Contains("طول کد سرفصل با کدینگ سیستم مطابقت ندارد.", messages.Texts[0]);
                 Assert.Contains("کد سرفصل تکراری است.", messages.Texts[1]);
             }
-            Assert.Equal(0L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinAccCodes WHERE FinAccCompleteCode LIKE @p0 || '-%' "
-                + "OR FinAccPersianName = 'تکراری'", root));
+            Assert.Equal(3L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinAccCodes WHERE FinAccCompleteCode LIKE @p0 || '%'", root));
             form.Close();
         }
 
