@@ -183,13 +183,17 @@ namespace MGS.Infra.UI.Controls
             return Text;
         }
 
+        // A stored value that the mask can't hold (a code of another level than the mask's) is shown as it is.
         public void SetValue(object value)
         {
-            Text = ControlSupport.IsEmpty(value) ? "" : Convert.ToString(value, CultureInfo.InvariantCulture);
+            string text = ControlSupport.IsEmpty(value) ? "" : Convert.ToString(value, CultureInfo.InvariantCulture);
+            base.Mask = mask.Trim().Length == 0 || !new MaskedTextProvider(mask).Set(text) ? "" : mask;
+            Text = text;
         }
 
         public void Reset()
         {
+            base.Mask = mask.Trim().Length == 0 ? "" : mask;
             Text = DefaultValue;
         }
 
