@@ -201,10 +201,10 @@ namespace Dalvonor.Treasury.UI
         }
         private bool IsValidCodes()
         {
-            string oldCompleteCode = GetValidCompleteCode(txtOldCode.Text);
-            string newCompleteCode = GetValidCompleteCode(txtNewCode.Text);
+            string oldCompleteCode = GetValidCompleteCode(txtOldCode.TextWithMask);
+            string newCompleteCode = GetValidCompleteCode(txtNewCode.TextWithMask);
 
-            oldCompleteCode = GetValidCompleteCode(txtOldCode.Text);
+            oldCompleteCode = GetValidCompleteCode(txtOldCode.TextWithMask);
             FinAccCodeInfo finAccCodeInfo = new FinAccCodeInfo();
             if (oldCompleteCode == string.Empty || (!finAccCodeInfo.IsValid(oldCompleteCode)))
             {
@@ -356,8 +356,8 @@ namespace Dalvonor.Treasury.UI
         {
             if (IsValidCodes())
             {
-                string oldCompleteCode = GetValidCompleteCode(txtOldCode.Text);
-                string newCompleteCode = GetValidCompleteCode(txtNewCode.Text);
+                string oldCompleteCode = GetValidCompleteCode(txtOldCode.TextWithMask);
+                string newCompleteCode = GetValidCompleteCode(txtNewCode.TextWithMask);
                 long oldFinAccId = GetFinAccID(oldCompleteCode);
                 long newFinAccId = GetFinAccID(newCompleteCode);
 
