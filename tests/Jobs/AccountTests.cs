@@ -60,16 +60,16 @@ namespace Dalvonor.Treasury.Tests.Jobs
             string root = FreeRootCode();
             AddAccount(form, null, root, "دارایی " + root);
             AddAccount(form, root, "01", "دارایی جاری");
-            AddAccount(form, root + "-01", "001", "صندوق");
+            AddAccount(form, root + "-01", "001", "صندوق " + root);
             return root;
         }
 
-        // A final voucher of the current period with one row on an account.
-        public static void VoucherRow(string completeCode, long number)
+        // A voucher of the current period (status 0 draft, 1 final) with one row on an account.
+        public static void VoucherRow(string completeCode, long number, int status)
         {
             object voucher = QueryBFL.ExecuteScalar("INSERT INTO FinTransactionsH (FinPeriodID, FinTransactionsNo, FinTransactionsDate, "
-                + "FinTransactionsHReferNo, FinTransactionsHStatus, FinTransactionType) VALUES (@p0, @p1, '2026-05-01', 0, 1, 1) "
-                + "RETURNING FinTransactionsHID", App.finAccSysInfo.CurrentFinPeriodID, number);
+                + "FinTransactionsHReferNo, FinTransactionsHStatus, FinTransactionType) VALUES (@p0, @p1, '2026-05-01', 0, @p2, 1) "
+                + "RETURNING FinTransactionsHID", App.finAccSysInfo.CurrentFinPeriodID, number, status);
             QueryBFL.ExecuteNonQuery("INSERT INTO FinTransactionRow (FinAccID, FinTransactionsHID, FinTransactionsDRow, FinTransactionsDDesc, "
                 + "FinTransactionsDDebitPrice, FinTransactionsDCreditPrice) VALUES (@p0, @p1, 1, 'row', 1000, 0)",
                 Account(completeCode, "FinAccID"), voucher);
@@ -83,7 +83,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
         {
             FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
             string root = SetupScreen.Branch(form);
-            Assert.Equal("دارایی " + root + " - دارایی جاری - صندوق", SetupScreen.Account(root + "-01-001", "FinAccCompleteDesc"));
+            Assert.Equal("دارایی " + root + " - دارایی جاری - صندوق " + root, SetupScreen.Account(root + "-01-001", "FinAccCompleteDesc"));
 
             SetupScreen.Press(form, "btnEdit");
             SetupScreen.Type(form, "txtFinAccPersianName", "صندوق مرکزی");
@@ -150,6 +150,66 @@ namespace Dalvonor.Treasury.Tests.Jobs
         }
 
         [Fact]
+        public void AccountIsFoundByCodeNameAndFlagsOpenedOnTheChartAndGivenACategory()
+        {
+            FinAccCode chart = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
+            string root = SetupScreen.Branch(chart);
+            chart.Close();
+            Form search = ProgramStart.Open("mnuFinSearchAccCode");
+            SetupScreen.Type(search, "txtFinAccCode", "001");
+            SetupScreen.Type(search, "txtFinAccPersianName", "صندوق " + root);
+            SetupScreen.Get<CheckBox>(search, "chkFinAccHaveCenter").Checked = true;
+            SetupScreen.Press(search, "btnSearchNow");
+            Janus.Windows.GridEX.GridEX found = SetupScreen.Get<Janus.Windows.GridEX.GridEX>(search, "AccGrid");
+            Assert.Equal(0, found.RecordCount);
+            SetupScreen.Get<CheckBox>(search, "chkFinAccHaveCenter").Checked = false;
+            SetupScreen.Press(search, "btnSearchNow");
+            Assert.Equal(root + "-01-001", found.GetRow(0).Cells["FinAccCompleteCode"].Value);
+
+            SetupScreen.Press(search, "btnViewFinAcc");
+            ShownMessages.Wait();
+            chart = App.finAccCodedlg;
+            Assert.Equal("صندوق " + root, SetupScreen.Get<Control>(chart, "txtFinAccPersianName").Text);
+            search.Close();
+
+            string category = "طبقه " + root + " " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            QueryBFL.ExecuteNonQuery("INSERT INTO FinAccCategory (CategoryPersianName) VALUES (@p0)", category);
+            SetupScreen.Press(chart, "btnFinAccCats");
+            Form categories = Application.OpenForms.OfType<FinAccCategorySelected>().Single();
+            CheckedListBox list = SetupScreen.Get<CheckedListBox>(categories, "lstCategories");
+            list.SetItemChecked(Enumerable.Range(0, list.Items.Count).First(i => list.Items[i].ToString() == category), true);
+            using (ShownMessages messages = new ShownMessages())
+                SetupScreen.Press(categories, "btnSave");
+            Assert.Equal(category, QueryBFL.ExecuteScalar("SELECT c.CategoryPersianName FROM FinAccCodeCategory fc JOIN FinAccCategory c "
+                + "ON c.FinAccCategoryID = fc.FinAccCategoryID WHERE fc.FinAccID = @p0", SetupScreen.Account(root + "-01-001", "FinAccID")));
+            categories.Close();
+            chart.Close();
+        }
+
+        [Fact]
+        public void LastLevelAccountIsRecodedAndItsVoucherRowsMoved()
+        {
+            FinAccCode chart = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
+            string root = SetupScreen.Branch(chart);
+            chart.Close();
+            SetupScreen.VoucherRow(root + "-01-001", 1, 0);
+            Form change = ProgramStart.Open("mnuFinAccCodeChange");
+            SetupScreen.Get<Dalvonor.Treasury.UI.Controls.FinAccCodeMask>(change, "txtOldCode").TextWithMask = root + "-01-001";
+            SetupScreen.Get<Dalvonor.Treasury.UI.Controls.FinAccCodeMask>(change, "txtNewCode").TextWithMask = root + "-01-002";
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.Press(change, "btnChange");
+                Assert.Equal("عملیات تغییر سرفصل ، با موفقیت ، انجام شد", messages.Texts.Last());
+            }
+            Assert.Equal("صندوق " + root, SetupScreen.Account(root + "-01-002", "FinAccPersianName"));
+            Assert.Equal(1L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinTransactionRow WHERE FinAccID = @p0",
+                SetupScreen.Account(root + "-01-002", "FinAccID")));
+            Assert.Equal(0L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinTransactionRow WHERE FinAccID = @p0",
+                SetupScreen.Account(root + "-01-001", "FinAccID")));
+            change.Close();
+        }
+
+        [Fact]
         public void AccountBelowTheLastLevelOrWithASiblingsCodeIsRefused()
         {
             FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
@@ -172,7 +232,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
         {
             FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
             string root = SetupScreen.Branch(form);
-            SetupScreen.VoucherRow(root + "-01-001", 1);
+            SetupScreen.VoucherRow(root + "-01-001", 1, 1);
             using (ShownMessages messages = new ShownMessages())
             {
                 SetupScreen.AddAccount(form, root + "-01-001", "", "زیر حساب");

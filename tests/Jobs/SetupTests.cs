@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Dalvonor.Treasury.UI;
+using Janus.Windows.GridEX;
+using MGS.Infra.Tiers;
+using Xunit;
+
+namespace Dalvonor.Treasury.Tests.Jobs
+{
+    // The setup lists of the "اطلاعات پايه" menu that keep their rows in a grid: categories, cost centres, banks, funds.
+    public class SetupTests
+    {
+        private readonly string tag = new Random().Next(1000, 9999).ToString();
+
+        // New on the list's navigator, the cells typed by column key, then Save.
+        private static void AddRow(Form form, string navigator, string grid, params object[] keysAndValues)
+        {
+            Control bar = SetupScreen.Get<Control>(form, navigator);
+            SetupScreen.Press(bar, "btnAddNew");
+            GridEXRow row = SetupScreen.Get<GridEX>(form, grid).GetRow();
+            for (int i = 0; i < keysAndValues.Length; i += 2)
+                row.Cells[(string)keysAndValues[i]].Value = keysAndValues[i + 1];
+            SetupScreen.Press(bar, "btnOk");
+        }
+
+        private static object Scalar(string sql, params object[] args)
+        {
+            return QueryBFL.ExecuteScalar(sql, args);
+        }
+
+        [Fact]
+        public void CategoriesAreAddedEditedAndDeleted()
+        {
+            Form form = ProgramStart.Open("mnuFinAccCategory");
+            AddRow(form, "gridEditor", "gridResult", "CategoryPersianName", "طبقه " + tag, "CategoryEnglishName", "Category " + tag);
+            Assert.Equal("Category " + tag, Scalar("SELECT CategoryEnglishName FROM FinAccCategory WHERE CategoryPersianName = @p0", "طبقه " + tag));
+
+            GridEX grid = SetupScreen.Get<GridEX>(form, "gridResult");
+            grid.MoveTo(grid.GetRows().First(r => Equals(r.Cells["CategoryPersianName"].Value, "طبقه " + tag)).Position);
+            SetupScreen.Press(form, "btnEdit");
+            grid.GetRow().Cells["CategoryEnglishName"].Value = "Renamed " + tag;
+            SetupScreen.Press(form, "btnOk");
+            Assert.Equal("Renamed " + tag, Scalar("SELECT CategoryEnglishName FROM FinAccCategory WHERE CategoryPersianName = @p0", "طبقه " + tag));
+
+            using (new ShownMessages())
+                SetupScreen.Press(form, "btnDelete");
+            Assert.Null(Scalar("SELECT 1 FROM FinAccCategory WHERE CategoryPersianName = @p0", "طبقه " + tag));
+            form.Close();
+        }
+
+        [Fact]
+        public void CostCentresAreKeptPerCentreType()
+        {
+            Form form = ProgramStart.Open("mnuFinAccCenters");
+            SetupScreen.Get<ComboBox>(form, "cmbCenterType").SelectedIndex = 1;
+            AddRow(form, "gridEditor", "gridCenters", "AccCenterCode", tag.Substring(1), "FinAccCenterPersianName", "پروژه " + tag);
+            Assert.Equal("پروژه", Scalar("SELECT t.FinAccCenterTypeDesc FROM FinAccCenters c JOIN FinAccCenterType t "
+                + "ON t.FinAccCenterTypeID = c.FinAccCenterTypeID WHERE c.FinAccCenterPersianName = @p0", "پروژه " + tag));
+
+            SetupScreen.Get<ComboBox>(form, "cmbCenterType").SelectedIndex = 0;
+            Assert.DoesNotContain(SetupScreen.Get<GridEX>(form, "gridCenters").GetRows(),
+                r => Equals(r.Cells["FinAccCenterPersianName"].Value, "پروژه " + tag));
+            form.Close();
+        }
+
+        [Fact]
+        public void BanksAndFundsAreAdded()
+        {
+            Form banks = ProgramStart.Open("mnuBankInfo");
+            AddRow(banks, "ultraNavigator", "gridResult", "TreasuryBankCode", "B" + tag, "TreasuryBankDesc", "بانک " + tag, "FirstCashPrice", 5000);
+            Assert.Equal(5000L, Scalar("SELECT FirstCashPrice FROM TreasuryBank WHERE TreasuryBankCode = @p0", "B" + tag));
+            banks.Close();
+
+            Form funds = ProgramStart.Open("mnuFundInfo");
+            AddRow(funds, "ultraNavigator", "gridResult", "FundCode", "F" + tag, "FundDesc", "صندوق " + tag, "FirstCashPrice", 700, "CashPrice", 700,
+                "FundStatus", true);
+            Assert.Equal("صندوق " + tag, Scalar("SELECT FundDesc FROM TreasuryFund WHERE FundCode = @p0", "F" + tag));
+            funds.Close();
+        }
+
+        [Fact]
+        public void BankWithoutNameIsRefused()
+        {
+            Form form = ProgramStart.Open("mnuBankInfo");
+            using (ShownMessages messages = new ShownMessages())
+            {
+                AddRow(form, "ultraNavigator", "gridResult", "TreasuryBankCode", "N" + tag);
+                Assert.Equal("لطفا مقدار ستون «نام بانک» را در ردیف " + (SetupScreen.Get<GridEX>(form, "gridResult").Row + 1) + " وارد کنید.",
+                    messages.Texts.Single());
+            }
+            SetupScreen.Press(form, "btnCancel");
+            Assert.Null(Scalar("SELECT 1 FROM TreasuryBank WHERE TreasuryBankCode = @p0", "N" + tag));
+            form.Close();
+        }
+
+        [Fact]
+        public void StatusPanelShowsTheLastVoucherOfEachState()
+        {
+            long last = Convert.ToInt64(Scalar("SELECT COALESCE(MAX(FinTransactionsNo), 0) + 1 FROM FinTransactionsH WHERE FinPeriodID = @p0",
+                App.finAccSysInfo.CurrentFinPeriodID));
+            Scalar("INSERT INTO FinTransactionsH (FinPeriodID, FinTransactionsNo, FinTransactionsDate, FinTransactionsHReferNo, "
+                + "FinTransactionsHStatus, FinTransactionType) VALUES (@p0, @p1, '2026-06-01', 0, 1, 1), (@p0, @p2, '2026-06-02', 0, 0, 1)",
+                App.finAccSysInfo.CurrentFinPeriodID, last, last + 1);
+            MainForm main = ProgramStart.MainWindow();
+            SetupScreen.Get<Dalvonor.Treasury.UI.Controls.FinAccSystemInfo>(main, "finAccSystemInfo").LoadData();
+
+            GridEX panel = SetupScreen.Get<GridEX>(main, "TransSysInfo");
+            Assert.Equal((last + 1).ToString(), panel.GetRow(1).Cells[2].Value);
+            Assert.Equal("1405/03/12", panel.GetRow(2).Cells[2].Value);
+            Assert.Equal(last.ToString(), panel.GetRow(5).Cells[2].Value);
+            Assert.Equal("1405/03/11", panel.GetRow(6).Cells[2].Value);
+        }
+    }
+}
