@@ -92,8 +92,9 @@ namespace Dalvonor.Treasury.UI.Reports
 
         public void SetRangeFromFirstToEnd(long finSelectedPeriodID)
         {
-
-
+            DateTime lastDate = DateTime.MinValue;
+            this.endTransNo = new FinTransactionsHBFL().GetLastTransNo(finSelectedPeriodID, FinTransactionsHBFL.FinTransStatusType.All, ref lastDate);
+            this.startTransNo = this.endTransNo > 0 ? 1 : 0;
         }
         public void SetRangeFromFirstToEnd()
         {

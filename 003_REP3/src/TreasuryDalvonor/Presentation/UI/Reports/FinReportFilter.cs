@@ -16,7 +16,7 @@ using MGS.Security.Common.Share;
 
 namespace Dalvonor.Treasury.UI
 {
-	public class FinReportFilter : System.Windows.Forms.Form
+	public partial class FinReportFilter : System.Windows.Forms.Form
 	{
 		private System.ComponentModel.IContainer components;
 		public FinRptTransBase rptClass;
@@ -2011,9 +2011,13 @@ namespace Dalvonor.Treasury.UI
             }
             else if (rptClass.winViewer == null)
             {
+                if (!AcceptRange())
+                    return;
                 DialogResult = DialogResult.OK;
                 Close();
             }
+            else if (ReportType == 0)
+                AcceptReport();
             else
             {
                 DateTime csd;
