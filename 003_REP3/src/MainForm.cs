@@ -85,25 +85,53 @@ namespace Dalvonor.Treasury.UI
 
         #region Reports
         /// <summary>
-        /// گزارشي که کلاس گزارش ندارد با يک کلاس گزارش ساده و نمايشگر خودش نشان داده مي‌شود
+        /// گزارشي که کلاس گزارش ندارد با يک کلاس گزارش ساده و نمايشگر خودش نشان داده مي‌شود؛
+        /// گزينه‌هاي پيش‌فرض آن به نام نمايشگر ذخيره مي‌شوند
         /// </summary>
         private static FinRptTransBase WithViewer(FinRptTransBase report, RptTransBaseWinViewer viewer)
         {
             report.winViewer = viewer;
+            report.ReportKey = viewer.GetType().ToString();
             return report;
         }
 
         /// <summary>
-        /// شرايط گزارش در FinReportFilter انتخاب و گزارش در FinReportViewerWin نمايش داده مي‌شود
+        /// گزارش حساب‌هاي مستقل: در شرايط گزارش فهرست حساب‌هاي مستقل به جاي درخت حساب‌ها
+        /// </summary>
+        private static FinRptTransBase ByIndependent(FinRptTransBase report)
+        {
+            report.RptItemsStatus.ShowFinAccIndepList = true;
+            report.RptItemsStatus.ShowFinAccList = false;
+            return report;
+        }
+
+        /// <summary>
+        /// گزارش مراکز: در شرايط گزارش فهرست مراکز (و درخت حساب‌ها اگر گزارش حساب‌ها را هم مي‌خواند)
+        /// </summary>
+        private static FinRptTransBase ByCenter(FinRptTransBase report, bool withAccounts)
+        {
+            report.RptItemsStatus.ShowFinAccCenterList = true;
+            report.RptItemsStatus.ShowFinAccList = withAccounts;
+            return report;
+        }
+
+        /// <summary>
+        /// شرايط گزارش در FinReportFilter (فرزند MDI، مانند نمودار) انتخاب مي‌شود؛ گزارش از سطح اول حساب‌ها است
         /// </summary>
         private void ShowReport(FinRptTransBase report)
         {
+            report.FinAccLevel = 1;
             FinReportFilter filter = new FinReportFilter(0);
             filter.rptClass = report;
-            if (filter.ShowDialog(this) != DialogResult.OK)
-                return;
-            filter.SetRanges();
+            filter.MdiParent = this;
+            filter.Show();
+        }
 
+        /// <summary>
+        /// دکمه تاييد FinReportFilter گزارش را با حساب‌ها، مراکز و محدوده انتخاب شده در FinReportViewerWin نشان مي‌دهد
+        /// </summary>
+        public void ShowReportViewer(FinRptTransBase report)
+        {
             FinReportViewerWin viewer = new FinReportViewerWin();
             viewer.MdiParent = this;
             viewer.rptTrans = report;
@@ -111,18 +139,11 @@ namespace Dalvonor.Treasury.UI
             viewer.SelectedFinCenters = report.SelectedFinCenters;
             viewer.SelectedFinTransType = report.SelectedFinTransTypes;
             viewer.IncludeTransType = report.IncludeTransType;
-            if (report.SelectedRanges != null && report.SelectedRanges.Count > 0)
-            {
-                viewer.FinPeriod = report.SelectedRanges[0].FinPeriodID;
-                viewer.StartTransNo = report.SelectedRanges[0].StartTransNo;
-                viewer.EndTransNo = report.SelectedRanges[0].EndTransNo;
-            }
-            else
-            {
-                viewer.FinPeriod = App.finAccSysInfo.CurrentFinPeriodID;
-                viewer.StartTransNo = 0;
-                viewer.EndTransNo = long.MaxValue;
-            }
+            viewer.FinPeriod = report.FinPeriod;
+            viewer.StartTransNo = report.StartTransNo;
+            viewer.EndTransNo = report.EndTransNo;
+            viewer.StartTransDate = report.StartDate;
+            viewer.EndTransDate = report.EndDate;
             viewer.Show();
         }
 
@@ -140,16 +161,16 @@ namespace Dalvonor.Treasury.UI
         private void mnuBalance6_Click(object sender, EventArgs e) { ShowReport(new FinRptBalance6()); }
         private void mnuBalance8_Click(object sender, EventArgs e) { ShowReport(new FinRptBalance8()); }
         private void mnuBalance4Qty_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptBalance4(), new RptWinViewerBalance4Qty())); }
-        private void mnuBalance2Indep_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptBalance2(), new RptWinViewerBalance2Indep())); }
-        private void mnuBalance4Indep_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptBalance4(), new RptWinViewerBalance4Indep())); }
-        private void mnuBalance6Indep_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptBalance6(), new RptWinViewerBalance6Indep())); }
-        private void mnuBalance8Indep_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptBalance8(), new RptWinViewerBalance8Indep())); }
-        private void mnuBalance2Center_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptBalance2(), new RptWinViewerBalance2Center())); }
-        private void mnuBalance4Center_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptBalance4(), new RptWinViewerBalance4Center())); }
-        private void mnuBalance6Center_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptBalance6(), new RptWinViewerBalance6Center())); }
-        private void mnuBalance8Center_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptBalance8(), new RptWinViewerBalance8Center())); }
+        private void mnuBalance2Indep_Click(object sender, EventArgs e) { ShowReport(ByIndependent(WithViewer(new FinRptBalance2(), new RptWinViewerBalance2Indep()))); }
+        private void mnuBalance4Indep_Click(object sender, EventArgs e) { ShowReport(ByIndependent(WithViewer(new FinRptBalance4(), new RptWinViewerBalance4Indep()))); }
+        private void mnuBalance6Indep_Click(object sender, EventArgs e) { ShowReport(ByIndependent(WithViewer(new FinRptBalance6(), new RptWinViewerBalance6Indep()))); }
+        private void mnuBalance8Indep_Click(object sender, EventArgs e) { ShowReport(ByIndependent(WithViewer(new FinRptBalance8(), new RptWinViewerBalance8Indep()))); }
+        private void mnuBalance2Center_Click(object sender, EventArgs e) { ShowReport(ByCenter(WithViewer(new FinRptBalance2(), new RptWinViewerBalance2Center()), false)); }
+        private void mnuBalance4Center_Click(object sender, EventArgs e) { ShowReport(ByCenter(WithViewer(new FinRptBalance4(), new RptWinViewerBalance4Center()), false)); }
+        private void mnuBalance6Center_Click(object sender, EventArgs e) { ShowReport(ByCenter(WithViewer(new FinRptBalance6(), new RptWinViewerBalance6Center()), false)); }
+        private void mnuBalance8Center_Click(object sender, EventArgs e) { ShowReport(ByCenter(WithViewer(new FinRptBalance8(), new RptWinViewerBalance8Center()), false)); }
         private void mnuLedger_Click(object sender, EventArgs e) { ShowReport(new FinRptLedger()); }
-        private void mnuLedgerCenter_Click(object sender, EventArgs e) { ShowReport(new FinRptLedger(FinRptLedger.LedgerType.Center)); }
+        private void mnuLedgerCenter_Click(object sender, EventArgs e) { ShowReport(ByCenter(new FinRptLedger(FinRptLedger.LedgerType.Center), true)); }
         private void mnuLedgerIndep_Click(object sender, EventArgs e) { ShowReport(new FinRptLedger(FinRptLedger.LedgerType.Independent)); }
         private void mnuLedgerQty_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptLedger(), new RptWinViewerFinRptLedgerQTY())); }
         private void mnuJornal_Click(object sender, EventArgs e) { ShowReport(WithViewer(new FinRptTransBase(), new RptWinViewerFinRptJornal())); }
@@ -173,6 +194,7 @@ namespace Dalvonor.Treasury.UI
         {
             ChartSearchReport report = new ChartSearchReport();
             report.GroupByMode = groupByMode;
+            report.RptItemsStatus.ShowFinAccCenterList = groupByMode == ChartSearchReport.GroupByModes.ByCenter;
             report.SetOptions();
             FinReportFilter filter = new FinReportFilter(0);
             filter.rptClass = report;
