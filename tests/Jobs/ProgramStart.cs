@@ -5,6 +5,9 @@ using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.UI;
 using MGS.Security.Common.Share;
 
+// The job tests share one main window on one thread: no two tests run at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Dalvonor.Treasury.Tests.Jobs
 {
     // What App.Main sets up before MainForm runs, without the sign-in dialog: a signed-in user and the ledger settings.
