@@ -96,10 +96,12 @@ namespace Dalvonor.Treasury.UI
         }
 
         /// <summary>
-        /// گزارش حساب‌هاي مستقل: در شرايط گزارش فهرست حساب‌هاي مستقل به جاي درخت حساب‌ها
+        /// گزارش حساب‌هاي مستقل: در شرايط گزارش فهرست حساب‌هاي مستقل به جاي درخت حساب‌ها؛ سطح گزارش سطح آخر است
+        /// تا رفتن به سطح پايين، حساب‌هاي وابسته حساب مستقل را نشان دهد
         /// </summary>
         private static FinRptTransBase ByIndependent(FinRptTransBase report)
         {
+            report.FinAccLevel = App.finAccSysInfo.LevelCount;
             report.RptItemsStatus.ShowFinAccIndepList = true;
             report.RptItemsStatus.ShowFinAccList = false;
             return report;
@@ -116,11 +118,12 @@ namespace Dalvonor.Treasury.UI
         }
 
         /// <summary>
-        /// شرايط گزارش در FinReportFilter (فرزند MDI، مانند نمودار) انتخاب مي‌شود؛ گزارش از سطح اول حساب‌ها است
+        /// شرايط گزارش در FinReportFilter (فرزند MDI، مانند نمودار) انتخاب مي‌شود؛ گزارش از سطح اول حساب‌ها است مگر سطح ديگري گرفته باشد
         /// </summary>
         private void ShowReport(FinRptTransBase report)
         {
-            report.FinAccLevel = 1;
+            if (report.FinAccLevel == 0)
+                report.FinAccLevel = 1;
             FinReportFilter filter = new FinReportFilter(0);
             filter.rptClass = report;
             filter.MdiParent = this;

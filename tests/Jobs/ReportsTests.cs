@@ -79,7 +79,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
         }
 
         [Fact]
-        public void IndependentBalanceSumsTheLinkedAccounts()
+        public void IndependentBalanceSumsTheLinkedAccountsAndDrillsToThem()
         {
             FinReportFilter filter = Criteria("mnuBalance4Indep");
             Dalvonor.Treasury.UI.Controls.FinAccCodesIndependList list = Find<Dalvonor.Treasury.UI.Controls.FinAccCodesIndependList>(filter, "finAccCodesIndependList");
@@ -89,8 +89,10 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Find<Button>(filter, "btnAddSelectedIndepAcc").PerformClick();
             ChoosePeriod(filter);
 
+            FinReportViewerWin balance = Ok(filter);
             Assert.Equal(new[] { indepCode + " 1000 200 800 0", indepCode + " 200 1340 0 1140" },
-                Rows(Ok(filter), "FinAccCode", "SumDebitPrice", "SumCreditPrice", "SumDebitRemainder", "SumCreditRemainder"));
+                Rows(balance, "FinAccCode", "SumDebitPrice", "SumCreditPrice", "SumDebitRemainder", "SumCreditRemainder"));
+            Assert.Equal(new[] { a1 + " " + Code(a), b1 + " " + Code(b) }, Rows(Drill(balance, 0, "btnDownLevel"), "ROWKEY", "BeforeLevelCode"));
         }
 
         [Fact]
