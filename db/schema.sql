@@ -609,6 +609,9 @@ CREATE UNIQUE INDEX FinAccCodes_sibling_code ON FinAccCodes (FinAccParentID, Fin
 ALTER TABLE TreasuryTempDocs ALTER COLUMN TreasuryTempDocID SET DEFAULT nextval('FinTransactionsH_seq');
 ALTER TABLE TreasuryTempDocItems ALTER COLUMN TreasuryTempDocItemID SET DEFAULT nextval('FinTransactionRow_seq');
 ALTER TABLE TreasuryTempDocItems ADD COLUMN FinTransactionsDRow real;
+-- The ledger details an account may ask for on a document row: cost center, quantity and currency amount (the
+-- document number and date are TreasuryTempDocItemAtfNo/AtfDate; the currency is the account's).
+ALTER TABLE TreasuryTempDocItems ADD COLUMN FinAccCenterID real, ADD COLUMN FinTransactionsDQty numeric, ADD COLUMN FinTransactionsDCurrencyPrice real;
 CREATE INDEX FinTransactionsH_number ON FinTransactionsH (FinPeriodID, FinTransactionsNo);
 CREATE INDEX FinTransactionRow_voucher ON FinTransactionRow (FinTransactionsHID);
 CREATE INDEX TreasuryTempDocItems_document ON TreasuryTempDocItems (TreasuryTempDocID);

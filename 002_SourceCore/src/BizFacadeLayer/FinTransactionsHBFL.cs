@@ -558,14 +558,17 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             Exec(connection, transaction, "DELETE FROM FinTransactionRow WHERE FinTransactionsHID = @p0 AND FinTransactionsDID NOT IN "
                 + "(SELECT TreasuryTempDocItemID FROM TreasuryTempDocItems WHERE TreasuryTempDocID = @p0)", docId);
             Exec(connection, transaction, "INSERT INTO FinTransactionRow (FinTransactionsDID, FinTransactionsHID, FinAccID, FinTransactionsDRow, FinTransactionsDDesc, "
-                + "FinTransactionsDDebitPrice, FinTransactionsDCreditPrice, FinTransactionsDDocNo, FinTransactionsDDate) "
+                + "FinTransactionsDDebitPrice, FinTransactionsDCreditPrice, FinTransactionsDDocNo, FinTransactionsDDate, FinAccCenterID, FinTransactionsDQty, "
+                + "FinTransactionsDCurrencyPrice) "
                 + "SELECT i.TreasuryTempDocItemID, i.TreasuryTempDocID, i.FinAccId, i.FinTransactionsDRow, COALESCE(i.TreasuryTempDocItemDesc, d.TreasuryTempDocDesc, ''), "
-                + "i.TreasuryTempDocItemDebitPrice, i.TreasuryTempDocItemCreditPrice, i.TreasuryTempDocItemAtfNo, i.TreasuryTempDocItemAtfDate "
+                + "i.TreasuryTempDocItemDebitPrice, i.TreasuryTempDocItemCreditPrice, i.TreasuryTempDocItemAtfNo, i.TreasuryTempDocItemAtfDate, i.FinAccCenterID, "
+                + "i.FinTransactionsDQty, i.FinTransactionsDCurrencyPrice "
                 + "FROM TreasuryTempDocItems i JOIN TreasuryTempDocs d ON d.TreasuryTempDocID = i.TreasuryTempDocID WHERE i.TreasuryTempDocID = @p0 "
                 + "ON CONFLICT (FinTransactionsDID) DO UPDATE SET FinAccID = EXCLUDED.FinAccID, FinTransactionsDRow = EXCLUDED.FinTransactionsDRow, "
                 + "FinTransactionsDDesc = EXCLUDED.FinTransactionsDDesc, FinTransactionsDDebitPrice = EXCLUDED.FinTransactionsDDebitPrice, "
                 + "FinTransactionsDCreditPrice = EXCLUDED.FinTransactionsDCreditPrice, FinTransactionsDDocNo = EXCLUDED.FinTransactionsDDocNo, "
-                + "FinTransactionsDDate = EXCLUDED.FinTransactionsDDate WHERE FinTransactionRow.FinTransactionsHID = EXCLUDED.FinTransactionsHID", docId);
+                + "FinTransactionsDDate = EXCLUDED.FinTransactionsDDate, FinAccCenterID = EXCLUDED.FinAccCenterID, FinTransactionsDQty = EXCLUDED.FinTransactionsDQty, "
+                + "FinTransactionsDCurrencyPrice = EXCLUDED.FinTransactionsDCurrencyPrice WHERE FinTransactionRow.FinTransactionsHID = EXCLUDED.FinTransactionsHID", docId);
         }
 
         #endregion

@@ -16,12 +16,28 @@ namespace Dalvonor.Treasury.BizFacadeLayer
     // Read rows carry that key as FinTransactionsHID and the document number as a number. Saving fills the period from
     // the date and gives a document without a number (or 0) the next number of its period; a saved change of an issued
     // document rewrites its voucher, a deleted one takes its voucher with it.
+    // A ledger voucher that came in without a document (an import, the external database, other systems) is read as an
+    // issued document of its own, with its rows as the document's; the first save of it writes that document.
     public class TreasuryTempDocsBFL : BusinessFacadeLayerBase
     {
+        // The documents, and the ledger vouchers without a document as documents issued under their own key.
+        internal const string AllDocuments = "(SELECT d.TreasuryTempDocID, d.TreasuryTempDocNo, d.TreasuryTempDocDesc, d.TreasuryTempDocDate, d.FinPeriodId, "
+            + "d.DocType, d.FinTempDocID FROM TreasuryTempDocs d UNION ALL SELECT h.FinTransactionsHID::bigint, h.FinTransactionsNo::bigint::text, "
+            + "left(h.FinTransactionsHTitle, 200), h.FinTransactionsDate, h.FinPeriodID, h.FinTransactionType, h.FinTransactionsHID FROM FinTransactionsH h "
+            + "WHERE NOT EXISTS (SELECT 1 FROM TreasuryTempDocs x WHERE x.TreasuryTempDocID = h.FinTransactionsHID))";
+
+        // The rows of AllDocuments: those of the documents and those of the vouchers without a document.
+        internal const string AllItems = "(SELECT i.TreasuryTempDocItemID, i.TreasuryTempDocID, i.FinAccId, i.TreasuryTempDocItemDesc, i.TreasuryTempDocItemType, "
+            + "i.TreasuryPaymentId, i.TreasuryTempDocItemCreditPrice, i.TreasuryTempDocItemDebitPrice, i.TreasuryTempDocItemAtfNo, i.TreasuryTempDocItemAtfDate, "
+            + "i.FinTransactionsDRow, i.FinAccCenterID, i.FinTransactionsDQty, i.FinTransactionsDCurrencyPrice FROM TreasuryTempDocItems i UNION ALL "
+            + "SELECT r.FinTransactionsDID::bigint, r.FinTransactionsHID::bigint, r.FinAccID, left(r.FinTransactionsDDesc, 200), 0, NULL, r.FinTransactionsDCreditPrice, "
+            + "r.FinTransactionsDDebitPrice, r.FinTransactionsDDocNo, r.FinTransactionsDDate, r.FinTransactionsDRow, r.FinAccCenterID, r.FinTransactionsDQty, "
+            + "r.FinTransactionsDCurrencyPrice FROM FinTransactionRow r WHERE NOT EXISTS (SELECT 1 FROM TreasuryTempDocs x WHERE x.TreasuryTempDocID = r.FinTransactionsHID))";
+
         // The documents with their number as a number; criteria may name it TreasuryTempDocs.
         private const string DocumentsQuery = "(SELECT d.TreasuryTempDocID, CASE WHEN d.TreasuryTempDocNo ~ '^ *[0-9]+ *$' THEN trim(d.TreasuryTempDocNo)::bigint END "
             + "AS TreasuryTempDocNo, d.TreasuryTempDocDesc, d.TreasuryTempDocDate, d.FinPeriodId, d.DocType, d.FinTempDocID, "
-            + "d.TreasuryTempDocID::real AS \"FinTransactionsHID\" FROM TreasuryTempDocs d)";
+            + "d.TreasuryTempDocID::real AS \"FinTransactionsHID\" FROM " + AllDocuments + " d)";
         private const string Documents = DocumentsQuery + " TreasuryTempDocs";
 
         public TreasuryTempDocsBFL() : base(typeof(TreasuryTempDocsTable))
@@ -55,8 +71,8 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             {
                 if (row.RowState == DataRowState.Deleted)
                 {
-                    if (IssuedAs(connection, transaction, row[key, DataRowVersion.Original]) != DBNull.Value)
-                        removed.Add(Convert.ToInt64(row[key, DataRowVersion.Original]));
+                    // A voucher has the key of its document (none has a draft's key).
+                    removed.Add(Convert.ToInt64(row[key, DataRowVersion.Original]));
                     continue;
                 }
                 bool itemsChanged = PrepareItems(row);
@@ -67,6 +83,8 @@ namespace Dalvonor.Treasury.BizFacadeLayer
                     PrepareNew(connection, transaction, row);
                     continue;
                 }
+                if (row.RowState == DataRowState.Modified)
+                    WriteVoucherDocument(connection, transaction, Convert.ToInt64(row[key]));
                 object voucher = IssuedAs(connection, transaction, row[key]);
                 if (!Equals(row[issuedKey], voucher))
                     row[issuedKey] = voucher;
@@ -88,6 +106,20 @@ namespace Dalvonor.Treasury.BizFacadeLayer
                     row[TreasuryTempDocsTableBase.TreasuryTempDocNo.ColumnName] = FinTransactionsHBFL.Scalar(connection, transaction,
                         "SELECT TreasuryTempDocNo FROM TreasuryTempDocs WHERE TreasuryTempDocID = @p0", row[key]);
             }
+        }
+
+        // Writes the document of a ledger voucher that has none, with the voucher's rows under their own keys.
+        private static void WriteVoucherDocument(NpgsqlConnection connection, NpgsqlTransaction transaction, long id)
+        {
+            if (FinTransactionsHBFL.Exec(connection, transaction, "INSERT INTO TreasuryTempDocs (TreasuryTempDocID, TreasuryTempDocNo, TreasuryTempDocDesc, "
+                + "TreasuryTempDocDate, FinPeriodId, DocType, FinTempDocID) SELECT * FROM " + AllDocuments + " d WHERE d.TreasuryTempDocID = @p0 "
+                + "AND NOT EXISTS (SELECT 1 FROM TreasuryTempDocs x WHERE x.TreasuryTempDocID = @p0)", id) > 0)
+                FinTransactionsHBFL.Exec(connection, transaction, "INSERT INTO TreasuryTempDocItems (TreasuryTempDocItemID, TreasuryTempDocID, FinAccId, "
+                    + "TreasuryTempDocItemDesc, TreasuryTempDocItemType, TreasuryPaymentId, TreasuryTempDocItemCreditPrice, TreasuryTempDocItemDebitPrice, "
+                    + "TreasuryTempDocItemAtfNo, TreasuryTempDocItemAtfDate, FinTransactionsDRow, FinAccCenterID, FinTransactionsDQty, FinTransactionsDCurrencyPrice) "
+                    + "SELECT r.FinTransactionsDID, r.FinTransactionsHID, r.FinAccID, left(r.FinTransactionsDDesc, 200), 0, NULL, r.FinTransactionsDCreditPrice, "
+                    + "r.FinTransactionsDDebitPrice, r.FinTransactionsDDocNo, r.FinTransactionsDDate, r.FinTransactionsDRow, r.FinAccCenterID, r.FinTransactionsDQty, "
+                    + "r.FinTransactionsDCurrencyPrice FROM FinTransactionRow r WHERE r.FinTransactionsHID = @p0", id);
         }
 
         // The voucher key of a document in the database (DBNull while it is a draft).
@@ -153,8 +185,7 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             {
                 FinTransactionsHBFL.LockLedger(connection, transaction);
                 long docId = Convert.ToInt64(id.Columns[0].Value);
-                if (IssuedAs(connection, transaction, docId) != DBNull.Value)
-                    FinTransactionsHBFL.RemoveVoucher(connection, transaction, docId);
+                FinTransactionsHBFL.RemoveVoucher(connection, transaction, docId);
                 FinTransactionsHBFL.Exec(connection, transaction, "DELETE FROM TreasuryTempDocItems WHERE TreasuryTempDocID = @p0", docId);
                 FinTransactionsHBFL.Exec(connection, transaction, "DELETE FROM TreasuryTempDocs WHERE TreasuryTempDocID = @p0", docId);
                 transaction.Commit();
@@ -165,10 +196,10 @@ namespace Dalvonor.Treasury.BizFacadeLayer
 
         // The documents with their rows, accounts (v_FinAccCodes), totals (SumDebitPrice, SumCreditPrice), type name and period,
         // under the names FrmSearchTransaction's condition uses.
-        private const string SearchSource = " FROM (SELECT d.*, (SELECT SUM(x.TreasuryTempDocItemDebitPrice::float8) FROM TreasuryTempDocItems x "
-            + "WHERE x.TreasuryTempDocID = d.TreasuryTempDocID) AS SumDebitPrice, (SELECT SUM(x.TreasuryTempDocItemCreditPrice::float8) FROM TreasuryTempDocItems x "
+        private const string SearchSource = " FROM (SELECT d.*, (SELECT SUM(x.TreasuryTempDocItemDebitPrice::float8) FROM " + AllItems + " x "
+            + "WHERE x.TreasuryTempDocID = d.TreasuryTempDocID) AS SumDebitPrice, (SELECT SUM(x.TreasuryTempDocItemCreditPrice::float8) FROM " + AllItems + " x "
             + "WHERE x.TreasuryTempDocID = d.TreasuryTempDocID) AS SumCreditPrice FROM " + DocumentsQuery + " d) TreasuryTempDocs "
-            + "LEFT JOIN TreasuryTempDocItems ON TreasuryTempDocItems.TreasuryTempDocID = TreasuryTempDocs.TreasuryTempDocID "
+            + "LEFT JOIN " + AllItems + " TreasuryTempDocItems ON TreasuryTempDocItems.TreasuryTempDocID = TreasuryTempDocs.TreasuryTempDocID "
             + "LEFT JOIN v_FinAccCodes ON v_FinAccCodes.FinAccID = TreasuryTempDocItems.FinAccId "
             + "LEFT JOIN GeneralTable ON GeneralTable.GeneralType = 702 AND GeneralTable.GeneralCode = TreasuryTempDocs.DocType "
             + "LEFT JOIN FinPeriodInfo ON FinPeriodInfo.FinPeriodID = TreasuryTempDocs.FinPeriodId ";

@@ -47,6 +47,10 @@ namespace Janus.Windows.GridEX
         private bool customVisible;
         private GridEXRow customRow;
         private GridEXColumn customColumn;
+        // A custom edit asked for and not started yet (a typed key asks for it twice: key down and key press).
+        private GridEXColumn pendingColumn;
+        private int pendingPosition;
+        private char pendingChar;
 
         public GridEX()
         {
@@ -501,6 +505,7 @@ namespace Janus.Windows.GridEX
             else if (c.ValueList.Count > 0 || (c.DropDown != null && c.DropDown.DataSource != null))
             {
                 DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn();
+                combo.CellTemplate = new ValueListCell();
                 combo.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
                 if (c.ValueList.Count > 0)
                 {
@@ -672,7 +677,7 @@ namespace Janus.Windows.GridEX
                 DataRowView r = boundView[position];
                 return new GridEXRow(this, position, r.IsNew ? RowType.NewRecord : RowType.Record, r);
             }
-            if (view.AllowUserToAddRows && position == view.NewRowIndex)
+            if (view.AllowUserToAddRows && position == view.NewRowIndex || position < view.Rows.Count)
             {
                 return new GridEXRow(this, position, RowType.NewRecord, null);
             }
@@ -1418,6 +1423,20 @@ namespace Janus.Windows.GridEX
             editor.Leave += CustomEditorLeave;
             editor.KeyDown += CustomEditorKeyDown;
             editor.Focus();
+            // The key that started the edit was handed to the editor: typing goes on after it.
+            if (editChar != '\0')
+            {
+                foreach (Control c in editor is TextBoxBase ? new Control[] { editor } : (IEnumerable)editor.Controls)
+                {
+                    TextBoxBase box = c as TextBoxBase;
+                    if (box != null && box.Text.IndexOf(editChar) >= 0)
+                    {
+                        box.SelectionStart = box.Text.IndexOf(editChar) + 1;
+                        box.SelectionLength = 0;
+                        break;
+                    }
+                }
+            }
         }
 
         private void CustomEditorLeave(object sender, EventArgs e)
@@ -1612,6 +1631,16 @@ namespace Janus.Windows.GridEX
                 }
             };
             view.CellPainting += ViewCellPainting;
+            view.CellFormatting += (s, e) =>
+            {
+                // The new-record row shows the values of the record started in it.
+                DataRowView pending = e.RowIndex >= 0 && view.AllowUserToAddRows && e.RowIndex == view.NewRowIndex ? PendingNewRow() : null;
+                string member = e.ColumnIndex < 0 ? "" : view.Columns[e.ColumnIndex].DataPropertyName;
+                if (pending != null && member.Length > 0 && e.Value == null)
+                {
+                    e.Value = pending[member];
+                }
+            };
             view.RowPrePaint += (s, e) =>
             {
                 if (FormattingRow != null && e.RowIndex < RowCount)
@@ -1787,18 +1816,39 @@ namespace Janus.Windows.GridEX
 
         private void QueueCustomEdit(GridEXRow row, int position, GridEXColumn column, char ch)
         {
+            if (pendingColumn != null)
+            {
+                if (ch != '\0')
+                {
+                    pendingChar = ch;
+                }
+                return;
+            }
             if (row != null && row.RowType == RowType.NewRecord && position == view.NewRowIndex)
             {
                 BeginNewRow();
                 position = Row;
             }
+            pendingColumn = column;
+            pendingPosition = position;
+            pendingChar = ch;
             if (IsHandleCreated)
             {
-                BeginInvoke(new Action(() => StartCustomEdit(position, column, ch)));
+                BeginInvoke(new Action(StartPendingCustomEdit));
             }
             else
             {
-                StartCustomEdit(position, column, ch);
+                StartPendingCustomEdit();
+            }
+        }
+
+        private void StartPendingCustomEdit()
+        {
+            GridEXColumn column = pendingColumn;
+            pendingColumn = null;
+            if (column != null && customEditor == null)
+            {
+                StartCustomEdit(pendingPosition, column, pendingChar);
             }
         }
 
@@ -1942,6 +1992,16 @@ namespace Janus.Windows.GridEX
                 RowTemplate.Height = 22;
             }
 
+            // Moving into the new-record row starts one record: none while one is started and not ended (the view moves to
+            // the started record, which would start another).
+            protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+            {
+                if (owner.PendingNewRow() == null)
+                {
+                    base.OnUserAddedRow(e);
+                }
+            }
+
             protected override void OnKeyPress(KeyPressEventArgs e)
             {
                 if (owner.KeyStartsCustomEdit(e.KeyChar))
@@ -1953,10 +2013,16 @@ namespace Janus.Windows.GridEX
             }
 
             // Enter reaches the grid's KeyDown handlers first (the view would swallow it), then EnterKeyBehavior applies.
+            // Enter in a custom editor (which passes it on here) ends the custom edit first.
             protected override bool ProcessDialogKey(Keys keyData)
             {
                 if ((keyData & Keys.KeyCode) == Keys.Enter)
                 {
+                    if (owner.customEditor != null)
+                    {
+                        owner.FinishCustomEdit(true);
+                        Focus();
+                    }
                     KeyEventArgs e = new KeyEventArgs(keyData);
                     owner.OnKeyDown(e);
                     if (e.Handled)
@@ -1965,9 +2031,15 @@ namespace Janus.Windows.GridEX
                     }
                     if ((keyData & (Keys.Control | Keys.Alt)) == 0 && NextCellOnEnter)
                     {
+                        Point cell = CurrentCellAddress;
                         if (IsCurrentCellInEditMode && !EndEdit())
                         {
                             return true;
+                        }
+                        // Ending the edit of the new record's row ends that record and leaves the view on the next one.
+                        if (CurrentCellAddress != cell && cell.Y >= 0 && cell.Y < Rows.Count)
+                        {
+                            CurrentCell = Rows[cell.Y].Cells[cell.X];
                         }
                         owner.MoveNextCell((keyData & Keys.Shift) != 0);
                         return true;
@@ -2009,7 +2081,38 @@ namespace Janus.Windows.GridEX
                         }
                     }
                 }
-                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                bool newRow = AllowUserToAddRows && rowIndex >= 0 && rowIndex == NewRowIndex;
+                if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick))
+                {
+                    return false;
+                }
+                // Starting the new record moves the view to its first column: the cell asked for.
+                if (newRow && columnIndex >= 0 && CurrentCellAddress.X != columnIndex && CurrentCellAddress.Y == rowIndex)
+                {
+                    return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, false, throughMouseClick);
+                }
+                return true;
+            }
+        }
+
+        // A combo cell that stores the value of the item whose text was picked (the view would parse the text as the value).
+        private sealed class ValueListCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                DataTable items = DataSource as DataTable;
+                if (items != null && formattedValue is string)
+                {
+                    foreach (DataRow item in items.Rows)
+                    {
+                        if (Convert.ToString(item[DisplayMember]) == (string)formattedValue)
+                        {
+                            return item[ValueMember];
+                        }
+                    }
+                }
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
         }
 

@@ -414,9 +414,9 @@ namespace Dalvonor.Treasury.UI
                     preRow = currRowDValue;
                 }
 
-                fid = Convert.ToInt64(dr[FinTransactionRowTableBase.FinTransactionsDID.ColumnName]);
+                fid = Convert.ToInt64(dr[TreasuryTempDocItemsTableBase.TreasuryTempDocItemID.ColumnName]);
                 dr.ItemArray = dtClipboard.Rows[i].ItemArray;
-                dr[FinTransactionRowTableBase.FinTransactionsDID.ColumnName] = fid;
+                dr[TreasuryTempDocItemsTableBase.TreasuryTempDocItemID.ColumnName] = fid;
                 dr[FinTransactionRowTableBase.FinTransactionsDRow.ColumnName] = currRowDValue;
                 if (BindManager.EditMode == EditModeStyle.NewRow)
                     dr[FinTransactionRowTableBase.FinTransactionsHID.ColumnName] = DBNull.Value;

@@ -117,6 +117,8 @@ namespace Dalvonor.Treasury.UI
             this.cmbDocType.FarsiName = "نوع سند";
             this.cmbDocType.Location = new System.Drawing.Point(160, 18);
             this.cmbDocType.Name = "cmbDocType";
+            this.cmbDocType.NullDisplayText = "--انتخاب از ليست--";
+            this.cmbDocType.ShowNull = true;
             this.cmbDocType.Size = new System.Drawing.Size(172, 21);
             this.cmbDocType.TabIndex = 5;
             // 
@@ -171,6 +173,8 @@ namespace Dalvonor.Treasury.UI
             this.gridRows.SelectionChanged += new System.EventHandler(this.gridRows_SelectionChanged);
             this.gridRows.UpdatingRecord += new System.ComponentModel.CancelEventHandler(this.gridRows_UpdatingRecord);
             this.gridRows.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridRows_KeyDown);
+            this.gridRows.InitCustomEdit += new Janus.Windows.GridEX.InitCustomEditEventHandler(this.gridRows_InitCustomEdit);
+            this.gridRows.EndCustomEdit += new Janus.Windows.GridEX.EndCustomEditEventHandler(this.gridRows_EndCustomEdit);
             // 
             // txtShowMoreInfo
             // 

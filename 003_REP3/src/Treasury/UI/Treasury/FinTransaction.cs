@@ -132,7 +132,7 @@ namespace Dalvonor.Treasury.UI
             uc.DataMember = TreasuryTempDocItemsTableBase.TreasuryTempDocItemDesc.ColumnName;
             uc.Caption = "شرح سند";
             uc.Width = gridRows.Width * 50 / 100;
-            uc.Key = TreasuryTempDocItemsTableBase.TreasuryTempDocItemDesc.ColumnName;
+            uc.Key = FinTransactionRowTableBase.FinTransactionsDDesc.ColumnName;
             uc.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;
             uc.Required = true;
             gridRows.Columns.Add(uc);
