@@ -1,5 +1,8 @@
+using System;
 using System.Configuration;
+using System.IO;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Windows.Forms;
 using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.UI;
@@ -16,6 +19,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
         {
             if (mainWindow == null || mainWindow.IsDisposed)
             {
+                RunAsProgram();
                 typeof(SecurityContext).GetMethod("SignIn", BindingFlags.NonPublic | BindingFlags.Static)
                     .Invoke(null, new object[] { "test", ConfigurationManager.AppSettings["ConnectionString"] });
                 App.finAccSysInfo = new FinAccSystemInfo();
@@ -26,6 +30,23 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 Application.DoEvents();
             }
             return mainWindow;
+        }
+
+        // The test runner's application domain has no entry assembly, which the program takes for the forms designer
+        // (App.IsDesignMode: FinAccCodeInfo then looks nothing up). The domain runs an empty program first, as a process has.
+        private static void RunAsProgram()
+        {
+            if (Assembly.GetEntryAssembly() != null)
+                return;
+            string folder = Path.GetTempPath();
+            AssemblyBuilder program = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("TestProgram"), AssemblyBuilderAccess.Save, folder);
+            TypeBuilder type = program.DefineDynamicModule("TestProgram.exe", "TestProgram.exe").DefineType("TestProgram");
+            MethodBuilder main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), Type.EmptyTypes);
+            main.GetILGenerator().Emit(OpCodes.Ret);
+            type.CreateType();
+            program.SetEntryPoint(main);
+            program.Save("TestProgram.exe");
+            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(folder, "TestProgram.exe"));
         }
 
         /// <summary>Clicks a menu item of the main window (by its name, e.g. "mnuFundInfo") and returns the window it opened.</summary>

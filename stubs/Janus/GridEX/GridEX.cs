@@ -531,10 +531,15 @@ namespace Janus.Windows.GridEX
             else
             {
                 dc = new DataGridViewTextBoxColumn();
+                dc.CellTemplate = new TextCell();
             }
             dc.Tag = c;
             dc.Name = c.Key;
             dc.DataPropertyName = data != null ? data.ColumnName : "";
+            if (data != null)
+            {
+                dc.ValueType = data.DataType;
+            }
             dc.SortMode = DataGridViewColumnSortMode.Programmatic;
             if (data == null && c.DataMember.Length == 0 && c.Key.Length > 0)
             {
@@ -2002,6 +2007,15 @@ namespace Janus.Windows.GridEX
                 }
             }
 
+            internal bool Parse(DataGridViewCell cell, object formattedValue, DataGridViewCellStyle style, out object value)
+            {
+                Type type = cell.OwningColumn != null && cell.OwningColumn.ValueType != null ? cell.OwningColumn.ValueType : cell.ValueType;
+                DataGridViewCellParsingEventArgs e = new DataGridViewCellParsingEventArgs(cell.RowIndex, cell.ColumnIndex, formattedValue, type, style);
+                OnCellParsing(e);
+                value = e.Value;
+                return e.ParsingApplied;
+            }
+
             protected override void OnKeyPress(KeyPressEventArgs e)
             {
                 if (owner.KeyStartsCustomEdit(e.KeyChar))
@@ -2092,6 +2106,22 @@ namespace Janus.Windows.GridEX
                     return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, false, throughMouseClick);
                 }
                 return true;
+            }
+        }
+
+        // A text cell whose typed text the grid's CellParsing handlers parse first (the view would parse it without them).
+        private sealed class TextCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                GridView view = DataGridView as GridView;
+                object value;
+                if (view != null && view.Parse(this, formattedValue, cellStyle, out value))
+                {
+                    return value;
+                }
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
         }
 

@@ -18,17 +18,21 @@ namespace MGS.Data
             table.TableNewRow += GiveTemporaryKeys;
         }
 
+        // The last temporary key given: rows made before the others are added get keys of their own.
+        private double lastTemporaryKey;
+
         // New rows get temporary negative keys until the database gives the real ones.
         private void GiveTemporaryKeys(object sender, DataTableNewRowEventArgs e)
         {
             foreach (DataColumn column in table.Columns)
             {
                 if (!DataColumnBase.IsIdentity(column)) continue;
-                double lowest = 0;
+                double lowest = lastTemporaryKey;
                 foreach (DataRow row in table.Rows)
                     if (row.RowState != DataRowState.Deleted && row[column] != DBNull.Value)
                         lowest = Math.Min(lowest, Convert.ToDouble(row[column]));
-                e.Row[column] = Convert.ChangeType(lowest - 1, column.DataType);
+                lastTemporaryKey = lowest - 1;
+                e.Row[column] = Convert.ChangeType(lastTemporaryKey, column.DataType);
             }
         }
 

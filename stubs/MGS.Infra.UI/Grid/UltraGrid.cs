@@ -120,9 +120,15 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
             get { return editType == EditType.NoEdit || editType == EditType.RowNo || editType == EditType.DateNoEdit; }
         }
 
+        // A lookup without a facade or list to look in (an account code typed through its mask) is edited by the caller's
+        // custom editor (InitCustomEdit), or a plain text box.
         protected internal override bool CustomEditCell
         {
-            get { return editType == EditType.CustomEdit; }
+            get
+            {
+                return editType == EditType.CustomEdit || editType == EditType.Combo && service == null && ValueList.Count == 0
+                    && (DropDown == null || DropDown.DataSource == null);
+            }
         }
 
         protected internal override bool CheckBoxCell
@@ -323,6 +329,12 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
                 }
             }
             return false;
+        }
+
+        // A record the bind manager adds (the current row) is announced as one the user adds in the grid.
+        internal void AddingNewRecord()
+        {
+            OnAddingRecord(new System.ComponentModel.CancelEventArgs());
         }
 
         // Checks that the required columns of the added and changed rows hold a value; shows the first missing one.

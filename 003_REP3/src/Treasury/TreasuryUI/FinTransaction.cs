@@ -518,7 +518,7 @@ namespace Dalvonor.Treasury.UI
                 for (int col = 0; col < dataTable.Columns.Count; col++)
                     sb.Append(String.Format("{0}\t", dataTable.Rows[row][col].ToString()));
                 sb.Remove(sb.Length - 1, 1);    //remove last tab
-                sb.AppendLine();                //add a new line      
+                sb.Append("\r\n");                //add a new line      
             }
 
             Clipboard.SetText(sb.ToString());

@@ -28,13 +28,12 @@ namespace Dalvonor.Treasury.UI
         }
 
         /// <summary>
-        /// کد سرفصل با FinAccCodeMask وارد مي شود، و ستون هاي مرکز، شماره و تاريخ مدرک، مقدار، مبلغ ارزي و ارز سرفصل
-        /// (هر کدام که سيستم نگه مي دارد) کنار ستون هاي سند مي آيند: مرکز پيش از شرح رديف و بقيه پس از مبالغ
+        /// ستون هاي مرکز، شماره و تاريخ مدرک، مقدار، مبلغ ارزي و ارز سرفصل (هر کدام که سيستم نگه مي دارد) کنار ستون هاي سند
+        /// مي آيند: مرکز پيش از شرح رديف و بقيه پس از مبالغ
         /// </summary>
         private void InitDetailColumns()
         {
             int codePosition = gridRows.Columns.ThisKeyPosition("FinAccCode");
-            gridRows.Columns.GetColumnInPosition(codePosition).EditType = EditType.CustomEdit;
             gridRows.BeginInit();
             List<UltraGridColumn> amounts = new List<UltraGridColumn>();
             while (gridRows.Columns.Count > codePosition + 1)
