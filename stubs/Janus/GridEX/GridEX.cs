@@ -1401,8 +1401,10 @@ namespace Janus.Windows.GridEX
 
         #region Custom edit
 
+        // (an editor still open, when its Leave did not come, ends as the user moves on to another cell)
         private void StartCustomEdit(int position, GridEXColumn column, char editChar)
         {
+            FinishCustomEdit(true);
             GridEXRow row = GetRow(position);
             DataGridViewColumn vc = ViewColumn(column);
             if (row == null || vc == null)
