@@ -325,6 +325,12 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
             return false;
         }
 
+        // A record the bind manager adds (the current row) is announced as one the user adds in the grid.
+        internal void AddingNewRecord()
+        {
+            OnAddingRecord(new System.ComponentModel.CancelEventArgs());
+        }
+
         // Checks that the required columns of the added and changed rows hold a value; shows the first missing one.
         internal bool CheckRequired()
         {

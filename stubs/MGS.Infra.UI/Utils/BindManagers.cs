@@ -693,6 +693,14 @@ namespace MGS.Infra.UI.Utils
             OnStateChanged();
         }
 
+        protected override DataRow NewRow()
+        {
+            DataRow row = base.NewRow();
+            if (Ultra != null)
+                Ultra.AddingNewRecord();
+            return row;
+        }
+
         protected override bool Collect()
         {
             if (grid.UpdateData())
