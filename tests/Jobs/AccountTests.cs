@@ -13,7 +13,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
     {
         public static T Get<T>(Control root, string name) where T : Control
         {
-            return (T)root.Controls.Find(name, true)[0];
+            return (T)root.Controls.Find(name, true).First(c => c.Name == name);
         }
 
         public static void Press(Control root, string name)
@@ -52,6 +52,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Type(form, "txtFinAccCode", code);
             Type(form, "txtFinAccPersianName", name);
             Press(form, "btnOk");
+            ShownMessages.Wait();
         }
 
         // A first-level account with a sub-account and its last-level account (codes root-01-001), made on the chart.

@@ -94,6 +94,70 @@ namespace Dalvonor.Treasury.Tests.Jobs
             form.Close();
         }
 
+        // In a cell of a GL account column: the code box opens, its "..." button shows the chart, the account is picked.
+        private static void PickAccount(GridEX grid, string column, string completeCode)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            grid.CurrentColumn = grid.RootTable.Columns[column];
+            view.BeginEdit(true);
+            ShownMessages.Wait(200);
+            Dalvonor.Treasury.UI.Controls.FinAccCodeMask box = view.Controls.OfType<Dalvonor.Treasury.UI.Controls.FinAccCodeMask>().Single();
+            ShownMessages.WhenShown<Dalvonor.Treasury.UI.Controls.FinAccSelectAcc>(chart =>
+            {
+                SetupScreen.Get<FinAccCodesTree>(chart, "finAccCodesTree").SelectFinAccNode(completeCode);
+                ShownMessages.Wait();
+                SetupScreen.Get<Button>(chart, "btnOK").PerformClick();
+            });
+            SetupScreen.Press(box, "btnShowFinAccCodes");
+        }
+
+        [Fact]
+        public void BankAccountIsAddedWithItsGlAccountsPickedFromTheChart()
+        {
+            FinAccCode chart = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
+            string root = SetupScreen.Branch(chart);
+            SetupScreen.AddAccount(chart, root + "-01", "002", "پرداختنی " + root);
+            chart.Close();
+            object bank = Scalar("INSERT INTO TreasuryBank (TreasuryBankCode, TreasuryBankDesc) VALUES (@p0, @p1) RETURNING TreasuryBankId",
+                "A" + tag, "بانک " + tag);
+
+            Form form = ProgramStart.Open("mnuAccountOfBankInfo");
+            SetupScreen.Get<ComboBox>(form, "cmbBankInfo").SelectedValue = bank;
+            SetupScreen.Press(form, "btnAddNew");
+            GridEX grid = SetupScreen.Get<GridEX>(form, "gridResult");
+            grid.GetRow().Cells["TreasuryBranchCode"].Value = "1" + tag;
+            grid.GetRow().Cells["AccountNumber"].Value = "0101" + tag;
+            PickAccount(grid, "FinAccCodeBank", root + "-01-001");
+            PickAccount(grid, "FinAccCodePayment", root + "-01-002");
+            SetupScreen.Press(form, "btnOk");
+
+            Assert.Equal(SetupScreen.Account(root + "-01-001", "FinAccID"), Scalar("SELECT FinAccIdBank FROM TreasuryAccount WHERE AccountNumber = @p0", "0101" + tag));
+            Assert.Equal(SetupScreen.Account(root + "-01-002", "FinAccID"), Scalar("SELECT FinAccIdPayment FROM TreasuryAccount WHERE AccountNumber = @p0", "0101" + tag));
+            Assert.Equal(bank, Scalar("SELECT TreasuryBankId FROM TreasuryAccount WHERE AccountNumber = @p0", "0101" + tag));
+            form.Close();
+        }
+
+        [Fact]
+        public void TreasuryOperationIsGivenItsDebitAndCreditAccounts()
+        {
+            FinAccCode chart = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
+            string root = SetupScreen.Branch(chart);
+            SetupScreen.AddAccount(chart, root + "-01", "002", "صندوق فرعی " + root);
+            chart.Close();
+
+            Form form = ProgramStart.Open("mnuConfigInfo");
+            SetupScreen.Press(form, "btnAddNew");
+            GridEX grid = SetupScreen.Get<GridEX>(form, "gridResult");
+            grid.GetRow().Cells["TreasuryOprationType"].Value = 2;
+            grid.GetRow().Cells["FinAccCodeDebit"].Value = root + "-01-001";
+            grid.GetRow().Cells["FinAccCodeCredit"].Value = root + "-01-002";
+            SetupScreen.Press(form, "btnOk");
+
+            Assert.Equal(2, Scalar("SELECT TreasuryOprationType FROM TreasuryConfig WHERE TreasuryDebitFinAccId = @p0 AND TreasuryCreditFinAccId = @p1",
+                SetupScreen.Account(root + "-01-001", "FinAccID"), SetupScreen.Account(root + "-01-002", "FinAccID")));
+            form.Close();
+        }
+
         [Fact]
         public void StatusPanelShowsTheLastVoucherOfEachState()
         {

@@ -42,6 +42,21 @@ namespace Dalvonor.Treasury.Tests.Jobs
             }
         }
 
+        // Works a modal window of type T, once it is shown, as the user would (the action runs inside its loop).
+        public static void WhenShown<T>(Action<T> work) where T : Form
+        {
+            System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
+            watch.Tick += (sender, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                watch.Dispose();
+                work(form);
+            };
+            watch.Start();
+        }
+
         // Lets the screen's timers and queued events run for a while.
         public static void Wait(int milliseconds = 700)
         {
