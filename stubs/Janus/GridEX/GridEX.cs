@@ -501,6 +501,7 @@ namespace Janus.Windows.GridEX
             else if (c.ValueList.Count > 0 || (c.DropDown != null && c.DropDown.DataSource != null))
             {
                 DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn();
+                combo.CellTemplate = new ComboCell();
                 combo.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
                 if (c.ValueList.Count > 0)
                 {
@@ -1923,6 +1924,29 @@ namespace Janus.Windows.GridEX
         #endregion
 
         #region Inner controls
+
+        // A drop-down cell whose chosen text is saved as the value of that item (Mono's combo cell would parse the
+        // text itself as the value).
+        private class ComboCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                DataGridViewComboBoxColumn column = OwningColumn as DataGridViewComboBoxColumn;
+                DataTable items = column == null ? null : column.DataSource as DataTable;
+                if (items != null && formattedValue is string && items.Columns.Contains(column.DisplayMember) && items.Columns.Contains(column.ValueMember))
+                {
+                    foreach (DataRow item in items.Rows)
+                    {
+                        if (Convert.ToString(item[column.DisplayMember]) == (string)formattedValue)
+                        {
+                            return item[column.ValueMember];
+                        }
+                    }
+                }
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+        }
 
         // The DataGridView the grid is built on: Enter/Tab behaviour and CurrentCellChanging.
         private sealed class GridView : DataGridView

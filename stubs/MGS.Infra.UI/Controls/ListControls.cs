@@ -103,6 +103,19 @@ namespace MGS.Infra.UI.Controls
             }
         }
 
+        // Without a DataSource the items added as ComboItems stand for their values.
+        public new object SelectedValue
+        {
+            get { return DataSource == null && base.SelectedItem is ComboItem ? ((ComboItem)base.SelectedItem).Value : base.SelectedValue; }
+            set
+            {
+                if (DataSource == null)
+                    SetValue(value);
+                else
+                    base.SelectedValue = value;
+            }
+        }
+
         public bool EditLock
         {
             get { return !Enabled; }
