@@ -71,7 +71,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
         #region _Private Methods
         private void FetchSysTables()
         {
-            string strSelectQuery = string.Format("SELECT * FROM {0} WITH (NOLOCK)", ImportExportCommon.TableNames.Transfer_SysTables.ToString());
+            string strSelectQuery = string.Format("SELECT * FROM {0}", ImportExportCommon.TableNames.Transfer_SysTables.ToString());
 
             if (ShownTables.Count > 0)
             {
@@ -110,7 +110,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
             where = where.Replace("@Param_StartDate@", string.Format("'{0}'", dttFrom.GregorianValue.ToShortDateString()));
             where = where.Replace("@Param_EndDate@", string.Format("'{0}'", dttTo.GregorianValue.ToShortDateString()));
 
-            string strSelectQuery = string.Format("SELECT * FROM {0} WITH (NOLOCK) {1}", viewName, where);
+            string strSelectQuery = string.Format("SELECT * FROM {0} {1}", viewName, where);
             if (!string.IsNullOrEmpty(orderBy))
                 strSelectQuery += " " + orderBy;
 
@@ -119,7 +119,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
                 string afterInexColValues = string.Format("'{0}', '{1}', {2}, {3}, CAST({4} AS NUMERIC), {5}, N'{6}', '{7}'",
                     this.SysName, tableName, (short)ImportExportCommon.LogStatus.ToDestination, this.DestinationBranchID, GetTablePkColumnName(_DtSysTables, tableName),
                     "NULL", (this.UserDesc ?? string.Empty).Replace("'", "''"), DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
-                strSelectQuery += string.Format(" INSERT INTO {0} SELECT {1} FROM {2} WITH (NOLOCK) {3}", ImportExportCommon.TableNames.Transfer_Logs.ToString(), afterInexColValues, viewName, where);
+                strSelectQuery += string.Format("; INSERT INTO {0} SELECT {1} FROM {2} {3}", ImportExportCommon.TableNames.Transfer_Logs.ToString(), afterInexColValues, viewName, where);
             }
 
             DataTable dt = Dalvonor.QUARERIO.SharedGeneralLedger.ImportExport.ImportExportCommon.FetchDataFromDB(this.ConnString, strSelectQuery, tableName);
@@ -139,7 +139,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
                     string where = string.Format("WHERE {0}={1}", linkingColName, row.Cells[headerPKColName].Value.ToString());
                     string orderBy = GeneralModules.ConvertObjectToString(drs[0][(int)ImportExportCommon.SysTablesColumns.Transfer_DetailTableSelectQueryOrderBy]);
 
-                    string dStrSelectQuery = string.Format("SELECT * FROM {0} WITH (NOLOCK) {1}", detailViewName, where);
+                    string dStrSelectQuery = string.Format("SELECT * FROM {0} {1}", detailViewName, where);
                     if (!string.IsNullOrEmpty(orderBy))
                         dStrSelectQuery += " " + orderBy;
 
@@ -382,7 +382,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 
         private void DeleteTransferLogsTblBigerDateFrom()
         {
-            string strSelectQuery = "DELETE Transfer_Logs where Transfer_LogDateTime >= '" + this.dttFrom.GregorianValue.ToShortDateString() + "'";
+            string strSelectQuery = "DELETE FROM Transfer_Logs where Transfer_LogDateTime >= '" + this.dttFrom.GregorianValue.ToShortDateString() + "'";
             ImportExportCommon.ExecuteQueryScalar(this.ConnString, strSelectQuery);
         }
 
@@ -455,7 +455,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
             string text = "اطلاعات تغييرات دوم در تاريخ 90/06/29 براي حذف اطلاعات اضافي";
             MessageBox.ShowMessage(text, "انتقال اطلاعات");
 
-            string queryStr = "select MAX(Transfer_LogDateTime) As MaxDate from shwhs.dbo.Transfer_Logs ";
+            string queryStr = "select MAX(Transfer_LogDateTime) As MaxDate from Transfer_Logs ";
             string maxDate = ImportExportCommon.ExecuteQueryScalar(this.ConnString, queryStr);
 
 

@@ -230,7 +230,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
                                                                                     );
             }
 
-            string selectQuery = string.Format("SELECT {0}, (CAST(ISNULL({2}, 0) AS bit)) AS {3} FROM {1} ",
+            string selectQuery = string.Format("SELECT {0}, (CAST(ISNULL({2}, 0) AS int) <> 0) AS {3} FROM {1} ",
                                                  columsList
                                                 , fromList
                                                 , FinTempDocsColumns.FinTransactionsTempHID.ToString()
@@ -241,7 +241,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
             selectQuery += string.Format("{0} = {1} AND ", FinTempDocsColumns.FinEntityID.ToString(), this.FinEntityID);
             if (chkDateFilter.Checked)
             {
-                selectQuery += string.Format("{0} >= @DateFrom AND {0} < DateAdd(d, 1, @DateTo) AND ", 
+                selectQuery += string.Format("{0} >= @DateFrom AND {0} < @DateTo::date + 1 AND ", 
                     FinTempDocsColumns.FinTempDocDate.ToString());
             }
             if (SelectedTempDocID > 0)
@@ -285,8 +285,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
                 SqlDataAdapter da = new SqlDataAdapter(selectQuery, cn);
                 if (chkDateFilter.Checked)
                 {
-                    da.SelectCommand.Parameters.AddWithValue("@DateFrom", Convert.ToString((object)dttFrom.GregorianValue));
-                    da.SelectCommand.Parameters.AddWithValue("@DateTo", Convert.ToString((object)dttTo.GregorianValue));
+                    da.SelectCommand.Parameters.AddWithValue("@DateFrom", dttFrom.GregorianValue);
+                    da.SelectCommand.Parameters.AddWithValue("@DateTo", dttTo.GregorianValue);
                 }
                 DataTable tbl = new DataTable();
                 da.Fill(tbl);

@@ -416,7 +416,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
                 {
                     if (FinPeriodID == 0)
                     {
-                        FinPeriodID = (long)dtFinPeriods.Rows[0][FinPeriodInfoTableBase.FinPeriodID.ColumnName];
+                        FinPeriodID = Convert.ToInt64(dtFinPeriods.Rows[0][FinPeriodInfoTableBase.FinPeriodID.ColumnName]);
                     }
                 }
             #endregion
