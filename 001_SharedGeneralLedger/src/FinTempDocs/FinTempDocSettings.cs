@@ -388,6 +388,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
                 FillGroupComboBoxes();
 
                 ctrlDescFormula.FinEntityID = Convert.ToInt64(cmbFinEntities.SelectedValue);
+                txtFinEntitiesID.DefaultValue = cmbFinEntities.SelectedValue.ToString();
                 _Bindmanager.Service.Criteria = Criteria.EqualCriteria(FinEntityInfoTemplatesTableBase.FinEntityID.ColumnName, cmbFinEntities.SelectedValue);
                 _Bindmanager.LoadData();
             }

@@ -707,6 +707,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
                     MessageBox.Show("لطفا عنوان سند را وارد کنید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     e.Cancel = true;
                 }
+                else
+                    _Bindmanager.CurrentRow[FinEntityInfoTemplatesTableBase.FinEntityID.ColumnName] = cmbFinEntities.SelectedValue;
             }
         }
     }

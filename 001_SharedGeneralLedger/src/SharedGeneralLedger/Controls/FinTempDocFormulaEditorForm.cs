@@ -64,8 +64,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
             return null;
         }
 
-        // The stored form of the text, or null (after a message) when the text names an unknown field or a price
-        // formula holds something other than fields, numbers, operators and brackets.
+        // The stored form of the text, or null (after a message) when the text names an unknown field, leaves a field's
+        // bracket open, or is a price formula that is not an arithmetic expression of fields, numbers and brackets.
         private string Encode(string text)
         {
             bool price = _FormulaType == FinTempDocFormulaEditor.FormulaTypes.Price;
@@ -88,15 +88,34 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
                 last = match.Index + match.Length;
             }
             AddLiteral(text.Substring(last), price, parts, value);
+            if (Regex.Replace(text, @"\[[^\]]*\]", "").IndexOfAny(new[] { '[', ']' }) >= 0)
+            {
+                MessageBox.ShowMessage("کروشه فیلدهای این فرمول کامل نیست");
+                return null;
+            }
             if (!price)
                 return string.Join("+ ", parts.ToArray());
             string result = value.ToString().Trim();
-            if (!Regex.IsMatch(Regex.Replace(result, @"@Param_\d+", "0"), @"^[\d\s.+\-*/()]*$"))
+            string expression = Regex.Replace(result, @"@Param_\d+", "1");
+            if (!Regex.IsMatch(expression, @"^[\d\s.+\-*/()]*$") || (expression.Trim().Length > 0 && !Computes(expression)))
             {
-                MessageBox.ShowMessage("فرمول مبلغ فقط می تواند شامل فیلدها، اعداد، عملگرها و پرانتز باشد");
+                MessageBox.ShowMessage("فرمول مبلغ باید عبارت محاسبه ای از فیلدها، اعداد، عملگرها و پرانتز باشد");
                 return null;
             }
             return result.Length > 0 ? result + " " : result;
+        }
+
+        private static bool Computes(string expression)
+        {
+            try
+            {
+                new DataTable().Compute(expression, null);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private static void AddLiteral(string literal, bool price, List<string> parts, StringBuilder value)

@@ -58,7 +58,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
 		{
 			isFillingVariables = true;
             string stSQL = string.Format("SELECT * FROM {0} " +
-				" INNER JOIN {1} ON {0}.{2}={1}.{3} " +
+				" INNER JOIN {1} ON {0}.{2}={1}.{3} LEFT JOIN FinEntityInfoItems ON FinEntityInfoItems.FinEntityID={1}.{3} " +
 				" WHERE {0}.{4}={5}",
 				QUARERIO.CLRCommon.FinEntityInfo.Common.TableNames.FinTempDocs,
 				QUARERIO.CLRCommon.FinEntityInfo.Common.TableNames.FinEntityInfo,
@@ -95,6 +95,9 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
 
 				if (_HashDocIDFields[FinEntityID]==null)
 					_HashDocIDFields.Add(FinEntityID , FinEntityIDField);
+
+				if (_HashSelectDetails[FinEntityID]==null)
+					_HashSelectDetails.Add(FinEntityID , GeneralModules.ConvertObjectToString(dt.Rows[i]["FinEntityItemSelectBaseTableDetails"]));
 				
 				AddComboItem(FinEntityID, FinEntityName);
 
