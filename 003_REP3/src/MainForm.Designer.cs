@@ -64,6 +64,16 @@ namespace Dalvonor.Treasury.UI
         private System.Windows.Forms.ToolStripMenuItem mnuChartByCenter;
         private System.Windows.Forms.ToolStripMenuItem mnuFinalPriceReport;
         private System.Windows.Forms.ToolStripMenuItem mnuFilterNewReport;
+        private System.Windows.Forms.ToolStripMenuItem mnuTools;
+        private System.Windows.Forms.ToolStripMenuItem mnuFinTempDocSettings;
+        private System.Windows.Forms.ToolStripMenuItem mnuFinTempDocSettings2;
+        private System.Windows.Forms.ToolStripMenuItem mnuFinTempDocsManager;
+        private System.Windows.Forms.ToolStripMenuItem mnuFinAccDocsTracking;
+        private System.Windows.Forms.ToolStripMenuItem mnuGeneralExportData;
+        private System.Windows.Forms.ToolStripMenuItem mnuGeneralImportData;
+        private System.Windows.Forms.ToolStripMenuItem mnuGeneralRecordsSearch;
+        private System.Windows.Forms.ToolStripMenuItem mnuFinAccIndepCodeMask;
+        private System.Windows.Forms.ToolStripMenuItem mnuCurrencies;
         private System.Windows.Forms.ToolStripMenuItem mnuWindow;
         private System.Windows.Forms.ToolStripMenuItem mnuCascade;
         private System.Windows.Forms.ToolStripMenuItem mnuTileHorizontal;
@@ -139,6 +149,16 @@ namespace Dalvonor.Treasury.UI
             this.mnuChartByCenter = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuFinalPriceReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuFilterNewReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFinTempDocSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFinTempDocSettings2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFinTempDocsManager = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFinAccDocsTracking = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGeneralExportData = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGeneralImportData = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGeneralRecordsSearch = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFinAccIndepCodeMask = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCurrencies = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuWindow = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCascade = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuTileHorizontal = new System.Windows.Forms.ToolStripMenuItem();
@@ -151,6 +171,7 @@ namespace Dalvonor.Treasury.UI
             this.mnuBaseInfo,
             this.mnuTransactions,
             this.mnuReports,
+            this.mnuTools,
             this.mnuWindow});
             this.menuMain.MdiWindowListItem = this.mnuWindow;
             this.menuMain.Name = "menuMain";
@@ -400,6 +421,47 @@ namespace Dalvonor.Treasury.UI
                 new System.Windows.Forms.ToolStripSeparator(),
                 this.mnuFinalPriceReport,
                 this.mnuFilterNewReport});
+            this.mnuFinTempDocSettings.Name = "mnuFinTempDocSettings";
+            this.mnuFinTempDocSettings.Text = "الگوي اسناد موقت";
+            this.mnuFinTempDocSettings.Click += new System.EventHandler(this.mnuFinTempDocSettings_Click);
+            this.mnuFinTempDocSettings2.Name = "mnuFinTempDocSettings2";
+            this.mnuFinTempDocSettings2.Text = "الگوي اسناد موقت (2)";
+            this.mnuFinTempDocSettings2.Click += new System.EventHandler(this.mnuFinTempDocSettings2_Click);
+            this.mnuFinTempDocsManager.Name = "mnuFinTempDocsManager";
+            this.mnuFinTempDocsManager.Text = "اسناد موقت ساير سيستم ها";
+            this.mnuFinTempDocsManager.Click += new System.EventHandler(this.mnuFinTempDocsManager_Click);
+            this.mnuFinAccDocsTracking.Name = "mnuFinAccDocsTracking";
+            this.mnuFinAccDocsTracking.Text = "رديابي مدارک سند";
+            this.mnuFinAccDocsTracking.Click += new System.EventHandler(this.mnuFinAccDocsTracking_Click);
+            this.mnuGeneralExportData.Name = "mnuGeneralExportData";
+            this.mnuGeneralExportData.Text = "ارسال اطلاعات به شعبه";
+            this.mnuGeneralExportData.Click += new System.EventHandler(this.mnuGeneralExportData_Click);
+            this.mnuGeneralImportData.Name = "mnuGeneralImportData";
+            this.mnuGeneralImportData.Text = "دريافت اطلاعات از شعبه";
+            this.mnuGeneralImportData.Click += new System.EventHandler(this.mnuGeneralImportData_Click);
+            this.mnuGeneralRecordsSearch.Name = "mnuGeneralRecordsSearch";
+            this.mnuGeneralRecordsSearch.Text = "جستجو و انتخاب حساب ها";
+            this.mnuGeneralRecordsSearch.Click += new System.EventHandler(this.mnuGeneralRecordsSearch_Click);
+            this.mnuFinAccIndepCodeMask.Name = "mnuFinAccIndepCodeMask";
+            this.mnuFinAccIndepCodeMask.Text = "انتخاب حساب مستقل";
+            this.mnuFinAccIndepCodeMask.Click += new System.EventHandler(this.mnuFinAccIndepCodeMask_Click);
+            this.mnuCurrencies.Name = "mnuCurrencies";
+            this.mnuCurrencies.Text = "ارزها";
+            this.mnuCurrencies.Click += new System.EventHandler(this.mnuCurrencies_Click);
+            this.mnuTools.Name = "mnuTools";
+            this.mnuTools.Text = "ابزار";
+            this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.mnuFinTempDocSettings,
+                this.mnuFinTempDocSettings2,
+                this.mnuFinTempDocsManager,
+                this.mnuFinAccDocsTracking,
+                new System.Windows.Forms.ToolStripSeparator(),
+                this.mnuGeneralExportData,
+                this.mnuGeneralImportData,
+                new System.Windows.Forms.ToolStripSeparator(),
+                this.mnuGeneralRecordsSearch,
+                this.mnuFinAccIndepCodeMask,
+                this.mnuCurrencies});
             this.mnuCascade.Name = "mnuCascade";
             this.mnuCascade.Text = "آبشاري";
             this.mnuCascade.Click += new System.EventHandler(this.mnuCascade_Click);

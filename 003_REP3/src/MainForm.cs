@@ -1,8 +1,13 @@
 using System;
 using System.Collections;
+using System.Configuration;
 using System.Data;
 using System.Windows.Forms;
+using Dalvonor.QUARERIO.SharedGeneralLedger;
+using Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs;
+using Dalvonor.QUARERIO.SharedGeneralLedger.ImportExport;
 using Dalvonor.Treasury.BizFacadeLayer;
+using Dalvonor.Treasury.Data.Base;
 using Dalvonor.Treasury.UI.Common;
 using Dalvonor.Treasury.UI.Reports;
 using Dalvonor.Treasury.UI.Reports.WinViewer;
@@ -225,6 +230,179 @@ namespace Dalvonor.Treasury.UI
             chart.BindTable(chartData, "XName", "Series", "Value");
             chart.MdiParent = this;
             chart.Show();
+        }
+        #endregion
+
+        #region Tools
+        private static string ConnectionString
+        {
+            get { return ConfigurationManager.AppSettings["ConnectionString"]; }
+        }
+
+        /// <summary>
+        /// کنترل ها در پنجره ساده ControlHostForm باز مي شوند؛ choices سطرهايي است که کنترل با يکي از آن ها ساخته مي شود
+        /// </summary>
+        private void ShowHosted(string title, string choiceCaption, string choicesQuery, string displayMember, Func<DataRow, Control> create)
+        {
+            DataTable choices = choicesQuery == null ? null : ImportExportCommon.FetchDataFromDB(ConnectionString, choicesQuery);
+            ControlHostForm form = new ControlHostForm(title, choiceCaption, choices, displayMember, create);
+            form.MdiParent = this;
+            form.Show();
+        }
+
+        private const string SystemsQuery = "SELECT DISTINCT FinEntitySysName FROM FinEntityInfo ORDER BY 1";
+        private const string EntitiesQuery = "SELECT FinEntityID, FinEntityName, FinEntitySysName FROM FinEntityInfo ORDER BY FinEntityName";
+        private const string BranchesQuery = "SELECT Transfer_BranchID, Transfer_BranchDesc FROM Transfer_Branchs ORDER BY 1";
+        private const string TempVouchersQuery = "SELECT h.FinTransactionsTempHID, h.FinTransactionsTempHID || ' - ' || to_solar(h.FinTransactionsTempHDate) || ' - ' || "
+            + "coalesce(h.FinTransactionsTempHTitle, '') AS Title FROM FinTransactionsTempH h "
+            + "WHERE EXISTS (SELECT 1 FROM FinTempDocs d WHERE d.FinTransactionsTempHID = h.FinTransactionsTempHID) ORDER BY 1 DESC";
+
+        private void mnuFinTempDocSettings_Click(object sender, EventArgs e)
+        {
+            ShowHosted("الگوي اسناد موقت", "سيستم :", SystemsQuery, "FinEntitySysName", system =>
+            {
+                FinTempDocSettings control = new FinTempDocSettings();
+                control.SystemName = system == null ? "" : system["FinEntitySysName"].ToString();
+                return control;
+            });
+        }
+
+        private void mnuFinTempDocSettings2_Click(object sender, EventArgs e)
+        {
+            ShowHosted("الگوي اسناد موقت (2)", "سيستم :", SystemsQuery, "FinEntitySysName", system =>
+            {
+                FinTempDocSettings2 control = new FinTempDocSettings2();
+                control.SystemName = system == null ? "" : system["FinEntitySysName"].ToString();
+                return control;
+            });
+        }
+
+        private void mnuFinTempDocsManager_Click(object sender, EventArgs e)
+        {
+            ShowHosted("اسناد موقت ساير سيستم ها", "نوع سند :", EntitiesQuery, "FinEntityName", entity =>
+            {
+                FinTempDocsManager control = new FinTempDocsManager();
+                control.ConnString = ConnectionString;
+                control.PeriodID = control.FinPeriodID = App.finAccSysInfo.CurrentFinPeriodID;
+                if (entity != null)
+                {
+                    control.FinEntityID = Convert.ToDecimal(entity["FinEntityID"]);
+                    control.SysName = entity["FinEntitySysName"].ToString();
+                    control.SysDesc = entity["FinEntityName"].ToString();
+                }
+                return control;
+            });
+        }
+
+        private void mnuFinAccDocsTracking_Click(object sender, EventArgs e)
+        {
+            ShowHosted("رديابي مدارک سند", "سند موقت :", TempVouchersQuery, "Title", voucher =>
+            {
+                FinAccDocsTracking control = new FinAccDocsTracking();
+                control.ConnString = ConnectionString;
+                if (voucher != null)
+                    control.SelectedAccDocID = Convert.ToDecimal(voucher["FinTransactionsTempHID"]);
+                return control;
+            });
+        }
+
+        private void mnuGeneralExportData_Click(object sender, EventArgs e)
+        {
+            ShowHosted("ارسال اطلاعات به شعبه", "شعبه جاري :", BranchesQuery, "Transfer_BranchDesc", branch =>
+            {
+                GeneralExportData control = new GeneralExportData();
+                control.ConnString = ConnectionString;
+                control.SysName = App.AppKeyNameBreaf;
+                control.UserDesc = MGS.Security.Common.Share.SecurityContext.CurrentUser.UserName;
+                if (branch != null)
+                    control.BranchID = Convert.ToInt64(branch["Transfer_BranchID"]);
+                return control;
+            });
+        }
+
+        private void mnuGeneralImportData_Click(object sender, EventArgs e)
+        {
+            ShowHosted("دريافت اطلاعات از شعبه", "شعبه جاري :", BranchesQuery, "Transfer_BranchDesc", branch =>
+            {
+                GeneralImportData control = new GeneralImportData();
+                control.ConnString = ConnectionString;
+                control.SysName = App.AppKeyNameBreaf;
+                control.UserDesc = MGS.Security.Common.Share.SecurityContext.CurrentUser.UserName;
+                if (branch != null)
+                    control.BranchID = Convert.ToInt64(branch["Transfer_BranchID"]);
+                return control;
+            });
+        }
+
+        private void mnuGeneralRecordsSearch_Click(object sender, EventArgs e)
+        {
+            ShowHosted("جستجو و انتخاب حساب ها", null, null, null, none =>
+            {
+                GeneralRecordsSearch search = new GeneralRecordsSearch();
+                search.Service = new FinAccCodesBFL();
+                search.CodeItem = FinAccCodesTableBase.FinAccCompleteCode.ColumnName;
+                search.NameItem = FinAccCodesTableBase.FinAccPersianName.ColumnName;
+                search.IDItem = FinAccCodesTableBase.FinAccID.ColumnName;
+                search.ShowAddToListButtons = true;
+                search.Dock = DockStyle.Fill;
+                GeneralShowRecords picked = new GeneralShowRecords();
+                picked.IdDataMember = search.IDItem;
+                picked.CodeDataMember = search.CodeItem;
+                picked.NameDataMember = search.NameItem;
+                picked.Dock = DockStyle.Right;
+                search.SelectButtonClick += (s, args, rows) => picked.AddRecord(rows);
+                search.SelectAllButtonClick += (s, args, rows) => picked.AddRecord(rows);
+                Panel panel = new Panel();
+                panel.Size = new System.Drawing.Size(search.Width + picked.Width, Math.Max(search.Height, picked.Height));
+                panel.Controls.Add(search);
+                panel.Controls.Add(picked);
+                search.FillComboes();
+                search.InitGrid();
+                picked.InitGrid();
+                return panel;
+            });
+        }
+
+        private void mnuFinAccIndepCodeMask_Click(object sender, EventArgs e)
+        {
+            ShowHosted("انتخاب حساب مستقل", null, null, null, none =>
+            {
+                FinAccIndepCodeMask control = new FinAccIndepCodeMask();
+                control.Dock = DockStyle.Top;
+                return control;
+            });
+        }
+
+        /// <summary>
+        /// تعريف ارزها در فرم چند صفحه اي: نام ارز در بالا و مشخصات ديگر آن در صفحه مشخصات
+        /// </summary>
+        private void mnuCurrencies_Click(object sender, EventArgs e)
+        {
+            BaseFormMultiPage form = new BaseFormMultiPage();
+            form.Text = "ارزها";
+            form.Service = new GeneralCurrencyInfoBFL();
+            form.HeaderCtrl = FieldsPage(new MGS.Infra.UI.Controls.TextBox(), "نام ارز", GeneralCurrencyInfoTableBase.CurrencyPersianName.ColumnName);
+            SHShared.BaseCtrls info = FieldsPage(new MGS.Infra.UI.Controls.TextBox(), "نام لاتين", GeneralCurrencyInfoTableBase.CurrencyEnglishName.ColumnName);
+            FieldsPage(info, new MGS.Infra.UI.Controls.CheckBox(), "تعريف شده توسط سيستم", GeneralCurrencyInfoTableBase.CurrencyDefineBySystem.ColumnName);
+            form.CtrlEntityList.Add(new CtrlEntity(info, "pageInfo", "مشخصات"));
+            form.MdiParent = this;
+            form.Show();
+        }
+
+        private static SHShared.BaseCtrls FieldsPage(Control field, string caption, string dataMember)
+        {
+            return FieldsPage(new SHShared.BaseCtrls(), field, caption, dataMember);
+        }
+
+        private static SHShared.BaseCtrls FieldsPage(SHShared.BaseCtrls page, Control field, string caption, string dataMember)
+        {
+            int top = 10 + page.Controls.Count / 2 * 30;
+            page.Controls.Add(new Label { Text = caption, AutoSize = true, Top = top + 3, Left = 270 });
+            ((MGS.Infra.UI.IControl)field).DataMember = dataMember;
+            field.SetBounds(10, top, 250, 22);
+            field.Name = dataMember;
+            page.Controls.Add(field);
+            return page;
         }
         #endregion
 
