@@ -5,6 +5,9 @@ using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.UI;
 using MGS.Security.Common.Share;
 
+// The program's windows (one main window for all job tests) and its data layer are used by one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Dalvonor.Treasury.Tests.Jobs
 {
     // What App.Main sets up before MainForm runs, without the sign-in dialog: a signed-in user and the ledger settings.

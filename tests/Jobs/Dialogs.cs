@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Dalvonor.Treasury.Tests.Jobs
+{
+    // Answers the modal windows that an action of the program opens, as the user would: a message box is read and
+    // answered with Yes; any other dialog is handed to the test's answer (after the timer's tick, so that the timer goes on
+    // answering the message boxes that the answer causes), which fills it and closes it.
+    public static class Dialogs
+    {
+        public static List<string> Answering(Action action, Action<Form> answer = null)
+        {
+            List<string> messages = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToArray())
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        messages.Add((string)text.GetValue(form));
+                        form.DialogResult = DialogResult.Yes;
+                    }
+                    else if (answer != null)
+                        form.BeginInvoke(answer, form);
+                    else
+                        form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return messages;
+        }
+    }
+}
