@@ -284,6 +284,7 @@ namespace Dalvonor.Treasury.UI
                 FinTempDocsManager control = new FinTempDocsManager();
                 control.ConnString = ConnectionString;
                 control.PeriodID = control.FinPeriodID = App.finAccSysInfo.CurrentFinPeriodID;
+                control.OnShowRegisteredDocs += (s, args) => ShowForm(ref App.FrmTransactionOtherSystemsIns);
                 if (entity != null)
                 {
                     control.FinEntityID = Convert.ToDecimal(entity["FinEntityID"]);

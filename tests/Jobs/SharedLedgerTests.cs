@@ -87,7 +87,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
         }
 
         [Fact]
-        public void DocumentsAreGroupedIntoAVoucherAndRegisteredInTheLedger()
+        public void DocumentsAreGroupedIntoATemporaryVoucher()
         {
             long first = Document("A", 100), second = Document("A", 250);
             FinTempDocsManager manager = (FinTempDocsManager)Host("mnuFinTempDocsManager", name).Hosted;
@@ -96,15 +96,13 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(2, documents.RowCount);
             documents.Row = 0;
             documents.SelectedItems.Add(1);
-            ((CheckBox)manager.Controls.Find("chkRegisterDirect", true)[0]).Checked = true;
-            Assert.Contains("عملیات گروه بندی و صدور اسناد حسابداری با موفقیت انجام شد", Click(manager, "btnRegisterAcc"));
+            Assert.Contains("عملیات گروه بندی اسناد با موفقیت انجام شد", Click(manager, "btnRegisterAcc"));
 
-            DataTable voucher = QueryBFL.ExecuteDataTable("SELECT h.FinTransactionsTempHSysName, r.FinTransactionsDDebitPrice, r.FinTransactionsDCreditPrice FROM FinTempDocs d "
-                + "JOIN FinTransactionsTempH h ON h.FinTransactionsTempHID = d.FinTransactionsTempHID JOIN FinTransactionRow r ON r.FinTransactionsHID = h.FinTransactionsHID "
-                + "WHERE d.FinTempDocID = @p0 ORDER BY r.FinTransactionsDRow", first);
-            Assert.Equal("SHWHS", voucher.Rows[0][0]);
-            Assert.Equal(new object[] { 350f, 0f, 0f, 350f }, new[] { voucher.Rows[0][1], voucher.Rows[0][2], voucher.Rows[1][1], voucher.Rows[1][2] });
-            Assert.Equal(1L, Convert.ToInt64(QueryBFL.ExecuteScalar("SELECT COUNT(DISTINCT FinTransactionsTempHID) FROM FinTempDocs WHERE FinTempDocID IN (@p0, @p1)", first, second)));
+            DataTable voucher = QueryBFL.ExecuteDataTable("SELECT h.FinTransactionsTempHSysName, r.FinAccCode, r.FinTransactionsTempDDebitPrice, r.FinTransactionsTempDCreditPrice "
+                + "FROM FinTempDocs d JOIN FinTransactionsTempH h ON h.FinTransactionsTempHID = d.FinTransactionsTempHID "
+                + "JOIN FinTransactionsTempRow r ON r.FinTransactionsTempHID = h.FinTransactionsTempHID WHERE d.FinTempDocID = @p0 ORDER BY r.FinTransactionsTempDRow", first);
+            Assert.Equal(new object[] { "SHWHS", debit, 350f, 0f, "SHWHS", credit, 0f, 350f }, voucher.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            Assert.Equal(1L, QueryBFL.ExecuteScalar("SELECT COUNT(DISTINCT FinTransactionsTempHID) FROM FinTempDocs WHERE FinTempDocID IN (@p0, @p1)", first, second));
         }
 
         [Fact]

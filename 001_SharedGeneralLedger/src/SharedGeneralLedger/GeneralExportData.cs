@@ -131,7 +131,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
             if (row != null && row.RowType == RowType.Record)
             {
                 DataRow[] drs = this._DtSysTables.Select(string.Format("{0}='{1}'", ImportExportCommon.SysTablesColumns.Transfer_SysTableName.ToString(), headerTableName));
-                if (drs != null && drs.Length > 0)
+                if (drs != null && drs.Length > 0 && this.grdDetails.Visible)
                 {
                     string detailViewName = GeneralModules.ConvertObjectToString(drs[0][(int)ImportExportCommon.SysTablesColumns.Transfer_TableDetailView]);
                     string linkingColName = GeneralModules.ConvertObjectToString(drs[0][(int)ImportExportCommon.SysTablesColumns.Transfer_DetailLinkingColName]);

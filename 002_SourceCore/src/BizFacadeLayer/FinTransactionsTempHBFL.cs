@@ -113,7 +113,10 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             return errors;
         }
 
-        /// <summary>Deletes temporary vouchers with their rows; false (and nothing deleted) when one is registered already or the database refuses.</summary>
+        /// <summary>
+        /// Deletes temporary vouchers with their rows (the temporary documents grouped into them are free to be grouped
+        /// again); false (and nothing deleted) when one is registered already or the database refuses.
+        /// </summary>
         public bool DeleteBatch(ArrayList tempHIDs)
         {
             long[] ids = tempHIDs.Cast<object>().Select(v => Convert.ToInt64(Convert.ToDouble(v))).ToArray();
@@ -125,6 +128,7 @@ namespace Dalvonor.Treasury.BizFacadeLayer
                     if ((bool)Command(connection, transaction, "SELECT EXISTS (SELECT 1 FROM FinTransactionsTempH WHERE FinTransactionsTempHID = ANY(@p0) "
                         + "AND FinTransactionsHID IS NOT NULL)", ids).ExecuteScalar())
                         return false;
+                    Command(connection, transaction, "UPDATE FinTempDocs SET FinTransactionsTempHID = NULL WHERE FinTransactionsTempHID = ANY(@p0)", ids).ExecuteNonQuery();
                     Command(connection, transaction, "DELETE FROM FinTransactionsTempRow WHERE FinTransactionsTempHID = ANY(@p0)", ids).ExecuteNonQuery();
                     Command(connection, transaction, "DELETE FROM FinTransactionsTempH WHERE FinTransactionsTempHID = ANY(@p0)", ids).ExecuteNonQuery();
                     transaction.Commit();

@@ -527,6 +527,7 @@ namespace Janus.Windows.GridEX
             else
             {
                 dc = new DataGridViewTextBoxColumn();
+                dc.CellTemplate = new TextCell();
             }
             dc.Tag = c;
             dc.Name = c.Key;
@@ -1827,13 +1828,22 @@ namespace Janus.Windows.GridEX
             using (StringFormat format = CellFormat(e.CellStyle.Alignment))
             {
                 DrawGridAreaEventArgs args = new DrawGridAreaEventArgs(e.Graphics, bounds, row, c, e.CellStyle.Font, brush, format,
-                    () => e.PaintBackground(e.ClipBounds, selected));
+                    () => PaintCellBackground(e, selected));
                 OnDrawGridArea(args);
                 if (args.Handled)
                 {
                     e.Paint(e.ClipBounds, DataGridViewPaintParts.Border);
                     e.Handled = true;
                 }
+            }
+        }
+
+        // The cell's back colour, the selection's when selected (Mono's PaintBackground leaves selected cells white).
+        private static void PaintCellBackground(DataGridViewCellPaintingEventArgs e, bool selected)
+        {
+            using (Brush back = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+            {
+                e.Graphics.FillRectangle(back, e.CellBounds);
             }
         }
 
@@ -1948,10 +1958,41 @@ namespace Janus.Windows.GridEX
             }
         }
 
+        // A text cell whose typed text goes through the view's CellParsing first, as on .NET (Mono's view parses
+        // the text without raising it).
+        private class TextCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                GridView view = DataGridView as GridView;
+                if (view != null)
+                {
+                    // The type that the bound data column holds (Mono leaves a bound cell's ValueType at string).
+                    DataRowView item = RowIndex >= 0 && RowIndex < view.Rows.Count ? view.Rows[RowIndex].DataBoundItem as DataRowView : null;
+                    string member = OwningColumn == null ? "" : OwningColumn.DataPropertyName;
+                    Type desired = item != null && member.Length > 0 && item.Row.Table.Columns.Contains(member)
+                        ? item.Row.Table.Columns[member].DataType : ValueType;
+                    DataGridViewCellParsingEventArgs e = new DataGridViewCellParsingEventArgs(RowIndex, ColumnIndex, formattedValue, desired, cellStyle);
+                    view.RaiseCellParsing(e);
+                    if (e.ParsingApplied)
+                    {
+                        return e.Value;
+                    }
+                }
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+        }
+
         // The DataGridView the grid is built on: Enter/Tab behaviour and CurrentCellChanging.
         private sealed class GridView : DataGridView
         {
             private readonly GridEX owner;
+
+            internal void RaiseCellParsing(DataGridViewCellParsingEventArgs e)
+            {
+                OnCellParsing(e);
+            }
 
             public GridView(GridEX owner)
             {

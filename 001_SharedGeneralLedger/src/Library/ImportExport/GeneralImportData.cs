@@ -141,7 +141,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
                                             , ImportExportCommon.SysTablesColumns.Transfer_SysTableName.ToString()
                                             , headerTableName));
 
-                if (sysTableRows != null && sysTableRows.Length > 0)
+                if (sysTableRows != null && sysTableRows.Length > 0 && grdDetails.Visible)
                 {
                     string fk = GeneralModules.ConvertObjectToString(sysTableRows[0][13]);	                //Transfer_TableDetailFK
                     string pkCellName = GeneralModules.ConvertObjectToString(sysTableRows[0][10]);          //Transfer_TablePK
