@@ -16,11 +16,6 @@ namespace Dalvonor.Treasury.UI
         private Control hosted;
         private DataRow chosen;
 
-        public ControlHostForm(string title, Func<DataRow, Control> create)
-            : this(title, null, null, null, create)
-        {
-        }
-
         public ControlHostForm(string title, string choiceCaption, DataTable choices, string displayMember, Func<DataRow, Control> create)
         {
             this.create = create;

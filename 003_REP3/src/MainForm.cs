@@ -240,7 +240,8 @@ namespace Dalvonor.Treasury.UI
         }
 
         /// <summary>
-        /// کنترل ها در پنجره ساده ControlHostForm باز مي شوند؛ choices سطرهايي است که کنترل با يکي از آن ها ساخته مي شود
+        /// کنترل ها در پنجره ساده ControlHostForm باز مي شوند؛ choices سطرهايي است که کنترل با يکي از آن ها ساخته مي شود.
+        /// جدول هاي ارسال و دريافت اطلاعات ستون هاي خود را از داده هايشان مي گيرند
         /// </summary>
         private void ShowHosted(string title, string choiceCaption, string choicesQuery, string displayMember, Func<DataRow, Control> create)
         {
@@ -313,6 +314,8 @@ namespace Dalvonor.Treasury.UI
             {
                 GeneralExportData control = new GeneralExportData();
                 control.ConnString = ConnectionString;
+                control.InitGrid += (grid, table) => grid.Columns.Clear();
+                control.InitDetailGrid += (grid, table) => grid.Columns.Clear();
                 control.SysName = App.AppKeyNameBreaf;
                 control.UserDesc = MGS.Security.Common.Share.SecurityContext.CurrentUser.UserName;
                 if (branch != null)
@@ -327,6 +330,8 @@ namespace Dalvonor.Treasury.UI
             {
                 GeneralImportData control = new GeneralImportData();
                 control.ConnString = ConnectionString;
+                control.InitGrid += (grid, table) => grid.Columns.Clear();
+                control.InitDetailGrid += (grid, table) => grid.Columns.Clear();
                 control.SysName = App.AppKeyNameBreaf;
                 control.UserDesc = MGS.Security.Common.Share.SecurityContext.CurrentUser.UserName;
                 if (branch != null)

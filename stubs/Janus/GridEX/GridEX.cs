@@ -330,13 +330,20 @@ namespace Janus.Windows.GridEX
             if (boundView != null)
             {
                 boundView.ListChanged += BoundListChanged;
-                if (Table.Columns.Count == 0)
-                {
-                    RetrieveStructure();
-                    return;
-                }
             }
-            Rebuild();
+            if (boundView != null && Table.Columns.Count == 0)
+            {
+                RetrieveStructure();
+            }
+            else
+            {
+                Rebuild();
+            }
+            // Bound rows put the grid on its first row, which selects it.
+            if (boundView != null && boundView.Count > 0 && Row >= 0 && quiet == 0)
+            {
+                OnSelectionChanged(EventArgs.Empty);
+            }
         }
 
         public void RetrieveStructure()
@@ -1570,7 +1577,8 @@ namespace Janus.Windows.GridEX
             };
             view.SelectionChanged += (s, e) =>
             {
-                if (quiet == 0)
+                // Not while the grid is disposed (Mono's view clears its selection then).
+                if (quiet == 0 && !Disposing && !IsDisposed)
                 {
                     OnSelectionChanged(EventArgs.Empty);
                 }
