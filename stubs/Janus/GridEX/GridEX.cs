@@ -2006,41 +2006,11 @@ namespace Janus.Windows.GridEX
 
         #region Inner controls
 
-        // A text cell whose typed text goes through the view's CellParsing first, as on .NET (Mono's view parses
-        // the text without raising it).
-        private class TextCell : DataGridViewTextBoxCell
-        {
-            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
-                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
-            {
-                GridView view = DataGridView as GridView;
-                if (view != null)
-                {
-                    // The type that the bound data column holds (Mono leaves a bound cell's ValueType at string).
-                    DataRowView item = RowIndex >= 0 && RowIndex < view.Rows.Count ? view.Rows[RowIndex].DataBoundItem as DataRowView : null;
-                    string member = OwningColumn == null ? "" : OwningColumn.DataPropertyName;
-                    Type desired = item != null && member.Length > 0 && item.Row.Table.Columns.Contains(member)
-                        ? item.Row.Table.Columns[member].DataType : ValueType;
-                    DataGridViewCellParsingEventArgs e = new DataGridViewCellParsingEventArgs(RowIndex, ColumnIndex, formattedValue, desired, cellStyle);
-                    view.RaiseCellParsing(e);
-                    if (e.ParsingApplied)
-                    {
-                        return e.Value;
-                    }
-                }
-                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
-            }
-        }
 
         // The DataGridView the grid is built on: Enter/Tab behaviour and CurrentCellChanging.
         private sealed class GridView : DataGridView
         {
             private readonly GridEX owner;
-
-            internal void RaiseCellParsing(DataGridViewCellParsingEventArgs e)
-            {
-                OnCellParsing(e);
-            }
 
             public GridView(GridEX owner)
             {

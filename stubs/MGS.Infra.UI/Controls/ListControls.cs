@@ -103,18 +103,6 @@ namespace MGS.Infra.UI.Controls
             }
         }
 
-        // Without a DataSource the items added as ComboItems stand for their values.
-        public new object SelectedValue
-        {
-            get { return DataSource == null && base.SelectedItem is ComboItem ? ((ComboItem)base.SelectedItem).Value : base.SelectedValue; }
-            set
-            {
-                if (DataSource == null)
-                    SetValue(value);
-                else
-                    base.SelectedValue = value;
-            }
-        }
 
         public bool EditLock
         {
@@ -122,10 +110,11 @@ namespace MGS.Infra.UI.Controls
             set { Enabled = !value; }
         }
 
-        // A value given as another number type (a long for the double key of a row) still picks its item.
+        // Without a DataSource the items added as ComboItems stand for their values; a value given as another number
+        // type (a long for the double key of a row) still picks its item.
         public new object SelectedValue
         {
-            get { return base.SelectedValue; }
+            get { return DataSource == null && base.SelectedItem is ComboItem ? ((ComboItem)base.SelectedItem).Value : base.SelectedValue; }
             set { SetValue(value); }
         }
 
