@@ -109,6 +109,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 SetupScreen.Get<Button>(chart, "btnOK").PerformClick();
             });
             SetupScreen.Press(box, "btnShowFinAccCodes");
+            grid.UpdateData();
         }
 
         [Fact]

@@ -345,8 +345,8 @@ namespace Janus.Windows.GridEX
             {
                 Rebuild();
             }
-            // Binding puts the grid on its first row (or on none): the selection has changed.
-            if (quiet == 0)
+            // Bound rows put the grid on its first row, which selects it.
+            if (boundView != null && boundView.Count > 0 && Row >= 0 && quiet == 0)
             {
                 OnSelectionChanged(EventArgs.Empty);
             }
@@ -2166,14 +2166,16 @@ namespace Janus.Windows.GridEX
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
                 TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
             {
-                DataTable items = DataSource as DataTable;
-                if (items != null && formattedValue is string)
+                DataGridViewComboBoxColumn column = OwningColumn as DataGridViewComboBoxColumn;
+                DataTable items = (DataSource ?? (column == null ? null : column.DataSource)) as DataTable;
+                string display = column == null ? DisplayMember : column.DisplayMember, value = column == null ? ValueMember : column.ValueMember;
+                if (items != null && formattedValue is string && items.Columns.Contains(display) && items.Columns.Contains(value))
                 {
                     foreach (DataRow item in items.Rows)
                     {
-                        if (Convert.ToString(item[DisplayMember]) == (string)formattedValue)
+                        if (Convert.ToString(item[display]) == (string)formattedValue)
                         {
-                            return item[ValueMember];
+                            return item[value];
                         }
                     }
                 }
