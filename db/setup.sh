@@ -12,4 +12,11 @@ export PGPASSWORD=dalvonor
 for f in schema.sql seed.sql; do
     psql -v ON_ERROR_STOP=1 -q -h localhost -U dalvonor -d "$db" -f "$here/$f"
 done
+# The external database of FinTempTransactions (App.config's ConnectionStringToAccess): a SQLite file with the Sanad table.
+sanad=${DALVONOR_SANAD:-/tmp/${db}_sanad.db}
+if command -v sqlite3 >/dev/null; then
+    rm -f "$sanad"
+    sqlite3 "$sanad" < "$here/sanad.sql"
+    echo "external database $sanad ready"
+fi
 echo "database $db ready"

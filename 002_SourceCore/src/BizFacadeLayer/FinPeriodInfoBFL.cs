@@ -6,6 +6,7 @@ using Dalvonor.Treasury.Data;
 using Dalvonor.Treasury.Data.Base;
 using MGS.Data;
 using MGS.Infra.Tiers;
+using MGS.Infra.Tiers.Interfaces;
 
 namespace Dalvonor.Treasury.BizFacadeLayer
 {
@@ -59,13 +60,8 @@ namespace Dalvonor.Treasury.BizFacadeLayer
                 + "ORDER BY a.FinAccCompleteCode",
                 finPeriodID, AccountIDs(codesXml), CenterIDs(centers), closeFinAccID);
 
-            DataTable rows = new DataTable();
-            rows.Columns.Add(FinTransactionRowTableBase.FinTransactionsDRow.ColumnName, typeof(int));
-            rows.Columns.Add(TreasuryTempDocItemsTableBase.FinAccId.ColumnName, typeof(float));
-            rows.Columns.Add(TreasuryTempDocItemsTableBase.FinAccCompleteCode.ColumnName, typeof(string));
-            rows.Columns.Add(TreasuryTempDocItemsTableBase.TreasuryTempDocItemDesc.ColumnName, typeof(string));
-            rows.Columns.Add(TreasuryTempDocItemsTableBase.TreasuryTempDocItemDebitPrice.ColumnName, typeof(float));
-            rows.Columns.Add(TreasuryTempDocItemsTableBase.TreasuryTempDocItemCreditPrice.ColumnName, typeof(float));
+            // The rows of a new voucher (FinTransaction's treasury document rows), which FinTransaction saves as they are.
+            DataTable rows = ((IBusinessFacadeLayerBase)new TreasuryTempDocItemsBFL()).CreateTable().ADODataTable;
             double total = 0;
             foreach (DataRow balance in balances.Rows)
             {
@@ -81,8 +77,14 @@ namespace Dalvonor.Treasury.BizFacadeLayer
         // A row of amount on the debit side when positive, else on the credit side.
         private static void AddRow(DataTable rows, object finAccID, object completeCode, string desc, double amount)
         {
-            rows.Rows.Add(rows.Rows.Count + 1, Convert.ToSingle(finAccID), completeCode, desc,
-                (float)Math.Max(amount, 0), (float)Math.Max(-amount, 0));
+            DataRow row = rows.NewRow();
+            row[FinTransactionRowTableBase.FinTransactionsDRow.ColumnName] = rows.Rows.Count + 1;
+            row[TreasuryTempDocItemsTableBase.FinAccId.ColumnName] = Convert.ToSingle(finAccID);
+            row[TreasuryTempDocItemsTableBase.FinAccCompleteCode.ColumnName] = completeCode;
+            row[TreasuryTempDocItemsTableBase.TreasuryTempDocItemDesc.ColumnName] = desc;
+            row[TreasuryTempDocItemsTableBase.TreasuryTempDocItemDebitPrice.ColumnName] = (float)Math.Max(amount, 0);
+            row[TreasuryTempDocItemsTableBase.TreasuryTempDocItemCreditPrice.ColumnName] = (float)Math.Max(-amount, 0);
+            rows.Rows.Add(row);
         }
 
         private static long[] AccountIDs(string codesXml)

@@ -156,18 +156,24 @@ namespace MGS.Infra.UI.Utils
         public abstract void MoveNext();
         public abstract void MovePrevious();
 
+        // Moves to the record with this key; a record saved since the rows were loaded is found by loading them again.
         public void MoveByID(Identity id)
         {
             if (table == null || editMode != EditModeStyle.View)
                 return;
-            foreach (DataRow row in table.Rows)
+            for (int attempt = 0; attempt < 2; attempt++)
             {
-                if (row.RowState != DataRowState.Deleted
-                    && id.Columns.All(c => ControlSupport.SameValue(row[c.ColumnName], c.Value)))
+                foreach (DataRow row in table.Rows)
                 {
-                    MoveTo(row);
-                    return;
+                    if (row.RowState != DataRowState.Deleted
+                        && id.Columns.All(c => ControlSupport.SameValue(row[c.ColumnName], c.Value)))
+                    {
+                        MoveTo(row);
+                        return;
+                    }
                 }
+                if (attempt == 0)
+                    Fill(null);
             }
         }
 
@@ -525,9 +531,11 @@ namespace MGS.Infra.UI.Utils
             {
                 if (grid.Relation == null)
                     continue;
-                DataTable children = table.ExtendedProperties[grid.Relation] as DataTable;
+                // Rows a caller gave the grid (SetDataSource) are the record's child rows then.
+                DataTable children = grid.GetDataSource() ?? table.ExtendedProperties[grid.Relation] as DataTable;
                 if (children == null)
                     continue;
+                table.ExtendedProperties[grid.Relation] = children;
                 grid.UpdateData();
                 DropBlankRows(children, grid.Relation.ForeignKeyColumn);
                 // New masters get their key from the database; the child rows follow it when the facade saves.

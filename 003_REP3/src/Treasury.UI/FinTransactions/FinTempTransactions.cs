@@ -3,7 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using OleDbConnection = System.Data.Odbc.OdbcConnection;
+using OleDbDataAdapter = System.Data.Odbc.OdbcDataAdapter;
+using OleDbCommand = System.Data.Odbc.OdbcCommand;
 using System.Globalization;
 using System.Configuration;
 
@@ -78,7 +80,7 @@ namespace Dalvonor.Treasury.UI
             acsConnection.Open();
 
             DataTable dtTempTrans = new DataTable();
-            string strSql = "SELECT Sanad.SanadNum,Sanad.Row,Sanad.SanadDate ,Sanad.KolCode, Sanad.MoeenCode, Sanad.TafziliCode,Sanad.SanadDescription, Sanad.SanadCondition, Sanad.BedehAmount, Sanad.BestanAmount,Sanad.From " +
+            string strSql = "SELECT Sanad.SanadNum,Sanad.Row,Sanad.SanadDate ,Sanad.KolCode, Sanad.MoeenCode, Sanad.TafziliCode,Sanad.SanadDescription, Sanad.SanadCondition, Sanad.BedehAmount, Sanad.BestanAmount,Sanad.[From] " +
                             ",CodeItem1,CodeItem2,Sanad.Param1,Sanad.Param2 " +
                             "FROM Sanad " +
                             "WHERE ExpStatus='0' AND Sanad.SanadDate=? AND Sanad.SanadNum=?" +

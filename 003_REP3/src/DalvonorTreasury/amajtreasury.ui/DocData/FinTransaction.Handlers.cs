@@ -212,7 +212,10 @@ namespace Dalvonor.Treasury.UI
             int rowNo = 0;
             foreach (DataRow item in items.Rows)
             {
-                if (item.RowState == DataRowState.Deleted)
+                // a row left empty is dropped when the voucher is saved
+                if (item.RowState == DataRowState.Deleted || item[TreasuryTempDocItemsTableBase.FinAccCompleteCode.ColumnName].ToString().Trim() == ""
+                    && Amount(item[TreasuryTempDocItemsTableBase.TreasuryTempDocItemDebitPrice.ColumnName]) == 0
+                    && Amount(item[TreasuryTempDocItemsTableBase.TreasuryTempDocItemCreditPrice.ColumnName]) == 0)
                     continue;
                 rowNo++;
                 DataRow finAcc = finAccCodes.GetFinAccInfoByCompleteCode(item[TreasuryTempDocItemsTableBase.FinAccCompleteCode.ColumnName].ToString());

@@ -220,7 +220,7 @@ namespace Dalvonor.Treasury.UI
         {
             string Network_filepath = ConfigurationManager.AppSettings["ExportFilesPathNetwork"];
             string Local_filepath = ConfigurationManager.AppSettings["ExportFilesPathLocalServer"];
-            string filename = "\\ExportTransactions" + DateTime.Now.ToString("yyyyMMddHHmmss");
+            string filename = "/ExportTransactions" + DateTime.Now.ToString("yyyyMMddHHmmss");
 
             try
             {
@@ -244,7 +244,7 @@ namespace Dalvonor.Treasury.UI
                 ErrorForm oErrorForm = new ErrorForm();
                 oErrorForm.ErrorType = new ErrorReportImportTransactions();
                 oErrorForm.ErrorData = ErrorData;
-                oErrorForm.ShowDialog(this);
+                this.Invoke(new Action(() => oErrorForm.ShowDialog(this)));
             }
             else
             {

@@ -291,7 +291,6 @@ namespace Dalvonor.Treasury.UI
                                      , dttTo.GregorianValue.AddDays(1)));
       }
 
-      if (ctr != null)
       {
         ctr = Criteria.AndCriteria(ctr
           , Criteria.IsNullCriteria(TreasuryTempDocsTableBase.FinTempDocID.ColumnName));

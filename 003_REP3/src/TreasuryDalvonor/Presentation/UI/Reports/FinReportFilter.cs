@@ -2011,6 +2011,7 @@ namespace Dalvonor.Treasury.UI
             }
             else if (rptClass.winViewer == null)
             {
+                SetRange();
                 DialogResult = DialogResult.OK;
                 Close();
             }

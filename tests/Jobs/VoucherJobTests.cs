@@ -1,0 +1,235 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.Odbc;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Dalvonor.Treasury.BizFacadeLayer;
+using Dalvonor.Treasury.UI;
+using MGS.Data;
+using MGS.Infra.Tiers;
+using MGS.Infra.UI.Controls.Ultra.Grid;
+using MGS.Infra.UI.Utils;
+using Xunit;
+using static Dalvonor.Treasury.Tests.Jobs.UserActions;
+
+namespace Dalvonor.Treasury.Tests.Jobs
+{
+    // Jobs 13–23 (the voucher and document screens of the menu اسناد) on a chart of their own in the current period:
+    // 86-01-001 and 86-01-003 plain accounts, 86-01-002 with cost center and quantity, center 861; each test names its
+    // vouchers by a tag of its own.
+    public class VoucherJobTests
+    {
+        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        static VoucherJobTests()
+        {
+            QueryBFL.ExecuteNonQuery("INSERT INTO FinAccCodes (FinAccCode, FinAccPersianName, FinAccEssence, FinAccIsBlock) VALUES ('86', 'آزمون اسناد', 1, false) "
+                + "ON CONFLICT DO NOTHING");
+            Account("01", "86", "گروه آزمون", false);
+            Account("001", "86-01", "صندوق آزمون", false);
+            Account("002", "86-01", "فروش آزمون", true);
+            Account("003", "86-01", "بانک آزمون", false);
+            if (QueryBFL.ExecuteScalar("SELECT 1 FROM FinAccCenters WHERE FinAccCenterCode = '861'") == null)
+                QueryBFL.ExecuteNonQuery("INSERT INTO FinAccCenterType (FinAccCenterTypeDesc) VALUES ('آزمون'); INSERT INTO FinAccCenters (FinAccCenterTypeID, "
+                    + "FinAccCenterCode, FinAccCenterPersianName, FinAccCenterIsBlock) SELECT MAX(FinAccCenterTypeID), '861', 'مرکز آزمون', false FROM FinAccCenterType");
+        }
+
+        private static void Account(string code, string parent, string name, bool centerAndQty)
+        {
+            QueryBFL.ExecuteNonQuery("INSERT INTO FinAccCodes (FinAccCode, FinAccPersianName, FinAccEssence, FinAccIsBlock, FinAccParentID, FinAccHaveCenter, FinAccHaveQty, "
+                + "FinAccHaveDocument, FinAccHaveCurrency) SELECT @p0, @p1, 1, false, FinAccID, @p2, @p2, false, false FROM FinAccCodes WHERE FinAccCompleteCode = @p3 "
+                + "ON CONFLICT DO NOTHING", code, name, centerAndQty, parent);
+        }
+
+        [Fact]
+        public void VoucherTypedInFinTransactionIsSavedEditedAndDeleted()
+        {
+            Form form = NewVoucher(tag);
+            UltraGrid grid = Field<UltraGrid>(form, "gridRows");
+            TypeRow(grid, "86-01-001", "نقد", "750", null);
+            int credit = TypeRow(grid, "86-01-002", "فروش", null, "750");
+            Assert.True(Cell(grid, credit, "AccCenter", "مرکز آزمون"));
+            Assert.True(Cell(grid, credit, "DocQty", "3"));
+            DataBindManager vouchers = Field<DataBindManager>(form, "BindManager");
+
+            Assert.Empty(Run(vouchers.SaveChanges));
+            Assert.Equal("86-01-001:750:0:;86-01-002:0:750:861", Rows());
+            Assert.Equal(3m, Scalar("SELECT i.FinTransactionsDQty FROM TreasuryTempDocItems i JOIN TreasuryTempDocs d ON d.TreasuryTempDocID = i.TreasuryTempDocID "
+                + "WHERE d.TreasuryTempDocDesc = @p0 AND i.FinTransactionsDQty IS NOT NULL", tag));
+
+            Assert.True(Cell(grid, 0, "TreasuryTempDocItemDebitPrice", "900"));
+            Assert.True(Cell(grid, 1, "TreasuryTempDocItemCreditPrice", "900"));
+            Assert.Empty(Run(vouchers.SaveChanges));
+            Assert.Equal("86-01-001:900:0:;86-01-002:0:900:861", Rows());
+
+            Run(vouchers.Delete);
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));
+        }
+
+        [Fact]
+        public void UnbalancedVoucherIsRefused()
+        {
+            Form form = NewVoucher(tag);
+            UltraGrid grid = Field<UltraGrid>(form, "gridRows");
+            TypeRow(grid, "86-01-001", "نقد", "100", null);
+            TypeRow(grid, "86-01-003", "بانک", null, "90");
+
+            Assert.Contains(Run(Field<DataBindManager>(form, "BindManager").SaveChanges), m => m.Contains("سند تراز نيست"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));
+            Run(Field<DataBindManager>(form, "BindManager").RejectChanges);
+        }
+
+        [Fact]
+        public void RowWithBothDebitAndCreditIsRefused()
+        {
+            Form form = NewVoucher(tag);
+            UltraGrid grid = Field<UltraGrid>(form, "gridRows");
+            int row = TypeRow(grid, "86-01-001", "نقد", "100", null);
+            TypeRow(grid, "86-01-003", "بانک", null, "100");
+
+            Assert.False(Cell(grid, row, "TreasuryTempDocItemCreditPrice", "100"));
+            DataRow both = ((DataRowView)grid.GetRow(row).DataRow).Row;
+            both["TreasuryTempDocItemDebitPrice"] = 200f;
+            both["TreasuryTempDocItemCreditPrice"] = 100f;
+            Assert.Contains(Run(Field<DataBindManager>(form, "BindManager").SaveChanges), m => m.Contains("هم مبلغ بدهکار دارد و هم مبلغ بستانکار"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));
+            Run(Field<DataBindManager>(form, "BindManager").RejectChanges);
+        }
+
+        [Fact]
+        public void AccountWithoutCenterRefusesOne()
+        {
+            Form form = NewVoucher(tag);
+            UltraGrid grid = Field<UltraGrid>(form, "gridRows");
+            int plain = TypeRow(grid, "86-01-001", "نقد", "100", null);
+            int withCenter = TypeRow(grid, "86-01-002", "فروش", null, "100");
+
+            Assert.False(Cell(grid, plain, "AccCenter", "مرکز آزمون"));
+            Assert.True(Cell(grid, withCenter, "AccCenter", "مرکز آزمون"));
+            ((DataRowView)grid.GetRow(plain).DataRow).Row["FinAccCenterID"] = ((DataRowView)grid.GetRow(withCenter).DataRow).Row["FinAccCenterID"];
+            Assert.Contains(Run(Field<DataBindManager>(form, "BindManager").SaveChanges), m => m.Contains("مرکز پذير نيست"));
+            Run(Field<DataBindManager>(form, "BindManager").RejectChanges);
+        }
+
+        [Fact]
+        public void SearchFindsAVoucherAndOpensItInFinTransaction()
+        {
+            long doc = Document(tag, 300);
+            Form form = ProgramStart.Open("mnuSearchTransaction");
+            Field<Control>(form, "txtTransactionTitle").Text = tag;
+            Run(() => Click(form, "btnSearchNow"));
+            Janus.Windows.GridEX.GridEX grid = Field<Janus.Windows.GridEX.GridEX>(form, "gridRows");
+            grid.SelectedItems.Add(0);
+            Run(() => Click(form, "btnDetail"));
+
+            Assert.Equal(2, grid.RowCount);
+            Assert.True(App.fintransactiondlg.Visible);
+            Assert.Equal(tag, Field<Control>(App.fintransactiondlg, "txtTransactionTitle").Text);
+            Assert.Equal(doc, Convert.ToInt64(Field<DataBindManager>(App.fintransactiondlg, "BindManager").CurrentRow["TreasuryTempDocID"]));
+        }
+
+        [Fact]
+        public void ReceivedChequeIssuesItsTreasuryDocument()
+        {
+            QueryBFL.ExecuteNonQuery("INSERT INTO TreasuryFund (FundCode, FundDesc, FundStatus) SELECT '86', 'صندوق آزمون', true WHERE NOT EXISTS (SELECT 1 FROM TreasuryFund)");
+            QueryBFL.ExecuteNonQuery("INSERT INTO TreasuryBank (TreasuryBankCode, TreasuryBankDesc) SELECT '86', 'بانک آزمون' WHERE NOT EXISTS (SELECT 1 FROM TreasuryBank)");
+            QueryBFL.ExecuteNonQuery("INSERT INTO TreasuryAccount (TreasuryBankId, AccountNumber, FinAccIdBank, FinAccIdPayment) SELECT (SELECT MAX(TreasuryBankId) "
+                + "FROM TreasuryBank), '860001', FinAccID, FinAccID FROM FinAccCodes WHERE FinAccCompleteCode = '86-01-003' AND NOT EXISTS (SELECT 1 FROM "
+                + "TreasuryAccount WHERE AccountNumber = '860001')");
+            QueryBFL.ExecuteNonQuery("INSERT INTO TreasuryConfig (TreasuryOprationType, TreasuryDebitFinAccId, TreasuryCreditFinAccId) SELECT 1, FinAccID, FinAccID "
+                + "FROM FinAccCodes WHERE FinAccCompleteCode = '86-01-003' AND NOT EXISTS (SELECT 1 FROM TreasuryConfig WHERE TreasuryOprationType = 1)");
+            Form form = ProgramStart.Open("mnuReceive");
+            GridBindManager payments = Field<GridBindManager>(form, "gridBindManager");
+            UltraGrid grid = Field<UltraGrid>(form, "gridPayment");
+            Run(payments.AddNew);
+            int row = grid.Row;
+            Cell(grid, row, "DocTypeId", "چک");
+            Cell(grid, row, "DocNo", tag);
+            Cell(grid, row, "DocDate", MGS.Infra.Common.Utils.DateHelper.ToShortDateString(DateTime.Today));
+            Cell(grid, row, "CreateDate", MGS.Infra.Common.Utils.DateHelper.ToShortDateString(DateTime.Today));
+            Cell(grid, row, "DocSubject", "دریافت");
+            Cell(grid, row, "DocPrice", "4200");
+            Cell(grid, row, "FinAccCompleteCode", "86-01-001");
+            Cell(grid, row, "AssignmentAccountId", "860001");
+            Assert.Empty(Run(payments.SaveChanges));
+            grid.MoveTo(grid.RowCount - 1);
+            Run(() => Click(form, "btnToTheFund"));
+            Assert.Empty(Run(Field<DataBindManager>(form, "gridBindManagerDocs").SaveChanges));
+
+            DataTable items = QueryBFL.ExecuteDataTable("SELECT a.FinAccCompleteCode, i.TreasuryTempDocItemDebitPrice::float8, i.TreasuryTempDocItemCreditPrice::float8, "
+                + "i.TreasuryTempDocItemType FROM TreasuryTempDocItems i JOIN TreasuryPayment p ON p.TreasuryPaymentId = i.TreasuryPaymentId JOIN FinAccCodes a "
+                + "ON a.FinAccID = i.FinAccId WHERE p.DocNo = @p0 ORDER BY i.TreasuryTempDocItemCreditPrice", tag);
+            Assert.Equal(2, items.Rows.Count);
+            Assert.Equal(4200.0, items.Rows[0][1]);
+            Assert.Equal(new object[] { "86-01-001", 0.0, 4200.0, 1 }, items.Rows[1].ItemArray);
+        }
+
+        [Fact]
+        public void TreasuryDocumentsAreIssuedIntoTheLedger()
+        {
+            long doc = Document(tag, 500);
+            Form form = ProgramStart.Open("mnuSearchDocs");
+            Run(() => Click(form, "btnSearch"));
+            Janus.Windows.GridEX.GridEX grid = Field<Janus.Windows.GridEX.GridEX>(form, "grdHeader");
+            grid.SelectedItems.Clear();
+            for (int i = 0; i < grid.RowCount; i++)
+                if (Convert.ToInt64(grid.GetRow(i).Cells["TreasuryTempDocID"].Value) == doc)
+                    grid.SelectedItems.Add(i);
+
+            Assert.Contains(Run(() => Click(form, "btnOK")), m => m.Contains("با موفقیت"));
+            Assert.Equal(1000.0, Scalar("SELECT SUM(FinTransactionsDDebitPrice + FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow WHERE FinTransactionsHID = @p0", doc));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocID = @p0 AND FinTempDocID IS NULL", doc));
+        }
+
+        // A draft treasury document of the current period (86-01-001 debit, 86-01-003 credit), as FinTransaction saves one.
+        private static long Document(string title, int amount)
+        {
+            long doc = Convert.ToInt64(QueryBFL.ExecuteScalar("INSERT INTO TreasuryTempDocs (TreasuryTempDocNo, TreasuryTempDocDesc, TreasuryTempDocDate, FinPeriodId, DocType) "
+                + "VALUES ('0', @p0, @p1, @p2, 1) RETURNING TreasuryTempDocID", title, DateTime.Today, (double)App.finAccSysInfo.CurrentFinPeriodID));
+            QueryBFL.ExecuteNonQuery("INSERT INTO TreasuryTempDocItems (TreasuryTempDocID, FinAccId, TreasuryTempDocItemDesc, TreasuryTempDocItemType, "
+                + "TreasuryTempDocItemDebitPrice, TreasuryTempDocItemCreditPrice, FinTransactionsDRow) SELECT @p0, FinAccID, @p1, 0, "
+                + "CASE WHEN FinAccCode = '001' THEN @p2 ELSE 0 END, CASE WHEN FinAccCode = '001' THEN 0 ELSE @p2 END, FinAccCode::real FROM FinAccCodes "
+                + "WHERE FinAccCompleteCode IN ('86-01-001', '86-01-003')", doc, title, (float)amount);
+            return doc;
+        }
+
+        // FinTransaction from the menu with a new voucher on today's date (the date dialog answered) titled as asked.
+        private static Form NewVoucher(string title)
+        {
+            ProgramStart.Open("mnuFinTransaction");
+            Form form = App.fintransactiondlg;
+            Run(Field<DataBindManager>(form, "BindManager").AddNew, dialog => Click(dialog, "btnOK"));
+            Field<Control>(form, "txtTransactionTitle").Text = title;
+            return form;
+        }
+
+        // Types a voucher row: its account code (through FinAccCodeMask), description and one of the amounts.
+        private static int TypeRow(UltraGrid grid, string code, string desc, string debit, string credit)
+        {
+            int row = NewRow(grid);
+            Assert.True(Cell(grid, row, "FinAccCode", code));
+            Cell(grid, row, "FinTransactionsDDesc", desc);
+            if (debit != null)
+                Assert.True(Cell(grid, row, "TreasuryTempDocItemDebitPrice", debit));
+            if (credit != null)
+                Assert.True(Cell(grid, row, "TreasuryTempDocItemCreditPrice", credit));
+            return row;
+        }
+
+        // The rows of this test's document: code:debit:credit:center per row, in their order.
+        private string Rows()
+        {
+            return string.Join(";", QueryBFL.ExecuteDataTable("SELECT a.FinAccCompleteCode || ':' || i.TreasuryTempDocItemDebitPrice || ':' || i.TreasuryTempDocItemCreditPrice "
+                + "|| ':' || COALESCE(c.FinAccCenterCode, '') FROM TreasuryTempDocItems i JOIN TreasuryTempDocs d ON d.TreasuryTempDocID = i.TreasuryTempDocID "
+                + "JOIN FinAccCodes a ON a.FinAccID = i.FinAccId LEFT JOIN FinAccCenters c ON c.FinAccCenterID = i.FinAccCenterID WHERE d.TreasuryTempDocDesc = @p0 "
+                + "ORDER BY i.FinTransactionsDRow", tag).Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        private static object Scalar(string sql, params object[] args)
+        {
+            return QueryBFL.ExecuteScalar(sql, args);
+        }
+    }
+}
