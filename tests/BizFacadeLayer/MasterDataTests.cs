@@ -153,10 +153,12 @@ namespace Dalvonor.Treasury.Tests.BizFacadeLayer
 
             DataTable rows = new FinPeriodInfoBFL().GetDataForClosePeriod(codes, "", period, (long)closing, tag + "9", "بستن", "سود");
 
+            string[] columns = { "FinTransactionsDRow", "FinAccId", "FinAccCompleteCode", "TreasuryTempDocItemDesc", "TreasuryTempDocItemDebitPrice",
+                "TreasuryTempDocItemCreditPrice" };
             Assert.Equal(3, rows.Rows.Count);
-            Assert.Equal(new object[] { 1, sales, tag + "-01", "بستن", 500f, 0f }, rows.Rows[0].ItemArray);
-            Assert.Equal(new object[] { 2, costs, tag + "-02", "بستن", 0f, 120f }, rows.Rows[1].ItemArray);
-            Assert.Equal(new object[] { 3, closing, tag + "9", "سود", 0f, 380f }, rows.Rows[2].ItemArray);
+            Assert.Equal(new object[] { 1f, sales, tag + "-01", "بستن", 500f, 0f }, columns.Select(c => rows.Rows[0][c]).ToArray());
+            Assert.Equal(new object[] { 2f, costs, tag + "-02", "بستن", 0f, 120f }, columns.Select(c => rows.Rows[1][c]).ToArray());
+            Assert.Equal(new object[] { 3f, closing, tag + "9", "سود", 0f, 380f }, columns.Select(c => rows.Rows[2][c]).ToArray());
             Assert.Equal(2, new FinPeriodInfoBFL().GetDataForClosePeriod(codes, "", period, "بستن").Rows.Count);
             Assert.Equal(0, new FinPeriodInfoBFL().GetDataForClosePeriod(codes, "999999", period, "بستن").Rows.Count);
         }

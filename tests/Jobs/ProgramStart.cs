@@ -8,6 +8,9 @@ using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.UI;
 using MGS.Security.Common.Share;
 
+// The job tests share one main window and its forms: they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Dalvonor.Treasury.Tests.Jobs
 {
     // What App.Main sets up before MainForm runs, without the sign-in dialog: a signed-in user and the ledger settings.

@@ -66,6 +66,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
 
             Run(vouchers.Delete);
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));
+            Run(form.Close);
         }
 
         [Fact]
@@ -78,7 +79,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
 
             Assert.Contains(Run(Field<DataBindManager>(form, "BindManager").SaveChanges), m => m.Contains("سند تراز نيست"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));
-            Run(Field<DataBindManager>(form, "BindManager").RejectChanges);
+            Run(form.Close);
         }
 
         [Fact]
@@ -95,7 +96,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             both["TreasuryTempDocItemCreditPrice"] = 100f;
             Assert.Contains(Run(Field<DataBindManager>(form, "BindManager").SaveChanges), m => m.Contains("هم مبلغ بدهکار دارد و هم مبلغ بستانکار"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));
-            Run(Field<DataBindManager>(form, "BindManager").RejectChanges);
+            Run(form.Close);
         }
 
         [Fact]
@@ -110,7 +111,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.True(Cell(grid, withCenter, "AccCenter", "مرکز آزمون"));
             ((DataRowView)grid.GetRow(plain).DataRow).Row["FinAccCenterID"] = ((DataRowView)grid.GetRow(withCenter).DataRow).Row["FinAccCenterID"];
             Assert.Contains(Run(Field<DataBindManager>(form, "BindManager").SaveChanges), m => m.Contains("مرکز پذير نيست"));
-            Run(Field<DataBindManager>(form, "BindManager").RejectChanges);
+            Run(form.Close);
         }
 
         [Fact]
@@ -128,6 +129,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.True(App.fintransactiondlg.Visible);
             Assert.Equal(tag, Field<Control>(App.fintransactiondlg, "txtTransactionTitle").Text);
             Assert.Equal(doc, Convert.ToInt64(Field<DataBindManager>(App.fintransactiondlg, "BindManager").CurrentRow["TreasuryTempDocID"]));
+            Run(App.fintransactiondlg.Close);
+            Run(form.Close);
         }
 
         [Fact]
@@ -164,6 +167,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(2, items.Rows.Count);
             Assert.Equal(4200.0, items.Rows[0][1]);
             Assert.Equal(new object[] { "86-01-001", 0.0, 4200.0, 1 }, items.Rows[1].ItemArray);
+            Run(form.Close);
         }
 
         [Fact]
@@ -181,6 +185,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Contains(Run(() => Click(form, "btnOK")), m => m.Contains("با موفقیت"));
             Assert.Equal(1000.0, Scalar("SELECT SUM(FinTransactionsDDebitPrice + FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow WHERE FinTransactionsHID = @p0", doc));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocID = @p0 AND FinTempDocID IS NULL", doc));
+            Run(form.Close);
         }
 
         // A draft treasury document of the current period (86-01-001 debit, 86-01-003 credit), as FinTransaction saves one.

@@ -62,6 +62,7 @@ namespace Dalvonor.Treasury.BizFacadeLayer
 
             // The rows of a new voucher (FinTransaction's treasury document rows), which FinTransaction saves as they are.
             DataTable rows = ((IBusinessFacadeLayerBase)new TreasuryTempDocItemsBFL()).CreateTable().ADODataTable;
+            rows.Columns[TreasuryTempDocItemsTableBase.TreasuryTempDocID.ColumnName].AllowDBNull = true;
             double total = 0;
             foreach (DataRow balance in balances.Rows)
             {
