@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Odbc;
 using System.IO;
@@ -25,6 +26,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
 
         static VoucherJobTests()
         {
+            ProgramStart.MainWindow();
             QueryBFL.ExecuteNonQuery("INSERT INTO FinAccCodes (FinAccCode, FinAccPersianName, FinAccEssence, FinAccIsBlock) VALUES ('86', 'آزمون اسناد', 1, false) "
                 + "ON CONFLICT DO NOTHING");
             Account("01", "86", "گروه آزمون", false);
@@ -186,6 +188,239 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(1000.0, Scalar("SELECT SUM(FinTransactionsDDebitPrice + FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow WHERE FinTransactionsHID = @p0", doc));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocID = @p0 AND FinTempDocID IS NULL", doc));
             Run(form.Close);
+        }
+
+        [Fact]
+        public void VouchersOfTheExternalDatabaseAreTransferredAndMarked()
+        {
+            using (OdbcConnection sanad = new OdbcConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionStringToAccess"]))
+            {
+                sanad.Open();
+                if (new OdbcCommand("SELECT COUNT(*) FROM sqlite_master WHERE name = 'Sanad'", sanad).ExecuteScalar().ToString() == "0")
+                    new OdbcCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../db/sanad.sql")), sanad).ExecuteNonQuery();
+                new OdbcCommand("UPDATE Sanad SET ExpStatus = '1' WHERE ExpStatus = '0'", sanad).ExecuteNonQuery();
+                new OdbcCommand("INSERT INTO Sanad (SanadNum, Row, SanadDate, KolCode, MoeenCode, "
+                    + "TafziliCode, SanadDescription, BedehAmount, BestanAmount, \"From\") VALUES ('" + tag + "', 1, '00/01/01', '86', '01', '001', '" + tag + "', 610, 0, "
+                    + "'انبار'), ('" + tag + "', 2, '00/01/01', '86', '01', '003', '" + tag + "', 0, 610, 'انبار')", sanad).ExecuteNonQuery();
+            }
+            Form form = ProgramStart.Open("mnuTempTransactions");
+            Assert.Equal(tag, Field<Control>(form, "txtTempTransactionNo").Text);
+
+            Assert.Contains(Run(() => Click(form, "btnMoveTempTrans")), m => m.Contains("با موفقيت"));
+            long voucher = Convert.ToInt64(Scalar("SELECT MAX(FinTransactionsHID)::bigint FROM FinTransactionRow WHERE FinTransactionsDDesc = @p0", tag));
+            Assert.Equal(1220.0, Scalar("SELECT SUM(FinTransactionsDDebitPrice + FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow WHERE FinTransactionsHID = @p0", voucher));
+            using (OdbcConnection sanad = new OdbcConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionStringToAccess"]))
+            {
+                sanad.Open();
+                Assert.Equal("2", new OdbcCommand("SELECT MIN(ExpStatus) FROM Sanad WHERE SanadNum = '" + tag + "'", sanad).ExecuteScalar());
+            }
+            Run(form.Close);
+            Form vouchers = ProgramStart.Open("mnuFinTransaction");
+            App.fintransactiondlg.LoadTransaction(voucher);
+            Assert.Equal(voucher, Convert.ToInt64(Field<DataBindManager>(App.fintransactiondlg, "BindManager").CurrentRow["TreasuryTempDocID"]));
+            Run(App.fintransactiondlg.Close);
+        }
+
+        [Fact]
+        public void ImportOfAMalformedFileReportsItsErrors()
+        {
+            DataSet vouchers = new FinTransactionsHBFL().GetAllTransDepandedForExport(1, 1, App.finAccSysInfo.CurrentFinPeriodID);
+            DataRow row = vouchers.Tables[0].NewRow();
+            row["FinTransactionsNo"] = 1;
+            row["FinTransactionsDate"] = DateTime.Today;
+            row["FinAccCompleteCode"] = "86-99-" + tag.Substring(0, 3);
+            row["FinTransactionsDDebitPrice"] = 70.0;
+            row["FinTransactionsDCreditPrice"] = 0.0;
+            vouchers.Tables[0].Rows.Clear();
+            vouchers.Tables[0].Rows.Add(row);
+            vouchers.Tables[1].Rows.Clear();
+            vouchers.Tables[1].Rows.Add(0.0, row["FinAccCompleteCode"], "ناشناخته", null, 7);
+            string file = Path.Combine(Path.GetTempPath(), "import-" + tag + ".xml");
+            vouchers.WriteXml(file);
+            DataTable errors = null;
+
+            Form form = ProgramStart.Open("mnuImportTransaction");
+            Run(() => Click(form, "btnImport"), dialog => ChooseFile(Field<FileDialog>(form, "openFileDialog1"), file));
+            Run(() => { Click(form, "btnSave"); Wait(Field<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1")); },
+                dialog => { errors = Field<DataTable>(dialog, "_ErrorData"); dialog.Close(); });
+
+            string[] texts = errors.Rows.Cast<DataRow>().Select(r => r["ErrorDesc"].ToString()).ToArray();
+            Assert.Contains(texts, t => t.Contains("86-99-" + tag.Substring(0, 3)));
+            Assert.Contains(texts, t => t.Contains("تراز نیست"));
+            Run(form.Close);
+        }
+
+        [Fact]
+        public void ExportedVouchersImportBack()
+        {
+            DateTime last = App.finAccSysInfo.CurrentFinPeriodEndDate;
+            long first = LedgerVoucher(tag + "-1", last, 330), second = LedgerVoucher(tag + "-2", last, 440);
+            string file = Path.Combine(Path.GetTempPath(), "export-" + tag + ".xml");
+            Form export = ProgramStart.Open("mnuExportTransaction");
+            Run(() => Click(export, "btnSearch"), dialog =>
+            {
+                Field<CheckBox>(dialog, "chkDocNo").Checked = true;
+                Field<Janus.Windows.GridEX.EditControls.NumericEditBox>(dialog, "txtFromTransNo").Value = Number(first);
+                Field<Janus.Windows.GridEX.EditControls.NumericEditBox>(dialog, "txtToTransNo").Value = Number(second);
+                Click(dialog, "btnOK");
+            });
+            Run(() => Click(export, "btnExport"), dialog => ChooseFile(Field<FileDialog>(export, "saveFileDialog1"), file));
+            Run(export.Close);
+            string before = Ledger();
+            new FinTransactionsHBFL().DeleteTrans(Key(first));
+            new FinTransactionsHBFL().DeleteTrans(Key(second));
+
+            Form import = ProgramStart.Open("mnuImportTransaction");
+            Run(() => Click(import, "btnImport"), dialog => ChooseFile(Field<FileDialog>(import, "openFileDialog1"), file));
+            List<string> messages = Run(() => { Click(import, "btnSave"); Wait(Field<System.ComponentModel.BackgroundWorker>(import, "backgroundWorker1")); });
+
+            Assert.Contains(messages, m => m.Contains("با موفقیت"));
+            Assert.Equal(before, Ledger());
+            Run(import.Close);
+        }
+
+        [Fact]
+        public void VouchersOfOtherSystemsAreRegisteredInTheLedger()
+        {
+            long temp = Convert.ToInt64(Scalar("INSERT INTO FinTransactionsTempH (FinPeriodID, FinTransactionsTempHDate, FinTransactionsTempHTitle, "
+                + "FinTransactionsTempHType, FinTransactionsTempHSysName, FinTransactionsTempHSysDesc) VALUES (@p0, @p1, @p2, 1, 'SHWHS', 'انبار') "
+                + "RETURNING FinTransactionsTempHID::bigint", (double)App.finAccSysInfo.CurrentFinPeriodID, DateTime.Today, tag));
+            QueryBFL.ExecuteNonQuery("INSERT INTO FinTransactionsTempRow (FinTransactionsTempHID, FinAccCode, FinTransactionsTempDRow, FinTransactionsTempDDesc, "
+                + "FinTransactionsTempDDebitPrice, FinTransactionsTempDCreditPrice) VALUES (@p0, '86-01-001', 1, @p1, 85, 0), (@p0, '86-01-003', 2, @p1, 0, 85)",
+                (double)temp, tag);
+            Form form = ProgramStart.Open("mnuTransactionOtherSystems");
+            UserControl docs = Field<UserControl>(form, "finTempDocsInFinSystem");
+            Run(() => Click(form, "btnShow"));
+            UltraGrid grid = Field<UltraGrid>(docs, "grdHeader");
+            grid.SelectedItems.Clear();
+            grid.SelectedItems.Add(Enumerable.Range(0, grid.RowCount).First(i => Convert.ToInt64(grid.GetRow(i).Cells["FinTransactionsTempHID"].Value) == temp));
+
+            Assert.Contains(Run(() => Click(form, "btnRegister")), m => m.Contains("با موفقیت"));
+            Assert.Equal(170.0, Scalar("SELECT SUM(r.FinTransactionsDDebitPrice + r.FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow r "
+                + "JOIN FinTransactionsTempH t ON t.FinTransactionsHID = r.FinTransactionsHID WHERE t.FinTransactionsTempHID = @p0", (double)temp));
+            Run(form.Close);
+        }
+
+        [Fact]
+        public void SettledDocumentsLeaveTheOpenDocuments()
+        {
+            long voucher = LedgerVoucher(tag, DateTime.Today, 95);
+            QueryBFL.ExecuteNonQuery("UPDATE FinTransactionRow SET FinTransactionsDDocNo = @p1, FinTransactionsDDate = @p2 WHERE FinTransactionsHID = @p0",
+                (double)voucher, tag, DateTime.Today);
+            Form form = ProgramStart.Open("mnuTransDocAnalyze");
+            UltraGrid grid = Field<UltraGrid>(form, "gridOpenDocs");
+            Func<int[]> mine = () => Enumerable.Range(0, grid.RowCount).Where(i => grid.GetRow(i).Cells["DocNo"].Value.ToString() == tag).ToArray();
+            grid.SelectedItems.Clear();
+            foreach (int i in mine())
+                grid.SelectedItems.Add(i);
+
+            Assert.Equal(2, grid.SelectedItems.Count);
+            Run(() => Click(form, "btnAnalyzeSelectedDocs"));
+            Assert.Empty(mine());
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM FinTransactionRow WHERE FinTransactionsHID = @p0 AND COALESCE(FinTransactionsDDocAnalyze, '') = ''", (double)voucher));
+            Run(form.Close);
+        }
+
+        [Fact]
+        public void TemporaryAccountsAreClosedIntoTheClosingAccount()
+        {
+            LedgerVoucher(tag, DateTime.Today, 260);
+            double balance = Convert.ToDouble(Scalar("SELECT SUM(r.FinTransactionsDDebitPrice - r.FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow r "
+                + "JOIN FinTransactionsH h ON h.FinTransactionsHID = r.FinTransactionsHID JOIN FinAccCodes a ON a.FinAccID = r.FinAccID "
+                + "WHERE h.FinPeriodID = @p0 AND a.FinAccCompleteCode = '86-01-003'", (double)App.finAccSysInfo.CurrentFinPeriodID));
+            Form form = ClosePeriod("mnuCloseTemporary", "86-01-003");
+            Field<Dalvonor.Treasury.UI.Controls.FinAccCodeMask>(form, "finAccCodeMask").TextWithMask = "86-01-001";
+            Field<Control>(form, "txtCloseDesc").Text = "سود و زيان";
+
+            Assert.Equal("86-01-003:" + Math.Max(-balance, 0) + ":" + Math.Max(balance, 0) + ":;86-01-001:" + Math.Max(balance, 0) + ":" + Math.Max(-balance, 0) + ":",
+                ClosingVoucher(form));
+        }
+
+        [Fact]
+        public void PermanentAccountsAreClosedByAClosingVoucher()
+        {
+            LedgerVoucher(tag, DateTime.Today, 180);
+            Form form = ClosePeriod("mnuClosePermanent", "86");
+
+            string[] rows = ClosingVoucher(form).Split(';');
+            Assert.Contains(rows, r => r.StartsWith("86-01-001:0:"));
+            Assert.Contains(rows, r => r.StartsWith("86-01-003:") && !r.StartsWith("86-01-003:0:"));
+            Assert.Equal(rows.Sum(r => double.Parse(r.Split(':')[1])), rows.Sum(r => double.Parse(r.Split(':')[2])));
+        }
+
+        // FinClosePeriod from the menu with an account chosen (as the account list adds it), a date, title and rows' description.
+        private Form ClosePeriod(string menuItem, string code)
+        {
+            Form form = ProgramStart.Open(menuItem);
+            DataTable chosen = Field<DataTable>(form, "dtSelectedAccCode");
+            chosen.Rows.Add(code, "", Scalar("SELECT FinAccID FROM FinAccCodes WHERE FinAccCompleteCode = @p0", code).ToString());
+            Field<MGS.Infra.UI.Controls.DateTimePicker>(form, "dtTransDate").GregorianValue = DateTime.Today;
+            Field<Control>(form, "txtTransactionTitle").Text = tag;
+            Field<Control>(form, "txtRowsDesc").Text = "بستن حساب ها";
+            return form;
+        }
+
+        // Presses OK of FinClosePeriod, saves the voucher it prepares in FinTransaction and gives that voucher's rows.
+        private string ClosingVoucher(Form form)
+        {
+            Assert.Empty(Run(() => Click(form, "btnOK")));
+            Form voucher = ProgramStart.MainWindow().MdiChildren.OfType<FinTransaction>().Last();
+            Assert.Empty(Run(Field<DataBindManager>(voucher, "BindManager").SaveChanges));
+            Run(voucher.Close);
+            Run(form.Close);
+            return Rows();
+        }
+
+        // A ledger voucher of the current period on a date (86-01-001 debit, 86-01-003 credit), as an import writes one.
+        private static long LedgerVoucher(string title, DateTime date, int amount)
+        {
+            FinTransactionsHBFL vouchers = new FinTransactionsHBFL();
+            DataRow header = vouchers.Data.NewRow();
+            header["FinPeriodID"] = App.finAccSysInfo.CurrentFinPeriodID;
+            header["FinTransactionsNo"] = 0;
+            header["FinTransactionsDate"] = date;
+            header["FinTransactionsHTitle"] = title;
+            header["FinTransactionType"] = 1;
+            header["FinTransactionsHStatus"] = 0;
+            Identity id = null;
+            vouchers.Insert(new FreeDataRow(header), ref id);
+            QueryBFL.ExecuteNonQuery("INSERT INTO FinTransactionRow (FinTransactionsHID, FinAccID, FinTransactionsDRow, FinTransactionsDDesc, FinTransactionsDDebitPrice, "
+                + "FinTransactionsDCreditPrice) SELECT @p0, FinAccID, FinAccCode::real, @p1, CASE WHEN FinAccCode = '001' THEN @p2 ELSE 0 END, "
+                + "CASE WHEN FinAccCode = '001' THEN 0 ELSE @p2 END FROM FinAccCodes WHERE FinAccCompleteCode IN ('86-01-001', '86-01-003')",
+                Convert.ToDouble(id.Columns[0].Value), title, (float)amount);
+            return Convert.ToInt64(id.Columns[0].Value);
+        }
+
+        private static long Number(long voucher)
+        {
+            return Convert.ToInt64(Scalar("SELECT FinTransactionsNo::bigint FROM FinTransactionsH WHERE FinTransactionsHID = @p0", (double)voucher));
+        }
+
+        private static Identity Key(long voucher)
+        {
+            Identity key = new Identity(Dalvonor.Treasury.Data.Base.FinTransactionsHTableBase.FinTransactionsHID);
+            key.Columns[0].Value = voucher;
+            return key;
+        }
+
+        // This test's ledger vouchers: title, date, and code:debit:credit of each row.
+        private string Ledger()
+        {
+            return string.Join(";", QueryBFL.ExecuteDataTable("SELECT h.FinTransactionsHTitle || ' ' || h.FinTransactionsDate::date || ' ' || a.FinAccCompleteCode "
+                + "|| ':' || r.FinTransactionsDDebitPrice || ':' || r.FinTransactionsDCreditPrice FROM FinTransactionsH h JOIN FinTransactionRow r ON "
+                + "r.FinTransactionsHID = h.FinTransactionsHID JOIN FinAccCodes a ON a.FinAccID = r.FinAccID WHERE h.FinTransactionsHTitle LIKE @p0 "
+                + "ORDER BY h.FinTransactionsHTitle, r.FinTransactionsDRow", tag + "%").Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        // Lets a background worker of a screen finish (its completion comes through the screen's messages).
+        private static void Wait(System.ComponentModel.BackgroundWorker worker)
+        {
+            for (int i = 0; i < 100 && worker.IsBusy; i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                Pump();
+            }
+            Pump();
         }
 
         // A draft treasury document of the current period (86-01-001 debit, 86-01-003 credit), as FinTransaction saves one.

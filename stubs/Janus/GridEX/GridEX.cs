@@ -133,10 +133,10 @@ namespace Janus.Windows.GridEX
 
         #region Properties
 
-        // The root table: none until the grid has columns or data, as the designer leaves it.
+        // The root table: none until the grid has columns, data or a designer layout, as the designer leaves it.
         public GridEXTable RootTable
         {
-            get { return Table.Columns.Count == 0 && dataSource == null ? null : Table; }
+            get { return Table.Columns.Count == 0 && dataSource == null && DesignTimeLayout == null ? null : Table; }
         }
 
         internal GridEXTable Table { get; private set; }

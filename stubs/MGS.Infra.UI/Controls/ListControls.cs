@@ -109,6 +109,14 @@ namespace MGS.Infra.UI.Controls
             set { Enabled = !value; }
         }
 
+        // A value given as another number type (a long for the double key of a row) still picks its item.
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set { SetValue(value); }
+        }
+
+        // Reloads the list and keeps the value if it is listed; else, as a bound WinForms list, it selects the first item.
         public void RefreshData()
         {
             if (service == null)
@@ -122,6 +130,8 @@ namespace MGS.Infra.UI.Controls
             DataSource = items;
             if (selected != null)
                 SetValue(selected);
+            if (SelectedIndex < 0 && items.Count > 0)
+                SelectedIndex = 0;
         }
 
         public object GetValue()

@@ -8,9 +8,11 @@ namespace MGS.Infra.Common.Utils
     {
         private static readonly PersianCalendar calendar = new PersianCalendar();
 
-        /// <summary>The solar date as yyyy/MM/dd.</summary>
+        /// <summary>The solar date as yyyy/MM/dd (empty for a date before the solar calendar, such as DateTime.MinValue).</summary>
         public static string ToShortDateString(DateTime date)
         {
+            if (date < calendar.MinSupportedDateTime)
+                return "";
             return string.Format("{0:0000}/{1:00}/{2:00}", calendar.GetYear(date), calendar.GetMonth(date), calendar.GetDayOfMonth(date));
         }
 
