@@ -135,6 +135,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
 
             Assert.Equal(75f, QueryBFL.ExecuteScalar("SELECT SUM(r.FinTransactionsDDebitPrice) FROM FinTransactionsTempH h JOIN FinTransactionRow r "
                 + "ON r.FinTransactionsHID = h.FinTransactionsHID WHERE h.FinTransactionsTempHID = @p0", voucher));
+            form.Close();
         }
 
         [Fact]
