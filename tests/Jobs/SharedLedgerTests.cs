@@ -69,7 +69,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(entity * 10 + 4, QueryBFL.ExecuteScalar("SELECT FinEntityInfoTemplateGroupField1 FROM FinEntityInfoTemplates WHERE FinEntityID = @p0", entity));
         }
 
-        [Fact(Skip = "After the grid stand-ins of the voucher and setup jobs were joined, the item picked in the template grid no longer reaches the formula editor's field list; open in issue 10")]
+        [Fact]
         public void PriceFormulaThatDoesNotParseIsRefused()
         {
             UltraGrid items = (UltraGrid)NewTemplate("mnuFinTempDocSettings").Controls.Find("grdDetails", true)[0];

@@ -1144,11 +1144,21 @@ namespace Janus.Windows.GridEX
         public bool UpdateData()
         {
             FinishCustomEdit(true);
+            int position = Row;
             if (view.IsCurrentCellInEditMode && !view.EndEdit())
             {
                 return false;
             }
-            return CommitCurrentRow(Row == dirtyRow);
+            if (!CommitCurrentRow(Row == dirtyRow))
+            {
+                return false;
+            }
+            // The record written stays the current row (the view moves on to the new-record row after a new one).
+            if (Row != position && position >= 0 && position < RowCount)
+            {
+                MoveTo(position);
+            }
+            return true;
         }
 
         public void Refetch()
