@@ -102,6 +102,28 @@ namespace Dalvonor.Treasury.Tests.Jobs
         }
 
         [Fact]
+        public void StandardTitleIsAddedAndPicked()
+        {
+            Form form = NewVoucher("");
+            Control title = Field<Control>(form, "txtTransactionTitle");
+            Run(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(title, new object[] { new KeyEventArgs(Keys.F4) }), dialog =>
+            {
+                DataGridView descs = (DataGridView)dialog.Controls.Find("gridDescs", true)[0];
+                descs.CurrentCell = descs.Rows[descs.NewRowIndex].Cells[0];
+                descs.BeginEdit(true);
+                descs.EditingControl.Text = tag;
+                descs.EndEdit();
+                Click(dialog, "btnSave");
+                descs.CurrentCell = descs.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == tag).Cells[0];
+                Click(dialog, "btnSelect");
+            });
+
+            Assert.Equal(tag, title.Text);
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM GeneralStandardDesc WHERE GeneralStandardDescription = @p0 AND GeneralStandardType = 2", tag));
+            Run(form.Close);
+        }
+
+        [Fact]
         public void AccountWithoutCenterRefusesOne()
         {
             Form form = NewVoucher(tag);

@@ -68,6 +68,8 @@ namespace Dalvonor.Treasury.UI
             this.gridDescs.Size = new System.Drawing.Size(448, 280);
             this.gridDescs.TabIndex = 2;
             this.gridDescs.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDescs_CellDoubleClick);
+            this.gridDescs.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridDescs_CellClick);
+            this.gridDescs.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.gridDescs_UserDeletingRow);
             // 
             // colDescription
             // 

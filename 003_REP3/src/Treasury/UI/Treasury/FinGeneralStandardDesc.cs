@@ -35,37 +35,68 @@ namespace Dalvonor.Treasury.UI
             LoadData();
         }
 
+        // The grid is filled by hand (each row's Tag is its record): a grid bound to the table loses the rows typed into its
+        // new-record row on Mono.
         private void LoadData()
         {
             OrderBy orderBy = new OrderBy(new OrderByItem(GeneralStandardDescTableBase.GeneralStandardDescription.ColumnName, OrderingType.Ascending));
             descs = (DataTable)fl.GetByCriteria(Criteria.EqualCriteria(GeneralStandardDescTableBase.GeneralStandardType.ColumnName, (int)GSDescType), orderBy);
-            descs.Columns[GeneralStandardDescTableBase.GeneralStandardType.ColumnName].DefaultValue = (int)GSDescType;
-            gridDescs.AutoGenerateColumns = false;
-            colDescription.DataPropertyName = GeneralStandardDescTableBase.GeneralStandardDescription.ColumnName;
-            gridDescs.DataSource = descs;
+            gridDescs.Rows.Clear();
+            foreach (DataRow row in descs.Rows)
+                gridDescs.Rows[gridDescs.Rows.Add(row[GeneralStandardDescTableBase.GeneralStandardDescription.ColumnName])].Tag = row;
             FilterDescs();
         }
 
         private void FilterDescs()
         {
-            string text = txtSearch.Text.Trim().Replace("'", "''").Replace("[", "").Replace("]", "").Replace("%", "").Replace("*", "");
-            descs.DefaultView.RowFilter = text.Length == 0 ? "" :
-                GeneralStandardDescTableBase.GeneralStandardDescription.ColumnName + " LIKE '%" + text + "%'";
+            string text = txtSearch.Text.Trim();
+            foreach (DataGridViewRow row in gridDescs.Rows)
+            {
+                if (!row.IsNewRow && row != gridDescs.CurrentRow)
+                    row.Visible = text.Length == 0 || Convert.ToString(row.Cells[0].Value).Contains(text);
+            }
+        }
+
+        // A click on a cell starts its edit (Mono's grid starts none on a key in a whole-row selection).
+        private void gridDescs_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !gridDescs.IsCurrentCellInEditMode)
+                gridDescs.BeginEdit(true);
+        }
+
+        private void gridDescs_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
+        {
+            if (e.Row.Tag is DataRow)
+                ((DataRow)e.Row.Tag).Delete();
         }
 
         private bool SaveDescs()
         {
             gridDescs.EndEdit();
-            if (descs.GetChanges() == null)
-                return true;
-            foreach (DataRow row in descs.Rows)
+            foreach (DataGridViewRow row in gridDescs.Rows)
             {
-                if (row.RowState != DataRowState.Deleted && row[GeneralStandardDescTableBase.GeneralStandardDescription.ColumnName].ToString().Trim() == "")
+                string text = Convert.ToString(row.Cells[0].Value).Trim();
+                DataRow record = row.Tag as DataRow;
+                if (row.IsNewRow || (record == null && text == ""))
+                    continue;
+                if (text == "")
                 {
                     MGS.Infra.UI.Messages.MessageBox.ShowMessage("متن شرح استاندارد را وارد نماييد.");
                     return false;
                 }
+                if (record == null)
+                {
+                    record = descs.NewRow();
+                    record[GeneralStandardDescTableBase.GeneralStandardType.ColumnName] = (int)GSDescType;
+                    record[GeneralStandardDescTableBase.GeneralStandardDescription.ColumnName] = text;
+                    descs.Rows.Add(record);
+                    row.Tag = record;
+                }
+                else if (Convert.ToString(record[GeneralStandardDescTableBase.GeneralStandardDescription.ColumnName]) != text)
+                    record[GeneralStandardDescTableBase.GeneralStandardDescription.ColumnName] = text;
             }
+            if (descs.GetChanges() == null)
+                return true;
             try
             {
                 fl.SaveChanges(descs);
@@ -80,10 +111,10 @@ namespace Dalvonor.Treasury.UI
 
         private void SelectCurrent()
         {
-            DataRowView current = gridDescs.CurrentRow == null ? null : gridDescs.CurrentRow.DataBoundItem as DataRowView;
-            if (current == null || !SaveDescs())
+            DataGridViewRow current = gridDescs.CurrentRow;
+            if (current == null || current.IsNewRow || !SaveDescs())
                 return;
-            GSText = current[GeneralStandardDescTableBase.GeneralStandardDescription.ColumnName].ToString();
+            GSText = Convert.ToString(current.Cells[0].Value).Trim();
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
