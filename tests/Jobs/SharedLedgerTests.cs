@@ -33,7 +33,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 + "'SELECT * FROM FinTempDocItems WHERE FinTempDocID = @ParamID')", entity);
             Sql("INSERT INTO FinEntityInfoFields VALUES (@p0 * 10 + 1, @p0, NULL, 'FinTempDocDesc', 'شرح رسيد', 3), "
                 + "(@p0 * 10 + 2, @p0, @p0, 'FinTempDocItemPrice', 'مبلغ', 4), (@p0 * 10 + 3, @p0, @p0, 'FinTempDocItemAccCode', 'کد حساب', 5), "
-                + "(@p0 * 10 + 4, @p0, NULL, 'FinTempDocGroup1', 'انبار', 1), (@p0 * 10 + 5, @p0, @p0, 'FinTempDocItemDesc', 'شرح قلم', 3)", entity);
+                + "(@p0 * 10 + 4, @p0, NULL, 'FinTempDocGroup1', 'انبار', 1), (@p0 * 10 + 5, @p0, @p0, 'FinTempDocItemDesc', 'شرح قلم', 3), "
+                + "(@p0 * 10 + 6, @p0, NULL, 'FinTempDocGroup2', 'نوع', 2), (@p0 * 10 + 7, @p0, NULL, 'FinTempDocGroup3', 'محل', 2)", entity);
             object root = QueryBFL.ExecuteScalar("INSERT INTO FinAccCodes (FinAccCode, FinAccPersianName, FinAccEssence, FinAccIsBlock) "
                 + "VALUES (@p0, @p0, 1, false) RETURNING FinAccID", name);
             Sql("INSERT INTO FinAccCodes (FinAccCode, FinAccPersianName, FinAccEssence, FinAccIsBlock, FinAccParentID) VALUES ('01', 'موجودي', 1, false, @p0), "
@@ -84,6 +85,20 @@ namespace Dalvonor.Treasury.Tests.Jobs
 
             Assert.Equal("", price.FormulaValue);
             Assert.Equal("", items.GetRow().Cells["FinEntityInfoTemplateItemPriceFormulaDesc"].Value);
+        }
+
+        [Fact]
+        public void ChangingACriterionsFieldClearsItsValue()
+        {
+            UltraGrid criteria = (UltraGrid)NewTemplate("mnuFinTempDocSettings").Controls.Find("grdCriteria", true)[0];
+            EditCell(criteria, "FinEntityFieldID", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact("نوع"));
+            criteria.GetRow().Cells["FinEntityFieldCriteriaValue"].Value = "1";
+            criteria.GetRow().Cells["FinEntityFieldCriteriaValueDesc"].Value = "کالا";
+            EditCell(criteria, "FinEntityFieldID", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact("محل"));
+
+            Assert.Equal(entity * 10 + 7, Convert.ToInt64(criteria.GetRow().Cells["FinEntityFieldID"].Value));
+            Assert.Equal(DBNull.Value, criteria.GetRow().Cells["FinEntityFieldCriteriaValue"].Value);
+            Assert.Equal("", criteria.GetRow().Cells["FinEntityFieldCriteriaValueDesc"].Value);
         }
 
         [Fact]

@@ -55,8 +55,10 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.True(Cell(grid, credit, "AccCenter", "مرکز آزمون"));
             Assert.True(Cell(grid, credit, "DocQty", "3"));
             DataBindManager vouchers = Field<DataBindManager>(form, "BindManager");
+            Assert.Equal(MGS.Infra.UI.EditModeStyle.NewRow, vouchers.EditMode);
 
             Assert.Empty(Run(vouchers.SaveChanges));
+            Assert.Equal(MGS.Infra.UI.EditModeStyle.View, vouchers.EditMode);
             Assert.Equal("86-01-001:750:0:;86-01-002:0:750:861", Rows());
             Assert.Equal(3m, Scalar("SELECT i.FinTransactionsDQty FROM TreasuryTempDocItems i JOIN TreasuryTempDocs d ON d.TreasuryTempDocID = i.TreasuryTempDocID "
                 + "WHERE d.TreasuryTempDocDesc = @p0 AND i.FinTransactionsDQty IS NOT NULL", tag));
@@ -120,6 +122,32 @@ namespace Dalvonor.Treasury.Tests.Jobs
 
             Assert.Equal(tag, title.Text);
             Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM GeneralStandardDesc WHERE GeneralStandardDescription = @p0 AND GeneralStandardType = 2", tag));
+            Run(form.Close);
+        }
+
+        [Fact]
+        public void VoucherDateIsTypedInTheSolarCalendarWithinThePeriod()
+        {
+            ProgramStart.Open("mnuFinTransaction");
+            Form form = App.fintransactiondlg;
+            DataBindManager vouchers = Field<DataBindManager>(form, "BindManager");
+            List<string> messages = Run(vouchers.AddNew, dialog =>
+            {
+                Field<MGS.Infra.UI.Controls.DateTimePicker>(dialog, "dtDate").Value = "1404/12/29";
+                Click(dialog, "btnOK");
+                Field<MGS.Infra.UI.Controls.DateTimePicker>(dialog, "dtDate").Value = "1405/01/01";
+                Click(dialog, "btnOK");
+            });
+            Assert.Equal(new[] { "تاريخ وارد شده در محدوده دوره مالي نميباشد." }, messages);
+            Field<Control>(form, "txtTransactionTitle").Text = tag;
+            UltraGrid grid = Field<UltraGrid>(form, "gridRows");
+            TypeRow(grid, "86-01-001", "نقد", "10", null);
+            TypeRow(grid, "86-01-003", "بانک", null, "10");
+
+            Assert.Empty(Run(vouchers.SaveChanges));
+            Assert.Equal(new DateTime(2026, 3, 21), Scalar("SELECT TreasuryTempDocDate FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));
+            Assert.Equal("1405/01/01", Field<MGS.Infra.UI.Controls.DateTimePicker>(form, "dtTransactionDate").Value);
+            Run(vouchers.Delete);
             Run(form.Close);
         }
 
