@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Dalvonor.Treasury.Tests.Jobs
 {
     // Answers the modal windows that an action of the program opens, as the user would: a message box is read and
-    // answered with Yes; any other dialog is handed to the test's answer (after the timer's tick, so that the timer goes on
+    // answered with Yes (or OK); any other dialog is handed to the test's answer (after the timer's tick, so that the timer goes on
     // answering the message boxes that the answer causes), which fills it and closes it.
     public static class Dialogs
     {
@@ -24,7 +24,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
                     if (text != null)
                     {
                         messages.Add((string)text.GetValue(form));
-                        form.DialogResult = DialogResult.Yes;
+                        MessageBoxButtons buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        form.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                     }
                     else if (answer != null)
                         form.BeginInvoke(answer, form);

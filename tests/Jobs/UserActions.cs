@@ -14,35 +14,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
     {
         public static List<string> Run(Action action, Action<Form> dialog = null)
         {
-            List<string> messages = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToArray())
-                {
-                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text == null)
-                    {
-                        if (dialog != null)
-                            form.BeginInvoke(dialog, form);
-                        continue;
-                    }
-                    messages.Add((string)text.GetValue(form));
-                    MessageBoxButtons buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    form.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-                Pump();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+            List<string> messages = Dialogs.Answering(action, dialog);
+            Pump();
             return messages;
         }
 
