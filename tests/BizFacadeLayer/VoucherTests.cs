@@ -93,8 +93,8 @@ namespace Dalvonor.Treasury.Tests.BizFacadeLayer
             string where = "TreasuryTempDocs.TreasuryTempDocNo > -1 AND TreasuryTempDocItemDesc LIKE '%" + tag + "%' AND SumDebitPrice >= 250 "
                 + "AND TreasuryTempDocs.FinPeriodID IN (" + period + ")";
 
-            Assert.Equal(1, new TreasuryTempDocsBFL().GetHeaderForSearch(where).Rows.Count);
-            Assert.Equal(2, new TreasuryTempDocsBFL().GetHeaderDetailForSearch(where).Rows.Count);
+            Assert.Equal(1, new TreasuryTempDocsBFL().GetHeaderDetailForSearch(where).Rows.Count);
+            Assert.Equal(2, new TreasuryTempDocsBFL().GetHeaderForSearch(where).Rows.Count);
             Assert.Equal(-1, Convert.ToInt32(new TreasuryTempDocsBFL().GetHeaderForSearch("NoSuchColumn = 1").Rows[0][0]));
         }
 

@@ -166,21 +166,32 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Run(form.Close);
         }
 
+        // Unticked, the search lists each voucher once; ticked ("نمايش جزئيات رديفهاي اسناد"), each of its rows with the row's
+        // columns. Details opens the voucher chosen, with its own totals under the rows.
         [Fact]
         public void SearchFindsAVoucherAndOpensItInFinTransaction()
         {
-            long doc = Document(tag, 300);
+            long first = Document(tag, 120), doc = Document(tag, 300);
             Form form = ProgramStart.Open("mnuSearchTransaction");
             Field<Control>(form, "txtTransactionTitle").Text = tag;
             Run(() => Click(form, "btnSearchNow"));
             Janus.Windows.GridEX.GridEX grid = Field<Janus.Windows.GridEX.GridEX>(form, "gridRows");
-            grid.SelectedItems.Add(0);
-            Run(() => Click(form, "btnDetail"));
-
             Assert.Equal(2, grid.RowCount);
+            Run(() => Field<CheckBox>(form, "chkSearchResultType").Checked = true);
+            Assert.Equal(new[] { "86-01-001 120 0", "86-01-001 300 0", "86-01-003 0 120", "86-01-003 0 300" }, Enumerable.Range(0, grid.RowCount)
+                .Select(i => grid.GetRow(i)).Select(r => r.Cells["FinAccCode"].Value + " " + ((DataRowView)r.DataRow)["TreasuryTempDocItemDebitPrice"] + " "
+                + ((DataRowView)r.DataRow)["TreasuryTempDocItemCreditPrice"]).OrderBy(r => r));
+
+            foreach (long voucher in new[] { first, doc })
+            {
+                grid.SelectedItems.Clear();
+                grid.SelectedItems.Add(Enumerable.Range(0, grid.RowCount).First(i => Convert.ToInt64(grid.GetRow(i).Cells["TreasuryTempDocID"].Value) == voucher));
+                Run(() => Click(form, "btnDetail"));
+                Assert.Equal(voucher, Convert.ToInt64(Field<DataBindManager>(App.fintransactiondlg, "BindManager").CurrentRow["TreasuryTempDocID"]));
+                Assert.Equal((voucher == first ? 120 : 300).ToString(App.finAccSysInfo.PriceValFormat), Field<Control>(App.fintransactiondlg, "lblTotalCreditPrice").Text);
+            }
             Assert.True(App.fintransactiondlg.Visible);
             Assert.Equal(tag, Field<Control>(App.fintransactiondlg, "txtTransactionTitle").Text);
-            Assert.Equal(doc, Convert.ToInt64(Field<DataBindManager>(App.fintransactiondlg, "BindManager").CurrentRow["TreasuryTempDocID"]));
             Run(App.fintransactiondlg.Close);
             Run(form.Close);
         }
@@ -349,19 +360,25 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Run(form.Close);
         }
 
+        // A temporary account that takes a cost centre, with turnover on two centres, is closed per centre into the closing account.
         [Fact]
         public void TemporaryAccountsAreClosedIntoTheClosingAccount()
         {
-            LedgerVoucher(tag, DateTime.Today, 260);
-            double balance = Convert.ToDouble(Scalar("SELECT SUM(r.FinTransactionsDDebitPrice - r.FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow r "
-                + "JOIN FinTransactionsH h ON h.FinTransactionsHID = r.FinTransactionsHID JOIN FinAccCodes a ON a.FinAccID = r.FinAccID "
-                + "WHERE h.FinPeriodID = @p0 AND a.FinAccCompleteCode = '86-01-003'", (double)App.finAccSysInfo.CurrentFinPeriodID));
-            Form form = ClosePeriod("mnuCloseTemporary", "86-01-003");
+            string code = "86-01-" + Scalar("SELECT min(c)::text FROM generate_series(100, 999) c WHERE '86-01-' || c NOT IN (SELECT FinAccCompleteCode FROM FinAccCodes)");
+            Account(code.Substring(6), "86-01", "هزينه آزمون", true);
+            QueryBFL.ExecuteNonQuery("INSERT INTO FinAccCenters (FinAccCenterTypeID, FinAccCenterCode, FinAccCenterPersianName, FinAccCenterIsBlock) SELECT "
+                + "FinAccCenterTypeID, '862', 'مرکز دوم', false FROM FinAccCenters WHERE FinAccCenterCode = '861' AND NOT EXISTS (SELECT 1 FROM FinAccCenters "
+                + "WHERE FinAccCenterCode = '862')");
+            QueryBFL.ExecuteNonQuery("INSERT INTO FinTransactionRow (FinTransactionsHID, FinAccID, FinAccCenterID, FinTransactionsDRow, FinTransactionsDDesc, "
+                + "FinTransactionsDDebitPrice, FinTransactionsDCreditPrice) SELECT @p0, a.FinAccID, c.FinAccCenterID, 3, @p1, v.d, v.k FROM (VALUES (@p2, '861', 500, 0), "
+                + "(@p2, '861', 0, 200), (@p2, '862', 0, 100), ('86-01-003', '', 0, 200)) v(acc, center, d, k) JOIN FinAccCodes a ON a.FinAccCompleteCode = v.acc "
+                + "LEFT JOIN FinAccCenters c ON c.FinAccCenterCode = v.center",
+                (double)LedgerVoucher(tag, DateTime.Today, 0), tag, code);
+            Form form = ClosePeriod("mnuCloseTemporary", code);
             Field<Dalvonor.Treasury.UI.Controls.FinAccCodeMask>(form, "finAccCodeMask").TextWithMask = "86-01-001";
             Field<Control>(form, "txtCloseDesc").Text = "سود و زيان";
 
-            Assert.Equal("86-01-003:" + Math.Max(-balance, 0) + ":" + Math.Max(balance, 0) + ":;86-01-001:" + Math.Max(balance, 0) + ":" + Math.Max(-balance, 0) + ":",
-                ClosingVoucher(form));
+            Assert.Equal(code + ":0:300:861;" + code + ":100:0:862;86-01-001:200:0:", ClosingVoucher(form));
         }
 
         [Fact]
@@ -393,6 +410,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
         {
             Assert.Empty(Run(() => Click(form, "btnOK")));
             Form voucher = ProgramStart.MainWindow().MdiChildren.OfType<FinTransaction>().Last();
+            float debit = Field<UltraGrid>(voucher, "gridRows").GetDataSource().Rows.Cast<DataRow>().Sum(r => (float)r["TreasuryTempDocItemDebitPrice"]);
+            Assert.Equal(((decimal)debit).ToString(App.finAccSysInfo.PriceValFormat), Field<Control>(voucher, "lblTotalDebitPrice").Text);
             Assert.Empty(Run(Field<DataBindManager>(voucher, "BindManager").SaveChanges));
             Run(voucher.Close);
             Run(form.Close);

@@ -30,8 +30,9 @@ namespace Dalvonor.Treasury.BizFacadeLayer
 
         /// <summary>
         /// The rows of the voucher that closes the permanent accounts of a period: one row per account at or below the
-        /// chosen ones (codesXml: &lt;Data&gt;&lt;Item FinAccID="…"/&gt;…&lt;/Data&gt;) that has a balance in the period (on the
-        /// chosen cost centers, a comma list, or on all), on the side that brings it to zero.
+        /// chosen ones (codesXml: &lt;Data&gt;&lt;Item FinAccID="…"/&gt;…&lt;/Data&gt;) and cost center (and, for an account that
+        /// keeps documents, document number and date) that has a balance in the period (on the chosen cost centers, a
+        /// comma list, or on all), on the side that brings it to zero.
         /// </summary>
         public DataTable GetDataForClosePeriod(string codesXml, string centers, long finPeriodID, string rowsDesc)
         {
@@ -48,16 +49,17 @@ namespace Dalvonor.Treasury.BizFacadeLayer
         private static DataTable ClosingRows(string codesXml, string centers, long finPeriodID, long closeFinAccID, string closeCompleteCode,
             string rowsDesc, string closeDesc)
         {
-            DataTable balances = ExecuteDataTable("SELECT a.FinAccID, a.FinAccCompleteCode, "
+            DataTable balances = ExecuteDataTable("SELECT a.FinAccID, a.FinAccCompleteCode, r.FinAccCenterID, "
+                + "CASE WHEN a.FinAccHaveDocument THEN r.FinTransactionsDDocNo END AS \"DocNo\", CASE WHEN a.FinAccHaveDocument THEN r.FinTransactionsDDate END AS \"DocDate\", "
                 + "round(SUM(r.FinTransactionsDDebitPrice::numeric - r.FinTransactionsDCreditPrice::numeric), 2)::float8 AS \"Balance\" "
                 + "FROM FinTransactionRow r JOIN FinTransactionsH h ON h.FinTransactionsHID = r.FinTransactionsHID "
                 + "JOIN FinAccCodes a ON a.FinAccID = r.FinAccID "
                 + "WHERE h.FinPeriodID = @p0 AND a.FinAccID <> @p3 AND EXISTS (SELECT 1 FROM FinAccCodes s WHERE s.FinAccID = ANY(@p1) "
                 + "AND (a.FinAccCompleteCode = s.FinAccCompleteCode OR a.FinAccCompleteCode LIKE s.FinAccCompleteCode || '-%')) "
                 + "AND (cardinality(@p2) = 0 OR r.FinAccCenterID = ANY(@p2)) "
-                + "GROUP BY a.FinAccID, a.FinAccCompleteCode "
+                + "GROUP BY a.FinAccID, a.FinAccCompleteCode, r.FinAccCenterID, \"DocNo\", \"DocDate\" "
                 + "HAVING round(SUM(r.FinTransactionsDDebitPrice::numeric - r.FinTransactionsDCreditPrice::numeric), 2) <> 0 "
-                + "ORDER BY a.FinAccCompleteCode",
+                + "ORDER BY a.FinAccCompleteCode, r.FinAccCenterID, \"DocNo\", \"DocDate\"",
                 finPeriodID, AccountIDs(codesXml), CenterIDs(centers), closeFinAccID);
 
             // The rows of a new voucher (FinTransaction's treasury document rows), which FinTransaction saves as they are.
@@ -68,7 +70,10 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             {
                 double amount = Convert.ToDouble(balance["Balance"]);
                 total += amount;
-                AddRow(rows, balance["FinAccID"], balance["FinAccCompleteCode"], rowsDesc, -amount);
+                DataRow row = AddRow(rows, balance["FinAccID"], balance["FinAccCompleteCode"], rowsDesc, -amount);
+                row["FinAccCenterID"] = balance["FinAccCenterID"];
+                row[TreasuryTempDocItemsTableBase.TreasuryTempDocItemAtfNo.ColumnName] = balance["DocNo"];
+                row[TreasuryTempDocItemsTableBase.TreasuryTempDocItemAtfDate.ColumnName] = balance["DocDate"];
             }
             if (closeCompleteCode != null && Math.Round(total, 2) != 0)
                 AddRow(rows, closeFinAccID, closeCompleteCode, closeDesc, total);
@@ -76,7 +81,7 @@ namespace Dalvonor.Treasury.BizFacadeLayer
         }
 
         // A row of amount on the debit side when positive, else on the credit side.
-        private static void AddRow(DataTable rows, object finAccID, object completeCode, string desc, double amount)
+        private static DataRow AddRow(DataTable rows, object finAccID, object completeCode, string desc, double amount)
         {
             DataRow row = rows.NewRow();
             row[FinTransactionRowTableBase.FinTransactionsDRow.ColumnName] = rows.Rows.Count + 1;
@@ -86,6 +91,7 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             row[TreasuryTempDocItemsTableBase.TreasuryTempDocItemDebitPrice.ColumnName] = (float)Math.Max(amount, 0);
             row[TreasuryTempDocItemsTableBase.TreasuryTempDocItemCreditPrice.ColumnName] = (float)Math.Max(-amount, 0);
             rows.Rows.Add(row);
+            return row;
         }
 
         private static long[] AccountIDs(string codesXml)

@@ -209,14 +209,15 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             + "GeneralTable.GeneralName AS \"GeneralName\", TreasuryTempDocs.TreasuryTempDocDesc AS \"TreasuryTempDocDesc\", "
             + "FinPeriodInfo.FinPeriodDesc AS \"FinPeriodDesc\", TreasuryTempDocs.SumDebitPrice AS \"SumDebitPrice\", TreasuryTempDocs.SumCreditPrice AS \"SumCreditPrice\"";
 
-        /// <summary>One row per document that meets a condition (SQL text over the document, row, account and total columns); on a fault one row (-1, message).</summary>
-        public DataTable GetHeaderForSearch(string whereClause)
+        /// <summary>One row per document that meets a condition (SQL text over the document, row, account and total columns), as
+        /// FrmSearchTransaction lists them without their rows; on a fault one row (-1, message).</summary>
+        public DataTable GetHeaderDetailForSearch(string whereClause)
         {
             return Search("SELECT DISTINCT " + HeaderColumns + SearchSource + Where(whereClause) + " ORDER BY \"TreasuryTempDocNo\", \"TreasuryTempDocID\"");
         }
 
-        /// <summary>One row per document row that meets a condition; on a fault one row (-1, message).</summary>
-        public DataTable GetHeaderDetailForSearch(string whereClause)
+        /// <summary>One row per document row that meets a condition, as FrmSearchTransaction lists them with their rows; on a fault one row (-1, message).</summary>
+        public DataTable GetHeaderForSearch(string whereClause)
         {
             return Search("SELECT TreasuryTempDocs.TreasuryTempDocID AS \"TreasuryTempDocID\", TreasuryTempDocs.FinPeriodId AS \"FinPeriodID\", "
                 + "TreasuryTempDocItems.TreasuryTempDocItemID AS \"TreasuryTempDocItemID\", TreasuryTempDocs.TreasuryTempDocNo AS \"TreasuryTempDocNo\", "

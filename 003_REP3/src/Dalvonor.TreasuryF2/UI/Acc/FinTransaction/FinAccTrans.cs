@@ -454,6 +454,7 @@ namespace Dalvonor.Treasury.UI
             Identity Identity = new Identity(TreasuryTempDocsTableBase.TreasuryTempDocID);
             Identity.Columns[0].Value = Convert.ToInt64(TransID);
             BindManager.MoveByID(Identity);
+            CalculateSumDebitCreditPrice();
         }
 
         public void SelectThisTransRow(long TransRowID)
@@ -480,6 +481,7 @@ namespace Dalvonor.Treasury.UI
             txtTransactionTitle.Text = transactionTitle;
             txtTransactionNo.Text = "0";
             gridRows.SetDataSource(dt);
+            CalculateSumDebitCreditPrice();
 
             IsAddNewAutomatically = false;
         }
