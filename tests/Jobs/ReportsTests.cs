@@ -102,6 +102,16 @@ namespace Dalvonor.Treasury.Tests.Jobs
             ChooseCentre(filter);
             Assert.Equal(new[] { "300 300 0 0" }, Rows(Ok(filter), "SumDebitPrice", "SumCreditPrice", "SumDebitRemainder", "SumCreditRemainder"));
 
+            // vouchers 3-4 do not touch the centre: its opening figures show when the user asks for accounts without turnover
+            filter = Criteria("mnuBalance8Center");
+            ChooseCentre(filter);
+            Find<CheckBox>(filter, "chkDocNo").Checked = true;
+            Find<Janus.Windows.GridEX.EditControls.NumericEditBox>(filter, "txtFromTransNo").Value = 3;
+            Find<Janus.Windows.GridEX.EditControls.NumericEditBox>(filter, "txtToTransNo").Value = 4;
+            CheckedListBox options = Find<CheckedListBox>(filter, "chklstReportItem");
+            options.SetItemChecked(options.Items.IndexOf("نمايش حساب‌هاي بدون گردش"), true);
+            Assert.Equal(new[] { "300 300 0 0" }, Rows(Ok(filter), "SumDebitPricePrev", "SumCreditPricePrev", "SumDebitPrice", "SumCreditPrice"));
+
             filter = Criteria("mnuLedgerCenter");
             ChooseCentre(filter);
             ChooseRoot(filter);
