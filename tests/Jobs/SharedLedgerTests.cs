@@ -138,18 +138,25 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(grouped, Convert.ToInt64(QueryBFL.ExecuteScalar("SELECT FinTempDocID FROM FinTempDocs WHERE FinTempDocID IN (@p0, @p1)", grouped, loose)));
         }
 
+        // The other system left the debit row without an account: the user types its code into the cell, saves and registers.
         [Fact]
         public void OtherSystemsVoucherIsRegisteredInTheLedger()
         {
             long voucher = TempVoucher(75);
+            Sql("UPDATE FinTransactionsTempRow SET FinAccCode = '' WHERE FinTransactionsTempHID = @p0 AND FinTransactionsTempDRow = 1", voucher);
             Form form = ProgramStart.Open("mnuTransactionOtherSystems");
             Click(form, "btnShow");
             UltraGrid vouchers = (UltraGrid)form.Controls.Find("grdHeader", true)[0];
             vouchers.Row = vouchers.GetRows().ToList().FindIndex(r => Convert.ToInt64(r.Cells["FinTransactionsTempHID"].Value) == voucher);
+            UltraGrid rows = (UltraGrid)form.Controls.Find("grdDetails", true)[0];
+            Assert.True(UserActions.Cell(rows, 0, "FinAccCode", debit));
+            Assert.Equal(debit, rows.GetRow(0).Cells["FinAccCode"].Value);
+            Assert.Contains("تغییرات مورد نظر اعمال شد", Click(form, "btnSave"));
             Assert.Contains("عملیات مورد نظر با موفقیت انجام شد", Click(form, "btnRegister"));
 
             Assert.Equal(75f, QueryBFL.ExecuteScalar("SELECT SUM(r.FinTransactionsDDebitPrice) FROM FinTransactionsTempH h JOIN FinTransactionRow r "
-                + "ON r.FinTransactionsHID = h.FinTransactionsHID WHERE h.FinTransactionsTempHID = @p0", voucher));
+                + "ON r.FinTransactionsHID = h.FinTransactionsHID JOIN FinAccCodes a ON a.FinAccID = r.FinAccID WHERE h.FinTransactionsTempHID = @p0 "
+                + "AND a.FinAccCompleteCode = @p1", voucher, debit));
             form.Close();
         }
 

@@ -387,7 +387,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
         {
             get
             {
-                if (finAccItem != null && finAccItem.FinAccDataRow != null)
+                if (FinAccItem != null && FinAccItem.FinAccDataRow != null)
                     return finAccItem.CompleteCode;
                 else
                     return string.Empty;
