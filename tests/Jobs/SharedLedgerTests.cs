@@ -53,10 +53,13 @@ namespace Dalvonor.Treasury.Tests.Jobs
             EditCell(items, "FinEntityInfoTemplateItemPriceFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 2) + " * 2 ");
             EditCell(items, "FinEntityInfoTemplateItemDescFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 5) + " ");
             Click(settings, "btnOk");
+            // The saved template's item is edited and saved again.
+            EditCell(items, "FinEntityInfoTemplateItemPriceFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 2) + " * 3 ");
+            Click(settings, "btnOk");
 
             DataTable saved = QueryBFL.ExecuteDataTable("SELECT t.FinEntityInfoTemplateFormulaDesc, i.FinEntityInfoTemplateItemPriceFormula, i.FinEntityInfoTemplateItemMode "
                 + "FROM FinEntityInfoTemplates t JOIN FinEntityInfoTemplateItems i ON i.FinEntityInfoTemplateID = t.FinEntityInfoTemplateID WHERE t.FinEntityID = @p0", entity);
-            Assert.Equal(new object[] { "N'رسيد ' + @Param_" + (entity * 10 + 1) + " ", "@Param_" + (entity * 10 + 2) + " * 2 ", 0 }, saved.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "N'رسيد ' + @Param_" + (entity * 10 + 1) + " ", "@Param_" + (entity * 10 + 2) + " * 3 ", 0 }, saved.Rows[0].ItemArray);
         }
 
         [Fact]

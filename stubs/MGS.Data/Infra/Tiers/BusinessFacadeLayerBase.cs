@@ -157,6 +157,11 @@ namespace MGS.Infra.Tiers
                     case DataRowState.Added: InsertRow(connection, transaction, row); break;
                     case DataRowState.Modified: UpdateRow(connection, transaction, row); break;
                     case DataRowState.Deleted: DeleteRow(connection, transaction, row); break;
+                    // An unchanged master still carries the child rows edited under it.
+                    default:
+                        foreach (FacadeRelation relation in relations)
+                            SaveChildRows(connection, transaction, row, relation);
+                        break;
                 }
             }
         }
