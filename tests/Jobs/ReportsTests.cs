@@ -207,10 +207,13 @@ namespace Dalvonor.Treasury.Tests.Jobs
             DateTime day = App.finAccSysInfo.CurrentFinPeriodStartDate.AddDays(35);
             QueryBFL.ExecuteNonQuery("INSERT INTO TreasuryPayment (FinPeriodId, PaymentType, DocTypeId, DocDate, DocNo, FinAccId, DocSubject, DocPrice, FundId, "
                 + "AssignmentAccountId, AssignmentDate, IsPass, PassDate) VALUES (@p0, 1, 2, @p1, 'C1', @p2, 'دریافت', 500, 1, 1, @p1, true, @p1), "
-                + "(@p0, 1, 2, @p1, 'C2', @p2, 'دریافت', 700, 1, 1, @p1, false, null)", (double)App.finAccSysInfo.CurrentFinPeriodID, day, (double)a1);
+                + "(@p0, 1, 2, @p1, 'C2', @p2, 'دریافت', 700, 1, 1, @p1, false, null), (@p0, 1, 2, @p3, 'C0', @p2, 'دریافت', 900, 1, 1, @p3, true, @p3)",
+                (double)App.finAccSysInfo.CurrentFinPeriodID, day, (double)a1, App.finAccSysInfo.CurrentFinPeriodStartDate);
 
-            Assert.Equal(new[] { "C1 500", "C2 700" }, Treasury("mnuReportPayment", "ReportfPaymentTreasury.mrt", "DocNo", "DocPrice").OrderBy(x => x));
-            Assert.Equal(new[] { "C1 500 0", "C2 700 700" }, Treasury("mnuReportPass", "ReportPass.mrt", "DocNo", "AssignedInMonth", "Remain"));
+            Assert.Equal(new[] { "C0 900", "C1 500", "C2 700" }, Treasury("mnuReportPayment", 2, "ReportfPaymentTreasury.mrt", "DocNo", "DocPrice").OrderBy(x => x));
+            Assert.Equal(new[] { "C1 500 0", "C2 700 700" }, Treasury("mnuReportPass", 2, "ReportPass.mrt", "DocNo", "AssignedInMonth", "Remain"));
+            // The first month's report: its month before is the last month of the year before.
+            Assert.Equal(new[] { "C0 900 0" }, Treasury("mnuReportPass", 1, "ReportPass.mrt", "DocNo", "AssignedInMonth", "Remain"));
         }
 
         [Fact]
@@ -376,12 +379,12 @@ namespace Dalvonor.Treasury.Tests.Jobs
         }
 
         // The rows of the treasury report that the criteria's OK hands to the report renderer.
-        private static List<string> Treasury(string menu, string layout, params string[] columns)
+        private static List<string> Treasury(string menu, int month, string layout, params string[] columns)
         {
             FinReportFilter filter = Criteria(menu);
             Find<FinAccCodesTree>(filter, "finAccCodesTree").SelectFinAccNode(Code(r));
             Find<Button>(filter, "btnAddFinAccListFromTree").PerformClick();
-            Find<MGS.Infra.UI.Controls.ComboBox>(filter, "cmbToMonth").SelectedValue = 2;
+            Find<MGS.Infra.UI.Controls.ComboBox>(filter, "cmbToMonth").SelectedValue = month;
             Find<Button>(filter, "btnOK").PerformClick();
             Form report = Application.OpenForms.Cast<Form>().Last(f => f.Text == layout);
             DataGridView grid = All(report).OfType<DataGridView>().Single();

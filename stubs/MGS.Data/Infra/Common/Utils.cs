@@ -21,9 +21,12 @@ namespace MGS.Infra.Common.Utils
             return ToShortDateString(date);
         }
 
-        /// <summary>The Gregorian date of a solar year, month and day.</summary>
+        /// <summary>The Gregorian date of a solar year, month and day. A month outside 1..12 counts from the year's first month
+        /// (0 is the last month of the year before), on its day or its last day if shorter.</summary>
         public static DateTime ToDateTime(int year, int month, int day)
         {
+            if (month < 1 || month > 12)
+                return calendar.AddMonths(calendar.ToDateTime(year, 1, day, 0, 0, 0, 0), month - 1);
             return calendar.ToDateTime(year, month, day, 0, 0, 0, 0);
         }
 
