@@ -214,11 +214,12 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Empty(Run(Field<DataBindManager>(form, "gridBindManagerDocs").SaveChanges));
 
             DataTable items = QueryBFL.ExecuteDataTable("SELECT a.FinAccCompleteCode, i.TreasuryTempDocItemDebitPrice::float8, i.TreasuryTempDocItemCreditPrice::float8, "
-                + "i.TreasuryTempDocItemType FROM TreasuryTempDocItems i JOIN TreasuryPayment p ON p.TreasuryPaymentId = i.TreasuryPaymentId JOIN FinAccCodes a "
+                + "i.TreasuryTempDocItemType, i.TreasuryTempDocItemDesc FROM TreasuryTempDocItems i JOIN TreasuryPayment p ON p.TreasuryPaymentId = i.TreasuryPaymentId JOIN FinAccCodes a "
                 + "ON a.FinAccID = i.FinAccId WHERE p.DocNo = @p0 ORDER BY i.TreasuryTempDocItemCreditPrice", tag);
             Assert.Equal(2, items.Rows.Count);
             Assert.Equal(4200.0, items.Rows[0][1]);
-            Assert.Equal(new object[] { "86-01-001", 0.0, 4200.0, 1 }, items.Rows[1].ItemArray);
+            Assert.Equal(new object[] { "86-01-001", 0.0, 4200.0, 1, "چک " + tag + "  " + MGS.Infra.Common.Utils.DateHelper.ToShortDateString(DateTime.Today)
+                + " صندوق آزمون" }, items.Rows[1].ItemArray);
             Run(form.Close);
         }
 

@@ -285,8 +285,10 @@ namespace MGS.Infra.UI.Utils
             if (e.IsValid && AfterValidateData != null)
                 AfterValidateData(this, e);
             bool added = row != null && row.RowState == DataRowState.Added;
+            DataRow[] written = table.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified).ToArray();
             if (!e.IsValid || !Write())
                 return false;
+            ReadBack(written);
             if (row != null && row.RowState != DataRowState.Detached)
                 MoveTo(row);
             if (added && AfterCommandExec != null)
@@ -306,6 +308,23 @@ namespace MGS.Infra.UI.Utils
                 MessageBox.ShowMessage("ذخیره اطلاعات انجام نشد:" + Environment.NewLine + ex.Message, "خطا",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
+            }
+        }
+
+        // The written rows take what the entity reads back for them (the columns of its view: descriptions, solar dates).
+        private void ReadBack(IEnumerable<DataRow> rows)
+        {
+            foreach (DataRow row in rows.Where(r => r.RowState != DataRowState.Detached && r.Table.PrimaryKey.Length > 0))
+            {
+                DataRow stored = (DataRow)Service.GetByID(Identity.DiscoverPrimaryKey(row));
+                if (stored == null)
+                    continue;
+                foreach (DataColumn column in table.Columns)
+                {
+                    if (stored.Table.Columns.Contains(column.ColumnName) && !column.ReadOnly && !Equals(row[column], stored[column.ColumnName]))
+                        row[column] = stored[column.ColumnName];
+                }
+                row.AcceptChanges();
             }
         }
 
