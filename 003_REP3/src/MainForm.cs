@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Configuration;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using Dalvonor.QUARERIO.SharedGeneralLedger;
 using Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs;
@@ -11,6 +12,7 @@ using Dalvonor.Treasury.Data.Base;
 using Dalvonor.Treasury.UI.Common;
 using Dalvonor.Treasury.UI.Reports;
 using Dalvonor.Treasury.UI.Reports.WinViewer;
+using MGS.Infra.Tiers;
 
 namespace Dalvonor.Treasury.UI
 {
@@ -277,7 +279,7 @@ namespace Dalvonor.Treasury.UI
         }
 
         private const string SystemsQuery = "SELECT DISTINCT FinEntitySysName FROM FinEntityInfo ORDER BY 1";
-        private const string EntitiesQuery = "SELECT FinEntityID, FinEntityName, FinEntitySysName FROM FinEntityInfo ORDER BY FinEntityName";
+        private const string EntitiesQuery = "SELECT FinEntityID, FinEntityName, FinEntitySysName, FinEntityIDField FROM FinEntityInfo ORDER BY FinEntityName";
         private const string BranchesQuery = "SELECT Transfer_BranchID, Transfer_BranchDesc FROM Transfer_Branchs ORDER BY 1";
         private const string TempVouchersQuery = "SELECT h.FinTransactionsTempHID, h.FinTransactionsTempHID || ' - ' || to_solar(h.FinTransactionsTempHDate) || ' - ' || "
             + "coalesce(h.FinTransactionsTempHTitle, '') AS Title FROM FinTransactionsTempH h "
@@ -288,6 +290,7 @@ namespace Dalvonor.Treasury.UI
             ShowHosted("الگوي اسناد موقت", "سيستم :", SystemsQuery, "FinEntitySysName", system =>
             {
                 FinTempDocSettings control = new FinTempDocSettings();
+                control.FillCriteriaValueComboBox += FillCriteriaValues;
                 control.SystemName = system == null ? "" : system["FinEntitySysName"].ToString();
                 return control;
             });
@@ -298,6 +301,7 @@ namespace Dalvonor.Treasury.UI
             ShowHosted("الگوي اسناد موقت (2)", "سيستم :", SystemsQuery, "FinEntitySysName", system =>
             {
                 FinTempDocSettings2 control = new FinTempDocSettings2();
+                control.FillCriteriaValueComboBox += FillCriteriaValues;
                 control.SystemName = system == null ? "" : system["FinEntitySysName"].ToString();
                 return control;
             });
@@ -316,9 +320,44 @@ namespace Dalvonor.Treasury.UI
                     control.FinEntityID = Convert.ToDecimal(entity["FinEntityID"]);
                     control.SysName = entity["FinEntitySysName"].ToString();
                     control.SysDesc = entity["FinEntityName"].ToString();
+                    control.OnInitHeaderGrid += grid => AddEntityColumns(grid, entity);
                 }
                 return control;
             });
+        }
+
+        /// <summary>
+        /// مقدارهاي شرط الگو: مقدارهايي که فيلد انتخاب شده در جدول پايه موجوديت دارد
+        /// </summary>
+        private static void FillCriteriaValues(object finEntityID, MGS.Infra.UI.Controls.ComboBox values, object paramID, object paramName)
+        {
+            string baseTable = Convert.ToString(QueryBFL.ExecuteScalar("SELECT FinEntityBaseTableName FROM FinEntityInfo WHERE FinEntityID = @p0", finEntityID));
+            if (baseTable.Length == 0 || Convert.ToString(paramName).Length == 0)
+                return;
+            DataTable taken = QueryBFL.ExecuteDataTable(string.Format("SELECT DISTINCT {0} FROM {1} WHERE {0} IS NOT NULL ORDER BY 1", paramName, baseTable));
+            values.DisplayMember = values.ValueMember = taken.Columns[0].ColumnName;
+            values.DataSource = taken;
+        }
+
+        /// <summary>
+        /// ستون هاي موجوديت در فهرست اسناد: شماره سند (فيلد شناسه موجوديت) و فيلدهاي سرسند با عنوان هايشان
+        /// </summary>
+        private static void AddEntityColumns(MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid grid, DataRow entity)
+        {
+            DataTable fields = QueryBFL.ExecuteDataTable("SELECT FinEntityFieldName, FinEntityFieldDesc FROM FinEntityInfoFields "
+                + "WHERE FinEntityID = @p0 AND FinEntityItemID IS NULL ORDER BY FinEntityFieldID", entity["FinEntityID"]);
+            DataRow number = fields.NewRow();
+            number.ItemArray = new object[] { entity["FinEntityIDField"], "شماره" };
+            fields.Rows.InsertAt(number, 0);
+            foreach (DataRow field in fields.Rows)
+            {
+                MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn column = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
+                column.Caption = field["FinEntityFieldDesc"].ToString();
+                column.DataMember = column.Key = field["FinEntityFieldName"].ToString();
+                column.EditType = MGS.Infra.UI.Controls.Ultra.Grid.EditType.NoEdit;
+                column.Width = 120;
+                grid.Columns.Add(column);
+            }
         }
 
         private void mnuFinAccDocsTracking_Click(object sender, EventArgs e)
@@ -354,6 +393,11 @@ namespace Dalvonor.Treasury.UI
             ShowHosted("دريافت اطلاعات از شعبه", "شعبه جاري :", BranchesQuery, "Transfer_BranchDesc", branch =>
             {
                 GeneralImportData control = new GeneralImportData();
+                // Under Mono a timer's tick runs outside Application.ThreadException; the import's error reaches it as on .NET
+                Timer timer = (Timer)typeof(GeneralImportData).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                EventHandler tick = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), control, "timer1_Tick");
+                timer.Tick -= tick;
+                timer.Tick += (s, args) => { try { tick(s, args); } catch (Exception ex) { Application.OnThreadException(ex); } };
                 control.ConnString = ConnectionString;
                 control.InitGrid += (grid, table) => grid.Columns.Clear();
                 control.InitDetailGrid += (grid, table) => grid.Columns.Clear();
@@ -412,7 +456,7 @@ namespace Dalvonor.Treasury.UI
             BaseFormMultiPage form = new BaseFormMultiPage();
             form.Text = "ارزها";
             form.Service = new GeneralCurrencyInfoBFL();
-            form.HeaderCtrl = FieldsPage(new MGS.Infra.UI.Controls.TextBox(), "نام ارز", GeneralCurrencyInfoTableBase.CurrencyPersianName.ColumnName);
+            form.HeaderCtrl = FieldsPage(new MGS.Infra.UI.Controls.TextBox { Required = true, FarsiName = "نام ارز" }, "نام ارز", GeneralCurrencyInfoTableBase.CurrencyPersianName.ColumnName);
             SHShared.BaseCtrls info = FieldsPage(new MGS.Infra.UI.Controls.TextBox(), "نام لاتين", GeneralCurrencyInfoTableBase.CurrencyEnglishName.ColumnName);
             FieldsPage(info, new MGS.Infra.UI.Controls.CheckBox(), "تعريف شده توسط سيستم", GeneralCurrencyInfoTableBase.CurrencyDefineBySystem.ColumnName);
             form.CtrlEntityList.Add(new CtrlEntity(info, "pageInfo", "مشخصات"));

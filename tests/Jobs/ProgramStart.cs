@@ -3,6 +3,7 @@ using System.Configuration;
 using System.IO;
 using System.Reflection;
 using System.Reflection.Emit;
+using System.Threading;
 using System.Windows.Forms;
 using Dalvonor.Treasury.BizFacadeLayer;
 using Dalvonor.Treasury.UI;
@@ -13,7 +14,8 @@ using MGS.Security.Common.Share;
 
 namespace Dalvonor.Treasury.Tests.Jobs
 {
-    // What App.Main sets up before MainForm runs, without the sign-in dialog: a signed-in user and the ledger settings.
+    // What App.Main sets up before MainForm runs, without the sign-in dialog: a signed-in user, the ledger settings and the
+    // handler of Application.ThreadException.
     public static class ProgramStart
     {
         private static MainForm mainWindow;
@@ -23,6 +25,9 @@ namespace Dalvonor.Treasury.Tests.Jobs
             if (mainWindow == null || mainWindow.IsDisposed)
             {
                 RunAsProgram();
+                ThreadExceptionEventHandler shown = (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), typeof(App), "Application_ThreadException");
+                Application.ThreadException -= shown;
+                Application.ThreadException += shown;
                 typeof(SecurityContext).GetMethod("SignIn", BindingFlags.NonPublic | BindingFlags.Static)
                     .Invoke(null, new object[] { "test", ConfigurationManager.AppSettings["ConnectionString"] });
                 App.finAccSysInfo = new FinAccSystemInfo();

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Dalvonor.QUARERIO.SharedGeneralLedger;
 using Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs;
 using Dalvonor.Treasury.UI;
+using Janus.Windows.GridEX;
 using MGS.Infra.Tiers;
 using MGS.Infra.UI.Controls.Ultra.Grid;
 using Xunit;
@@ -27,8 +28,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
         {
             name = "T" + entity;
             Sql("INSERT INTO FinEntityInfo (FinEntityID, FinEntityName, FinEntitySysName, FinEntitySelect, FinEntityIDField, FinEntityDateField, "
-                + "FinEntityUpdateBaseTable, FinEntityClearBaseTable, FinEntitySelectBaseTableHeader) VALUES (@p0, @p1, 'SHWHS', '', 'FinTempDocID', "
-                + "'FinTempDocDate', '', '', 'SELECT * FROM FinTempDocs WHERE FinTempDocID IN (@ParamFinTempDocIDs)')", entity, name);
+                + "FinEntityUpdateBaseTable, FinEntityClearBaseTable, FinEntitySelectBaseTableHeader, FinEntityBaseTableName) VALUES (@p0, @p1, 'SHWHS', '', 'FinTempDocID', "
+                + "'FinTempDocDate', '', '', 'SELECT * FROM FinTempDocs WHERE FinTempDocID IN (@ParamFinTempDocIDs)', 'FinTempDocs')", entity, name);
             Sql("INSERT INTO FinEntityInfoItems VALUES (@p0, @p0, 'FinTempDocItems', 'اقلام', 'FinTempDocID', "
                 + "'SELECT * FROM FinTempDocItems WHERE FinTempDocID = @ParamID')", entity);
             Sql("INSERT INTO FinEntityInfoFields VALUES (@p0 * 10 + 1, @p0, NULL, 'FinTempDocDesc', 'شرح رسيد', 3), "
@@ -52,11 +53,18 @@ namespace Dalvonor.Treasury.Tests.Jobs
             EditCell(items, "FinEntityItemID", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact("اقلام"));
             EditCell(items, "FinEntityInfoTemplateItemPriceFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 2) + " * 2 ");
             EditCell(items, "FinEntityInfoTemplateItemDescFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 5) + " ");
+            Document("E", 5);
+            UltraGrid criteria = (UltraGrid)settings.Controls.Find("grdCriteria", true)[0];
+            EditCell(criteria, "FinEntityFieldID", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact("نوع"));
+            EditCell(criteria, "FinEntityFieldCriteriaValueDesc", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact(name));
+            EditCell(criteria, "FinEntityFieldCriteriaOperation", null);
             Click(settings, "btnOk");
 
             DataTable saved = QueryBFL.ExecuteDataTable("SELECT t.FinEntityInfoTemplateFormulaDesc, i.FinEntityInfoTemplateItemPriceFormula, i.FinEntityInfoTemplateItemMode "
                 + "FROM FinEntityInfoTemplates t JOIN FinEntityInfoTemplateItems i ON i.FinEntityInfoTemplateID = t.FinEntityInfoTemplateID WHERE t.FinEntityID = @p0", entity);
             Assert.Equal(new object[] { "N'رسيد ' + @Param_" + (entity * 10 + 1) + " ", "@Param_" + (entity * 10 + 2) + " * 2 ", 0 }, saved.Rows[0].ItemArray);
+            Assert.Equal(new object[] { name, name }, QueryBFL.ExecuteDataTable("SELECT c.FinEntityFieldCriteriaValue, c.FinEntityFieldCriteriaValueDesc FROM FinEntityInfoTemplates t "
+                + "JOIN FinEntityInfoTemplateCriteria c ON c.FinEntityInfoTemplateID = t.FinEntityInfoTemplateID WHERE t.FinEntityID = @p0", entity).Rows[0].ItemArray);
         }
 
         [Fact]
@@ -109,6 +117,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Click(manager, "btnSearch");
             UltraGrid documents = (UltraGrid)manager.Controls.Find("grdHeader", true)[0];
             Assert.Equal(2, documents.RowCount);
+            GridEXColumn[] shown = documents.RootTable.Columns.Where(c => c.Visible && (c.Caption == "شماره" || c.Caption == "شرح رسيد")).ToArray();
+            Assert.Equal(new object[] { (float)first, "رسيد 100", (float)second, "رسيد 250" }, documents.GetRows().SelectMany(r => shown.Select(c => r.Cells[c].Value)));
             documents.Row = 0;
             documents.SelectedItems.Add(1);
             Assert.Contains("عملیات گروه بندی اسناد با موفقیت انجام شد", Click(manager, "btnRegisterAcc"));
@@ -213,9 +223,10 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Control import = Host("mnuGeneralImportData", there.ToString()).Hosted;
             Click(import, "btnPath", dialog => ChooseFile(dialog, file));
             Click(import, "btnSave");
-            Exception reported = Record.Exception(() => Click(import, "btnStart", null, () => !import.Controls.Find("pnlWork", true)[0].Visible));
+            List<string> shown = Click(import, "btnStart", null, () => !import.Controls.Find("pnlWork", true)[0].Visible);
 
-            Assert.Equal("سیستم در انتقال انواع مرکز >نوع مرکز NULL < دچار مشکل شد", reported.Message);
+            Assert.Contains("سیستم در انتقال انواع مرکز >نوع مرکز NULL < دچار مشکل شد", shown);
+            Assert.True(import.FindForm().Visible);
             Assert.Equal(0L, QueryBFL.ExecuteScalar("SELECT COUNT(*) FROM FinAccCenterType WHERE FinAccCenterTypeDesc LIKE @p0", name + "%"));
         }
 
@@ -263,6 +274,10 @@ namespace Dalvonor.Treasury.Tests.Jobs
 
             Assert.Equal(1L, QueryBFL.ExecuteScalar("SELECT COUNT(*) FROM GeneralCurrencyInfo WHERE CurrencyPersianName = @p0 AND CurrencyEnglishName = @p1 "
                 + "AND NOT CurrencyDefineBySystem", name, "Test " + name));
+            Click(form, "btnAddNew");
+            form.Controls.Find("CurrencyEnglishName", true)[0].Text = "Nameless " + name;
+            Assert.Contains("لطفا «نام ارز» را وارد کنید.", Click(form, "btnOk"));
+            Assert.Equal(0L, QueryBFL.ExecuteScalar("SELECT COUNT(*) FROM GeneralCurrencyInfo WHERE CurrencyEnglishName = @p0", "Nameless " + name));
         }
 
         // This branch and the other one, and the center types that the ledger system (SHTAS) sends between them.
@@ -280,11 +295,11 @@ namespace Dalvonor.Treasury.Tests.Jobs
             return entity * 10;
         }
 
-        // A warehouse receipt of the other system: a debit and a credit item of one price.
+        // A warehouse receipt of the other system, of this test's type: a debit and a credit item of one price.
         private long Document(string group, float price)
         {
-            long id = Convert.ToInt64(QueryBFL.ExecuteScalar("INSERT INTO FinTempDocs (FinEntityID, FinTempDocDesc, FinTempDocDate, FinTempDocGroup1) "
-                + "VALUES (@p0, @p1, @p2, @p3) RETURNING FinTempDocID", entity, "رسيد " + price, DateTime.Today, group));
+            long id = Convert.ToInt64(QueryBFL.ExecuteScalar("INSERT INTO FinTempDocs (FinEntityID, FinTempDocDesc, FinTempDocDate, FinTempDocGroup1, FinTempDocGroup2) "
+                + "VALUES (@p0, @p1, @p2, @p3, @p4) RETURNING FinTempDocID", entity, "رسيد " + price, DateTime.Today, group, name));
             Sql("INSERT INTO FinTempDocItems (FinTempDocID, FinTempDocItemAccCode, FinTempDocItemDesc, FinTempDocItemPrice, FinTempDocItemType) "
                 + "VALUES (@p0, @p1, 'ورود کالا', @p3, 1), (@p0, @p2, 'ورود کالا', @p3, 2)", id, debit, credit, price);
             return id;
