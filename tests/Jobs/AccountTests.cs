@@ -164,6 +164,11 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Janus.Windows.GridEX.GridEX found = SetupScreen.Get<Janus.Windows.GridEX.GridEX>(search, "AccGrid");
             Assert.Equal(0, found.RecordCount);
             SetupScreen.Get<CheckBox>(search, "chkFinAccHaveCenter").Checked = false;
+            ComboBox status = SetupScreen.Get<ComboBox>(search, "cmbStatus");
+            status.SelectedIndex = status.FindStringExact("غير فعال");
+            SetupScreen.Press(search, "btnSearchNow");
+            Assert.Equal(0, found.RecordCount);
+            status.SelectedIndex = status.FindStringExact("فعال");
             SetupScreen.Press(search, "btnSearchNow");
             Assert.Equal(root + "-01-001", found.GetRow(0).Cells["FinAccCompleteCode"].Value);
 

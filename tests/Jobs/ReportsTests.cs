@@ -70,6 +70,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             string[] sums = { "SumDebitPricePrev", "SumCreditPricePrev", "SumDebitPrice", "SumCreditPrice", "SumDebit", "SumCredit",
                 "SumDebitRemainder", "SumCreditRemainder" };
             Assert.Equal(new[] { "1000 1000 550 540 1550 1540 10 0" }, Rows(level1, sums));
+            Assert.Equal("1", All(level1).OfType<DataGridView>().Single().Rows[0].Cells["GRIDROW"].FormattedValue);
             Form level2 = Drill(level1, 0, "btnDownLevel");
             Assert.Equal(new[] { "1000 0 350 200 1350 200 1150 0", "0 1000 200 340 200 1340 0 1140" }, Rows(level2, sums));
             Form level3 = Drill(level2, 0, "btnDownLevel");
@@ -397,8 +398,11 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Janus.Windows.UI.Dock.UIPanelGroup group = (Janus.Windows.UI.Dock.UIPanelGroup)panel.Parent;
             int width = group.Width / group.Panels.Count;
             int x = group.Width - (group.Panels.ToList().IndexOf((Janus.Windows.UI.Dock.UIPanelBase)panel) + 1) * width + width / 2;
+            Control clicked = group.GetChildAtPoint(new System.Drawing.Point(x, group.Height - 5), GetChildAtPointSkip.Invisible) ?? group;
+            System.Drawing.Point at = clicked.PointToClient(group.PointToScreen(new System.Drawing.Point(x, group.Height - 5)));
             typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(group, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, group.Height - 5, 0) });
+                .Invoke(clicked, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            Assert.True(panel.Visible);
         }
 
         // Picks the row of a list control's grid that has a value.

@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Dalvonor.Treasury.UI;
 using Janus.Windows.GridEX;
@@ -49,14 +51,33 @@ namespace Dalvonor.Treasury.Tests.Jobs
             form.Close();
         }
 
+        // A click on a row's header, as the user picks the row to delete.
+        private static void ClickRowHeader(GridEX grid, int row)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            Rectangle header = view.GetCellDisplayRectangle(-1, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0);
+            foreach (string method in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { e });
+        }
+
         [Fact]
         public void CostCentresAreKeptPerCentreType()
         {
+            Scalar("INSERT INTO FinAccCenters (FinAccCenterTypeID, FinAccCenterCode, FinAccCenterPersianName) SELECT FinAccCenterTypeID, @p0, @p1 "
+                + "FROM FinAccCenterType WHERE FinAccCenterTypeDesc = 'پروژه'", "X" + tag.Substring(2), "حذف " + tag);
             Form form = ProgramStart.Open("mnuFinAccCenters");
             SetupScreen.Get<ComboBox>(form, "cmbCenterType").SelectedIndex = 1;
             AddRow(form, "gridEditor", "gridCenters", "AccCenterCode", tag.Substring(1), "FinAccCenterPersianName", "پروژه " + tag);
             Assert.Equal("پروژه", Scalar("SELECT t.FinAccCenterTypeDesc FROM FinAccCenters c JOIN FinAccCenterType t "
                 + "ON t.FinAccCenterTypeID = c.FinAccCenterTypeID WHERE c.FinAccCenterPersianName = @p0", "پروژه " + tag));
+
+            GridEX grid = SetupScreen.Get<GridEX>(form, "gridCenters");
+            ClickRowHeader(grid, grid.GetRows().First(r => Equals(r.Cells["FinAccCenterPersianName"].Value, "حذف " + tag)).Position);
+            using (new ShownMessages())
+                SetupScreen.Press(form, "btnDelete");
+            Assert.Null(Scalar("SELECT 1 FROM FinAccCenters WHERE FinAccCenterPersianName = @p0", "حذف " + tag));
+            Assert.NotNull(Scalar("SELECT 1 FROM FinAccCenters WHERE FinAccCenterPersianName = @p0", "پروژه " + tag));
 
             SetupScreen.Get<ComboBox>(form, "cmbCenterType").SelectedIndex = 0;
             Assert.DoesNotContain(SetupScreen.Get<GridEX>(form, "gridCenters").GetRows(),

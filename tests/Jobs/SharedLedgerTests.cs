@@ -52,11 +52,13 @@ namespace Dalvonor.Treasury.Tests.Jobs
             EditCell(items, "FinEntityItemID", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact("اقلام"));
             EditCell(items, "FinEntityInfoTemplateItemPriceFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 2) + " * 2 ");
             EditCell(items, "FinEntityInfoTemplateItemDescFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 5) + " ");
+            EditCell(items, "AccFinEntityFieldDesc", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact("کد حساب"));
             Click(settings, "btnOk");
 
-            DataTable saved = QueryBFL.ExecuteDataTable("SELECT t.FinEntityInfoTemplateFormulaDesc, i.FinEntityInfoTemplateItemPriceFormula, i.FinEntityInfoTemplateItemMode "
-                + "FROM FinEntityInfoTemplates t JOIN FinEntityInfoTemplateItems i ON i.FinEntityInfoTemplateID = t.FinEntityInfoTemplateID WHERE t.FinEntityID = @p0", entity);
-            Assert.Equal(new object[] { "N'رسيد ' + @Param_" + (entity * 10 + 1) + " ", "@Param_" + (entity * 10 + 2) + " * 2 ", 0 }, saved.Rows[0].ItemArray);
+            DataTable saved = QueryBFL.ExecuteDataTable("SELECT t.FinEntityInfoTemplateFormulaDesc, i.FinEntityInfoTemplateItemPriceFormula, i.FinEntityInfoTemplateItemMode, "
+                + "i.FinEntityInfoTemplateItemAccCodeField FROM FinEntityInfoTemplates t JOIN FinEntityInfoTemplateItems i ON i.FinEntityInfoTemplateID = t.FinEntityInfoTemplateID "
+                + "WHERE t.FinEntityID = @p0", entity);
+            Assert.Equal(new object[] { "N'رسيد ' + @Param_" + (entity * 10 + 1) + " ", "@Param_" + (entity * 10 + 2) + " * 2 ", 0, entity * 10 + 3 }, saved.Rows[0].ItemArray);
         }
 
         [Fact]

@@ -1652,6 +1652,15 @@ namespace Janus.Windows.GridEX
                     view.BeginEdit(true);
                 }
             };
+            // A click on a row's header makes that row current (Mono's view only selects it, and raises no RowHeaderMouseClick).
+            view.MouseUp += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = view.HitTest(e.X, e.Y);
+                if (hit.Type == DataGridViewHitTestType.RowHeader)
+                {
+                    MoveTo(hit.RowIndex);
+                }
+            };
             view.ColumnHeaderMouseClick += (s, e) =>
             {
                 if (e.Button == MouseButtons.Left)

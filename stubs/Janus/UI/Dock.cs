@@ -201,7 +201,6 @@ namespace Janus.Windows.UI.Dock
         {
             Panels = new UIPanelCollection(this);
             GroupStyle = PanelGroupStyle.Tab;
-            Padding = new Padding(0, 0, 0, TabHeight);
         }
 
         public UIPanelCollection Panels { get; private set; }
@@ -213,6 +212,12 @@ namespace Janus.Windows.UI.Dock
         private int TabHeight
         {
             get { return Font.Height + 10; }
+        }
+
+        // The panels are laid out in the group less its tab strip.
+        public override Rectangle DisplayRectangle
+        {
+            get { return new Rectangle(0, 0, ClientSize.Width, Math.Max(ClientSize.Height - TabHeight, 0)); }
         }
 
         internal void PanelAdded(UIPanelBase panel)

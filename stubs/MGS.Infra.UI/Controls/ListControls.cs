@@ -15,6 +15,8 @@ namespace MGS.Infra.UI.Controls
         private Criteria criteria;
         private string displayMember = "";
         private string valueMember = "";
+        private bool showNull;
+        private string nullDisplayText;
 
         public ComboBox()
         {
@@ -45,8 +47,30 @@ namespace MGS.Infra.UI.Controls
         public ControlFocusStyle FocusStyle { get; set; }
         public KeyboardLanguages Language { get; set; }
         public object DefaultValue { get; set; }
-        public bool ShowNull { get; set; }
-        public string NullDisplayText { get; set; }
+
+        // A list that shows null starts with a blank item (its value DBNull, its text NullDisplayText), whether the facade's
+        // rows or items added by hand follow it.
+        public bool ShowNull
+        {
+            get { return showNull; }
+            set
+            {
+                showNull = value;
+                if (value && service == null && DataSource == null && Items.Count == 0)
+                    Items.Add(new ComboItem(nullDisplayText ?? "", DBNull.Value));
+            }
+        }
+
+        public string NullDisplayText
+        {
+            get { return nullDisplayText; }
+            set
+            {
+                nullDisplayText = value;
+                if (showNull && DataSource == null && Items.Count > 0 && Items[0] is ComboItem && ((ComboItem)Items[0]).Value == DBNull.Value)
+                    Items[0] = new ComboItem(value ?? "", DBNull.Value);
+            }
+        }
 
         // The facade whose rows are listed; setting it (or Criteria, DisplayMember, ValueMember) reloads the list.
         public IBusinessFacadeLayerBase Service
@@ -132,7 +156,7 @@ namespace MGS.Infra.UI.Controls
             DataSource = items;
             if (selected != null)
                 SetValue(selected);
-            if (SelectedIndex < 0 && items.Count > 0)
+            if (SelectedIndex < 0 && Items.Count > 0)
                 SelectedIndex = 0;
         }
 

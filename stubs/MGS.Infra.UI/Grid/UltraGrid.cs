@@ -3,6 +3,7 @@
 // a master-detail Relation, an edit lock and permission names.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -107,7 +108,7 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
 
         internal bool IsRowNumber
         {
-            get { return editType == EditType.RowNo; }
+            get { return editType == EditType.RowNo || OwnerDrawnMode == ColumnOwnerDrawnMode.RowNumber; }
         }
 
         internal bool IsDate
@@ -126,6 +127,10 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
         {
             get
             {
+                // A yes/no column is shown as a check box, and edited as one.
+                DataTable data = Grid == null ? null : Grid.GetDataSource();
+                if (data != null && data.Columns.Contains(DataMember) && data.Columns[DataMember].DataType == typeof(bool))
+                    return false;
                 return editType == EditType.CustomEdit || editType == EditType.Combo && service == null && ValueList.Count == 0
                     && (DropDown == null || DropDown.DataSource == null);
             }
@@ -218,6 +223,7 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
             view = base.Controls.OfType<DataGridView>().First();
             view.CellFormatting += ViewCellFormatting;
             view.CellParsing += ViewCellParsing;
+            view.CellValidating += ViewCellValidating;
             view.CellBeginEdit += (sender, e) =>
             {
                 UltraGridColumn column = Column(e.ColumnIndex);
@@ -393,7 +399,7 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
             UltraGridColumn column = Column(e.ColumnIndex);
             if (column == null || e.RowIndex < 0)
                 return;
-            if (column.IsRowNumber && e.RowIndex < RowCount)
+            if ((column.IsRowNumber || column.Key == "GRIDROW" && view.Columns[e.ColumnIndex].DataPropertyName.Length == 0) && e.RowIndex < RowCount)
             {
                 e.Value = (e.RowIndex + 1).ToString(CultureInfo.InvariantCulture);
                 e.FormattingApplied = true;
@@ -412,6 +418,17 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
                     e.FormattingApplied = true;
                 }
             }
+        }
+
+        // A text typed in a column with an input mask must fill the mask (e.g. "000": three digits), else the cell keeps its edit.
+        private void ViewCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            UltraGridColumn column = Column(e.ColumnIndex);
+            string text = Convert.ToString(e.FormattedValue);
+            if (column == null || string.IsNullOrEmpty(column.InputMask) || !(view.EditingControl is System.Windows.Forms.TextBox) || text.Length == 0)
+                return;
+            MaskedTextProvider mask = new MaskedTextProvider(column.InputMask);
+            e.Cancel = !mask.Set(text) || !mask.MaskCompleted;
         }
 
         private void ViewCellParsing(object sender, DataGridViewCellParsingEventArgs e)
