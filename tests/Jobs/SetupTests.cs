@@ -68,11 +68,21 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 + "FROM FinAccCenterType WHERE FinAccCenterTypeDesc = 'پروژه'", "X" + tag.Substring(2), "حذف " + tag);
             Form form = ProgramStart.Open("mnuFinAccCenters");
             SetupScreen.Get<ComboBox>(form, "cmbCenterType").SelectedIndex = 1;
-            AddRow(form, "gridEditor", "gridCenters", "AccCenterCode", tag.Substring(1), "FinAccCenterPersianName", "پروژه " + tag);
+            Control bar = SetupScreen.Get<Control>(form, "gridEditor");
+            GridEX grid = SetupScreen.Get<GridEX>(form, "gridCenters");
+            SetupScreen.Press(bar, "btnAddNew");
+            grid.GetRow().Cells["FinAccCenterPersianName"].Value = "پروژه " + tag;
+            using (ShownMessages messages = new ShownMessages())
+            {
+                UserActions.Cell(grid, grid.Row, "AccCenterCode", "9");
+                SetupScreen.Press(bar, "btnOk");
+                Assert.Contains("«کد مرکز»", messages.All);
+            }
+            UserActions.Cell(grid, grid.Row, "AccCenterCode", tag.Substring(1));
+            SetupScreen.Press(bar, "btnOk");
             Assert.Equal("پروژه", Scalar("SELECT t.FinAccCenterTypeDesc FROM FinAccCenters c JOIN FinAccCenterType t "
                 + "ON t.FinAccCenterTypeID = c.FinAccCenterTypeID WHERE c.FinAccCenterPersianName = @p0", "پروژه " + tag));
 
-            GridEX grid = SetupScreen.Get<GridEX>(form, "gridCenters");
             ClickRowHeader(grid, grid.GetRows().First(r => Equals(r.Cells["FinAccCenterPersianName"].Value, "حذف " + tag)).Position);
             using (new ShownMessages())
                 SetupScreen.Press(form, "btnDelete");

@@ -210,6 +210,8 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
     public class UltraGrid : GridEX, IGrid
     {
         private readonly DataGridView view;
+        // The cells of columns with an input mask whose text the user typed in the grid's own box (row, column).
+        private readonly HashSet<Tuple<DataRow, UltraGridColumn>> typed = new HashSet<Tuple<DataRow, UltraGridColumn>>();
         private bool? locked;
         private bool selfSecurity;
         private string addPermission, updatePermission, deletePermission;
@@ -223,7 +225,6 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
             view = base.Controls.OfType<DataGridView>().First();
             view.CellFormatting += ViewCellFormatting;
             view.CellParsing += ViewCellParsing;
-            view.CellValidating += ViewCellValidating;
             view.CellBeginEdit += (sender, e) =>
             {
                 UltraGridColumn column = Column(e.ColumnIndex);
@@ -343,7 +344,8 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
             OnAddingRecord(new System.ComponentModel.CancelEventArgs());
         }
 
-        // Checks that the required columns of the added and changed rows hold a value; shows the first missing one.
+        // Checks that the required columns of the added and changed rows hold a value, and that typed texts fill their
+        // column's input mask; shows the first that does not.
         internal bool CheckRequired()
         {
             for (int i = 0; i < RowCount; i++)
@@ -355,18 +357,31 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
                 foreach (GridEXColumn c in Table.Columns)
                 {
                     UltraGridColumn column = c as UltraGridColumn;
-                    if (column == null || !column.Required || string.IsNullOrEmpty(column.DataMember)
-                        || !data.Row.Table.Columns.Contains(column.DataMember) || !ControlSupport.IsEmpty(data.Row[column.DataMember]))
+                    if (column == null || string.IsNullOrEmpty(column.DataMember) || !data.Row.Table.Columns.Contains(column.DataMember))
+                        continue;
+                    object value = data.Row[column.DataMember];
+                    bool missing = column.Required && ControlSupport.IsEmpty(value);
+                    if (!missing && (!typed.Contains(Tuple.Create(data.Row, column)) || FillsMask(column.InputMask, value)))
                         continue;
                     MoveTo(i);
                     if (column.Visible)
                         CurrentColumn = column;
-                    MessageBox.ShowMessage(string.Format("لطفا مقدار ستون «{0}» را در ردیف {1} وارد کنید.", column.Caption, i + 1),
+                    MessageBox.ShowMessage(string.Format(missing ? "لطفا مقدار ستون «{0}» را در ردیف {1} وارد کنید."
+                        : "مقدار ستون «{0}» در ردیف {1} باید به قالب «{2}» وارد شود.", column.Caption, i + 1, column.InputMask),
                         "خطا", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
             }
             return true;
+        }
+
+        // A text typed in a column with an input mask must fill the mask (e.g. "000": three digits).
+        private static bool FillsMask(string inputMask, object value)
+        {
+            if (string.IsNullOrEmpty(inputMask) || ControlSupport.IsEmpty(value))
+                return true;
+            MaskedTextProvider mask = new MaskedTextProvider(inputMask);
+            return mask.Set(Convert.ToString(value)) && mask.MaskCompleted;
         }
 
         protected override void OnInitCustomEdit(InitCustomEditEventArgs e)
@@ -420,21 +435,13 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
             }
         }
 
-        // A text typed in a column with an input mask must fill the mask (e.g. "000": three digits), else the cell keeps its edit.
-        private void ViewCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
-        {
-            UltraGridColumn column = Column(e.ColumnIndex);
-            string text = Convert.ToString(e.FormattedValue);
-            if (column == null || string.IsNullOrEmpty(column.InputMask) || !(view.EditingControl is System.Windows.Forms.TextBox) || text.Length == 0)
-                return;
-            MaskedTextProvider mask = new MaskedTextProvider(column.InputMask);
-            e.Cancel = !mask.Set(text) || !mask.MaskCompleted;
-        }
-
         private void ViewCellParsing(object sender, DataGridViewCellParsingEventArgs e)
         {
             UltraGridColumn column = Column(e.ColumnIndex);
             string text = e.Value as string;
+            DataRowView typedRow = e.RowIndex < 0 ? null : view.Rows[e.RowIndex].DataBoundItem as DataRowView;
+            if (column != null && !string.IsNullOrEmpty(column.InputMask) && typedRow != null)
+                typed.Add(Tuple.Create(typedRow.Row, column));
             if (column == null || !column.IsDate || e.DesiredType != typeof(DateTime) || string.IsNullOrEmpty(text))
                 return;
             try
