@@ -53,6 +53,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             EditCell(items, "FinEntityItemID", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact("اقلام"));
             EditCell(items, "FinEntityInfoTemplateItemPriceFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 2) + " * 2 ");
             EditCell(items, "FinEntityInfoTemplateItemDescFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 5) + " ");
+            EditCell(items, "AccFinEntityFieldDesc", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact("کد حساب"));
             Document("E", 5);
             UltraGrid criteria = (UltraGrid)settings.Controls.Find("grdCriteria", true)[0];
             EditCell(criteria, "FinEntityFieldID", editor => ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).FindStringExact("نوع"));
@@ -63,9 +64,10 @@ namespace Dalvonor.Treasury.Tests.Jobs
             EditCell(items, "FinEntityInfoTemplateItemPriceFormulaDesc", editor => ((FinTempDocFormulaEditor)editor).FormulaValue = "@Param_" + (entity * 10 + 2) + " * 3 ");
             Click(settings, "btnOk");
 
-            DataTable saved = QueryBFL.ExecuteDataTable("SELECT t.FinEntityInfoTemplateFormulaDesc, i.FinEntityInfoTemplateItemPriceFormula, i.FinEntityInfoTemplateItemMode "
-                + "FROM FinEntityInfoTemplates t JOIN FinEntityInfoTemplateItems i ON i.FinEntityInfoTemplateID = t.FinEntityInfoTemplateID WHERE t.FinEntityID = @p0", entity);
-            Assert.Equal(new object[] { "N'رسيد ' + @Param_" + (entity * 10 + 1) + " ", "@Param_" + (entity * 10 + 2) + " * 3 ", 0 }, saved.Rows[0].ItemArray);
+            DataTable saved = QueryBFL.ExecuteDataTable("SELECT t.FinEntityInfoTemplateFormulaDesc, i.FinEntityInfoTemplateItemPriceFormula, i.FinEntityInfoTemplateItemMode, "
+                + "i.FinEntityInfoTemplateItemAccCodeField FROM FinEntityInfoTemplates t JOIN FinEntityInfoTemplateItems i ON i.FinEntityInfoTemplateID = t.FinEntityInfoTemplateID "
+                + "WHERE t.FinEntityID = @p0", entity);
+            Assert.Equal(new object[] { "N'رسيد ' + @Param_" + (entity * 10 + 1) + " ", "@Param_" + (entity * 10 + 2) + " * 3 ", 0, entity * 10 + 3 }, saved.Rows[0].ItemArray);
             Assert.Equal(new object[] { name, name }, QueryBFL.ExecuteDataTable("SELECT c.FinEntityFieldCriteriaValue, c.FinEntityFieldCriteriaValueDesc FROM FinEntityInfoTemplates t "
                 + "JOIN FinEntityInfoTemplateCriteria c ON c.FinEntityInfoTemplateID = t.FinEntityInfoTemplateID WHERE t.FinEntityID = @p0", entity).Rows[0].ItemArray);
         }
