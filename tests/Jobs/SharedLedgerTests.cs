@@ -290,6 +290,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             form.Controls.Find("CurrencyEnglishName", true)[0].Text = "Nameless " + name;
             Assert.Contains("لطفا «نام ارز» را وارد کنید.", Click(form, "btnOk"));
             Assert.Equal(0L, QueryBFL.ExecuteScalar("SELECT COUNT(*) FROM GeneralCurrencyInfo WHERE CurrencyEnglishName = @p0", "Nameless " + name));
+            Click(form, "btnCancel");
         }
 
         // This branch and the other one, and the center types that the ledger system (SHTAS) sends between them.
