@@ -347,8 +347,6 @@ namespace Dalvonor.Treasury.Tests.Jobs
             ChoosePeriod(filter);
             ShowPanel(Find<Control>(filter, "PanelAccCostList"));
             Dalvonor.Treasury.UI.Controls.FinAccCenters list = Find<Dalvonor.Treasury.UI.Controls.FinAccCenters>(filter, "finAccCentersList");
-            if (!list.IsDataLoad)
-                list.LoadData();
             Find<MGS.Infra.UI.Controls.ComboBox>(list, "cmbCenterType").SelectedValue = centerType;
             Pick(list, "FinAccCenterID", center);
             Find<Button>(filter, "btnAddFinCenters").PerformClick();

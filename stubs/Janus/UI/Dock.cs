@@ -281,6 +281,8 @@ namespace Janus.Windows.UI.Dock
                 if (TabBounds(i).Contains(e.Location))
                 {
                     Select(Panels[i]);
+                    // The panel picked by its tab is activated: the focus goes into it, so that its containers' Enter runs.
+                    Panels[i].SelectNextControl(null, true, true, true, false);
                     return;
                 }
             }

@@ -108,7 +108,10 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
 
         internal bool IsRowNumber
         {
-            get { return editType == EditType.RowNo || OwnerDrawnMode == ColumnOwnerDrawnMode.RowNumber; }
+            get
+            {
+                return editType == EditType.RowNo || OwnerDrawnMode == ColumnOwnerDrawnMode.RowNumber || OwnerDrawnMode == ColumnOwnerDrawnMode.RowCount;
+            }
         }
 
         internal bool IsDate
