@@ -25,6 +25,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
             if (mainWindow == null || mainWindow.IsDisposed)
             {
                 RunAsProgram();
+                // The user's desktop, where Mono's file dialog opens (without it the dialog stops on a message).
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
                 ThreadExceptionEventHandler shown = (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), typeof(App), "Application_ThreadException");
                 Application.ThreadException -= shown;
                 Application.ThreadException += shown;
