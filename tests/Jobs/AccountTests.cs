@@ -124,7 +124,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             object id = QueryBFL.ExecuteScalar("SELECT FinAccIndependentID FROM FinAccIndependentCodes WHERE FinInDepCode = @p0", code);
             Assert.NotNull(id);
 
-            SetupScreen.Get<Janus.Windows.GridEX.GridEX>(independents, "gridCodes").MoveLast();
+            SetupScreen.Get<MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid>(independents, "gridCodes").FindThisRow("FinAccCode", code);
             Control links = SetupScreen.Get<Control>(form, "finAccInDependCodesList");
             SetupScreen.Press(links, "btnAddNewIndeptAcc");
             Form select = Application.OpenForms.OfType<Dalvonor.Treasury.UI.Controls.FinAccCodeForIndependSelect>().Single();
