@@ -229,7 +229,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 Assert.Contains("طول کد سرفصل با کدینگ سیستم مطابقت ندارد.", messages.Texts[0]);
                 Assert.Contains("کد سرفصل تکراری است.", messages.Texts[1]);
             }
-            Assert.Equal(3L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinAccCodes WHERE FinAccCompleteCode LIKE @p0 || '%'", root));
+            Assert.Equal(3L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinAccCodes WHERE FinAccCompleteCode = @p0 OR FinAccCompleteCode LIKE @p0 || '-%'", root));
             form.Close();
         }
 
@@ -253,7 +253,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 Assert.Contains("سرفصل زیرمجموعه دارد و قابل حذف نیست.", messages.Texts[2]);
                 Assert.Contains("با این سرفصل سند صادر شده و قابل حذف نیست.", messages.Texts[4]);
             }
-            Assert.Equal(3L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinAccCodes WHERE FinAccCompleteCode LIKE @p0 || '%'", root));
+            Assert.Equal(3L, QueryBFL.ExecuteScalar("SELECT count(*) FROM FinAccCodes WHERE FinAccCompleteCode = @p0 OR FinAccCompleteCode LIKE @p0 || '-%'", root));
             form.Close();
         }
 
