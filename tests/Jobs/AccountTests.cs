@@ -112,8 +112,9 @@ namespace Dalvonor.Treasury.Tests.Jobs
         {
             FinAccCode form = (FinAccCode)ProgramStart.Open("mnuFinAccCode");
             string root = SetupScreen.Branch(form);
+            // A code that no account has yet: every account with an independent code's code is one of its links.
             string code = Enumerable.Range(100, 900).Select(i => i.ToString()).First(c =>
-                QueryBFL.ExecuteScalar("SELECT 1 FROM FinAccIndependentCodes WHERE FinInDepCode = @p0", c) == null);
+                QueryBFL.ExecuteScalar("SELECT 1 FROM FinAccIndependentCodes WHERE FinInDepCode = @p0 UNION SELECT 1 FROM FinAccCodes WHERE FinAccCode = @p0", c) == null);
             SetupScreen.Get<Janus.Windows.UI.Tab.UITab>(form, "uiTab").SelectedIndex = 1;
             Control independents = SetupScreen.Get<Control>(form, "finAccCodesIndependList");
             SetupScreen.Press(independents, "btnAddNew");
