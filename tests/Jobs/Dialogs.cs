@@ -15,10 +15,15 @@ namespace Dalvonor.Treasury.Tests.Jobs
         {
             List<string> messages = new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
+            // A dialog still open a second after it was answered is answered again: on Mono, a call posted to a dialog that is
+            // still being shown can be lost.
+            Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
+            HashSet<Form> answering = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToArray())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && (seen.Add(f)
+                    || (answered.ContainsKey(f) && !answering.Contains(f) && DateTime.Now - answered[f] > TimeSpan.FromSeconds(1)))).ToArray())
                 {
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
@@ -28,7 +33,15 @@ namespace Dalvonor.Treasury.Tests.Jobs
                         form.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                     }
                     else if (answer != null)
-                        form.BeginInvoke(answer, form);
+                    {
+                        answered[form] = DateTime.Now;
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            answering.Add(form);
+                            try { answer(form); }
+                            finally { answering.Remove(form); answered[form] = DateTime.Now; }
+                        }));
+                    }
                     else
                         form.Close();
                 }
