@@ -258,16 +258,12 @@ namespace Dalvonor.Treasury.Tests.Jobs
             using (OdbcConnection sanad = new OdbcConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionStringToAccess"]))
             {
                 sanad.Open();
-                // Each statement is freed and the rows committed before the window reads the file on its own connection.
-                Func<string, object> execute = sql => { using (OdbcCommand command = new OdbcCommand(sql, sanad)) return command.ExecuteScalar(); };
-                if (execute("SELECT COUNT(*) FROM sqlite_master WHERE name = 'Sanad'").ToString() == "0")
-                    execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../db/sanad.sql")));
-                execute("BEGIN");
-                execute("UPDATE Sanad SET ExpStatus = '1' WHERE ExpStatus = '0'");
-                execute("INSERT INTO Sanad (SanadNum, Row, SanadDate, KolCode, MoeenCode, "
+                if (new OdbcCommand("SELECT COUNT(*) FROM sqlite_master WHERE name = 'Sanad'", sanad).ExecuteScalar().ToString() == "0")
+                    new OdbcCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../db/sanad.sql")), sanad).ExecuteNonQuery();
+                new OdbcCommand("UPDATE Sanad SET ExpStatus = '1' WHERE ExpStatus = '0'", sanad).ExecuteNonQuery();
+                new OdbcCommand("INSERT INTO Sanad (SanadNum, Row, SanadDate, KolCode, MoeenCode, "
                     + "TafziliCode, SanadDescription, BedehAmount, BestanAmount, \"From\") VALUES ('" + tag + "', 1, '00/01/01', '86', '01', '001', '" + tag + "', 610, 0, "
-                    + "'انبار'), ('" + tag + "', 2, '00/01/01', '86', '01', '003', '" + tag + "', 0, 610, 'انبار')");
-                execute("COMMIT");
+                    + "'انبار'), ('" + tag + "', 2, '00/01/01', '86', '01', '003', '" + tag + "', 0, 610, 'انبار')", sanad).ExecuteNonQuery();
             }
             Form form = ProgramStart.Open("mnuTempTransactions");
             Assert.Equal(tag, Field<Control>(form, "txtTempTransactionNo").Text);
@@ -278,8 +274,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             using (OdbcConnection sanad = new OdbcConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionStringToAccess"]))
             {
                 sanad.Open();
-                using (OdbcCommand command = new OdbcCommand("SELECT MIN(ExpStatus) FROM Sanad WHERE SanadNum = '" + tag + "'", sanad))
-                    Assert.Equal("2", command.ExecuteScalar());
+                Assert.Equal("2", new OdbcCommand("SELECT MIN(ExpStatus) FROM Sanad WHERE SanadNum = '" + tag + "'", sanad).ExecuteScalar());
             }
             Run(form.Close);
             Form vouchers = ProgramStart.Open("mnuFinTransaction");
