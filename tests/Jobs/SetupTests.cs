@@ -79,7 +79,15 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 Assert.Contains("«کد مرکز»", messages.All);
             }
             UserActions.Cell(grid, grid.Row, "AccCenterCode", tag.Substring(1));
-            SetupScreen.Press(bar, "btnOk");
+            // Enter in the row's last cell starts an empty row, which the save leaves out.
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            view.CurrentCell = view.Rows[grid.Row].Cells.Cast<DataGridViewCell>().Last(c => c.Visible);
+            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Enter });
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.Press(bar, "btnOk");
+                Assert.Empty(messages.Texts);
+            }
             Assert.Equal("پروژه", Scalar("SELECT t.FinAccCenterTypeDesc FROM FinAccCenters c JOIN FinAccCenterType t "
                 + "ON t.FinAccCenterTypeID = c.FinAccCenterTypeID WHERE c.FinAccCenterPersianName = @p0", "پروژه " + tag));
 

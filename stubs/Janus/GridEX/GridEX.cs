@@ -819,6 +819,19 @@ namespace Janus.Windows.GridEX
             }
         }
 
+        // The value that NewRowDefaults gives a new record in this data column, or null.
+        internal object NewRowDefault(DataColumn dc)
+        {
+            foreach (GridEXColumn c in Table.Columns)
+            {
+                if (c.DefaultValue != null && FindDataColumn(c.BoundName) == dc)
+                {
+                    return ConvertTo(c.DefaultValue, dc.DataType);
+                }
+            }
+            return null;
+        }
+
         internal void EndRowEdit(GridEXRow row, DataRowView r)
         {
             if (row.Position == Row && view.IsCurrentCellInEditMode)

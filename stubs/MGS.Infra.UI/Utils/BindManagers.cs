@@ -156,7 +156,8 @@ namespace MGS.Infra.UI.Utils
         public abstract void MoveNext();
         public abstract void MovePrevious();
 
-        // Moves to the record with this key; a record saved since the rows were loaded is found by loading them again.
+        // Moves to the record with this key, as the database holds it now; a record saved since the rows were loaded is
+        // found by loading them again.
         public void MoveByID(Identity id)
         {
             if (table == null || editMode != EditModeStyle.View)
@@ -168,6 +169,9 @@ namespace MGS.Infra.UI.Utils
                     if (row.RowState != DataRowState.Deleted
                         && id.Columns.All(c => ControlSupport.SameValue(row[c.ColumnName], c.Value)))
                     {
+                        loading++;
+                        ReadBack(new[] { row });
+                        loading--;
                         MoveTo(row);
                         return;
                     }
@@ -382,13 +386,16 @@ namespace MGS.Infra.UI.Utils
             return ultra == null || ultra.CheckRequired();
         }
 
-        // Drops the added rows in which the user entered nothing (the grid's empty new-record rows).
-        protected static void DropBlankRows(DataTable t, string foreignKey)
+        // Drops the added rows in which the user entered nothing (the grid's empty new-record rows); a value that the
+        // column or the grid's column gives a new row is not one that the user entered.
+        protected static void DropBlankRows(DataTable t, string foreignKey, IGrid grid)
         {
+            UltraGrid ultra = grid as UltraGrid;
             foreach (DataRow row in t.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added).ToArray())
             {
                 if (t.Columns.Cast<DataColumn>().All(c => c.AutoIncrement || t.PrimaryKey.Contains(c) || c.ColumnName == foreignKey
-                        || ControlSupport.IsEmpty(row[c]) || Equals(row[c], c.DefaultValue)))
+                        || ControlSupport.IsEmpty(row[c]) || Equals(row[c], c.DefaultValue)
+                        || (ultra != null && Equals(row[c], ultra.NewRowDefault(c)))))
                     t.Rows.Remove(row);
             }
         }
@@ -560,7 +567,7 @@ namespace MGS.Infra.UI.Utils
                     continue;
                 table.ExtendedProperties[grid.Relation] = children;
                 grid.UpdateData();
-                DropBlankRows(children, grid.Relation.ForeignKeyColumn);
+                DropBlankRows(children, grid.Relation.ForeignKeyColumn, grid);
                 // New masters get their key from the database; the child rows follow it when the facade saves.
                 foreach (DataRow child in children.Rows)
                 {
@@ -731,7 +738,7 @@ namespace MGS.Infra.UI.Utils
         protected override bool Collect()
         {
             if (grid.UpdateData())
-                DropBlankRows(table, null);
+                DropBlankRows(table, null, grid);
             return true;
         }
 
