@@ -238,8 +238,6 @@ namespace Dalvonor.Treasury.Tests.Jobs
         public void TreasuryDocumentsAreIssuedIntoTheLedger()
         {
             long doc = Document(tag, 500);
-            ProgramStart.Open("mnuFinTransaction");
-            Run(() => App.fintransactiondlg.LoadTransaction(doc));
             Form form = ProgramStart.Open("mnuSearchDocs");
             Run(() => Click(form, "btnSearch"));
             Janus.Windows.GridEX.GridEX grid = Field<Janus.Windows.GridEX.GridEX>(form, "grdHeader");
@@ -252,15 +250,6 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(1000.0, Scalar("SELECT SUM(FinTransactionsDDebitPrice + FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow WHERE FinTransactionsHID = @p0", doc));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocID = @p0 AND FinTempDocID IS NULL", doc));
             Run(form.Close);
-            // The voucher window that was open, reached from the search's details, shows the number the voucher was issued under.
-            Form search = ProgramStart.Open("mnuSearchTransaction");
-            Field<Control>(search, "txtTransactionTitle").Text = tag;
-            Run(() => Click(search, "btnSearchNow"));
-            Run(() => Click(search, "btnDetail"));
-            Assert.Equal(Convert.ToString(Scalar("SELECT FinTransactionsNo::bigint FROM FinTransactionsH WHERE FinTransactionsHID = @p0", doc)),
-                Field<Control>(App.fintransactiondlg, "txtTransactionNo").Text);
-            Run(App.fintransactiondlg.Close);
-            Run(search.Close);
         }
 
         [Fact]

@@ -156,8 +156,7 @@ namespace MGS.Infra.UI.Utils
         public abstract void MoveNext();
         public abstract void MovePrevious();
 
-        // Moves to the record with this key, as the database holds it now; a record saved since the rows were loaded is
-        // found by loading them again.
+        // Moves to the record with this key; a record saved since the rows were loaded is found by loading them again.
         public void MoveByID(Identity id)
         {
             if (table == null || editMode != EditModeStyle.View)
@@ -169,9 +168,6 @@ namespace MGS.Infra.UI.Utils
                     if (row.RowState != DataRowState.Deleted
                         && id.Columns.All(c => ControlSupport.SameValue(row[c.ColumnName], c.Value)))
                     {
-                        loading++;
-                        ReadBack(new[] { row });
-                        loading--;
                         MoveTo(row);
                         return;
                     }
