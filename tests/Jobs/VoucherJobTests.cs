@@ -238,6 +238,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
         public void TreasuryDocumentsAreIssuedIntoTheLedger()
         {
             long doc = Document(tag, 500);
+            ProgramStart.Open("mnuFinTransaction");
+            Run(() => App.fintransactiondlg.LoadTransaction(doc));
             Form form = ProgramStart.Open("mnuSearchDocs");
             Run(() => Click(form, "btnSearch"));
             Janus.Windows.GridEX.GridEX grid = Field<Janus.Windows.GridEX.GridEX>(form, "grdHeader");
@@ -250,6 +252,15 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(1000.0, Scalar("SELECT SUM(FinTransactionsDDebitPrice + FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow WHERE FinTransactionsHID = @p0", doc));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocID = @p0 AND FinTempDocID IS NULL", doc));
             Run(form.Close);
+            // The voucher window that was open, reached from the search's details, shows the number the voucher was issued under.
+            Form search = ProgramStart.Open("mnuSearchTransaction");
+            Field<Control>(search, "txtTransactionTitle").Text = tag;
+            Run(() => Click(search, "btnSearchNow"));
+            Run(() => Click(search, "btnDetail"));
+            Assert.Equal(Convert.ToString(Scalar("SELECT FinTransactionsNo::bigint FROM FinTransactionsH WHERE FinTransactionsHID = @p0", doc)),
+                Field<Control>(App.fintransactiondlg, "txtTransactionNo").Text);
+            Run(App.fintransactiondlg.Close);
+            Run(search.Close);
         }
 
         [Fact]
@@ -319,13 +330,21 @@ namespace Dalvonor.Treasury.Tests.Jobs
             long first = LedgerVoucher(tag + "-1", last, 330), second = LedgerVoucher(tag + "-2", last, 440);
             string file = Path.Combine(Path.GetTempPath(), "export-" + tag + ".xml");
             Form export = ProgramStart.Open("mnuExportTransaction");
-            Run(() => Click(export, "btnSearch"), dialog =>
-            {
-                Field<CheckBox>(dialog, "chkDocNo").Checked = true;
-                Field<Janus.Windows.GridEX.EditControls.NumericEditBox>(dialog, "txtFromTransNo").Value = Number(first);
-                Field<Janus.Windows.GridEX.EditControls.NumericEditBox>(dialog, "txtToTransNo").Value = Number(second);
-                Click(dialog, "btnOK");
-            });
+            // The licence check in the criteria window's constructor leaves it empty one time in nine (the lock stand-in refuses):
+            // then it is closed and the search pressed again, as a user would.
+            for (int i = 0; i < 9 && Field<Janus.Windows.GridEX.GridEX>(export, "gridRows").RowCount == 0; i++)
+                Run(() => Click(export, "btnSearch"), dialog =>
+                {
+                    if (dialog.Controls.Count == 0)
+                    {
+                        dialog.Close();
+                        return;
+                    }
+                    Field<CheckBox>(dialog, "chkDocNo").Checked = true;
+                    Field<Janus.Windows.GridEX.EditControls.NumericEditBox>(dialog, "txtFromTransNo").Value = Number(first);
+                    Field<Janus.Windows.GridEX.EditControls.NumericEditBox>(dialog, "txtToTransNo").Value = Number(second);
+                    Click(dialog, "btnOK");
+                });
             Run(() => Click(export, "btnExport"), dialog => ChooseFile(Field<FileDialog>(export, "saveFileDialog1"), file));
             Run(export.Close);
             string before = Ledger();

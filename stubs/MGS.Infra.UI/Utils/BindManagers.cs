@@ -156,7 +156,8 @@ namespace MGS.Infra.UI.Utils
         public abstract void MoveNext();
         public abstract void MovePrevious();
 
-        // Moves to the record with this key; a record saved since the rows were loaded is found by loading them again.
+        // Moves to the record with this key, as the database holds it now; a record saved since the rows were loaded is
+        // found by loading them again.
         public void MoveByID(Identity id)
         {
             if (table == null || editMode != EditModeStyle.View)
@@ -168,6 +169,9 @@ namespace MGS.Infra.UI.Utils
                     if (row.RowState != DataRowState.Deleted
                         && id.Columns.All(c => ControlSupport.SameValue(row[c.ColumnName], c.Value)))
                     {
+                        loading++;
+                        ReadBack(new[] { row });
+                        loading--;
                         MoveTo(row);
                         return;
                     }
