@@ -809,17 +809,17 @@ namespace Janus.Windows.GridEX
         // A new record of the data, made in the grid or by its owner, gets the columns' default values.
         private void NewRowDefaults(object sender, DataTableNewRowEventArgs e)
         {
-            foreach (GridEXColumn c in Table.Columns)
+            foreach (DataColumn dc in e.Row.Table.Columns)
             {
-                DataColumn dc = FindDataColumn(c.BoundName);
-                if (dc != null && c.DefaultValue != null && e.Row.IsNull(dc))
+                object value = NewRowDefault(dc);
+                if (value != null && e.Row.IsNull(dc))
                 {
-                    e.Row[dc] = ConvertTo(c.DefaultValue, dc.DataType);
+                    e.Row[dc] = value;
                 }
             }
         }
 
-        // The value that NewRowDefaults gives a new record in this data column, or null.
+        // The value that a grid column gives a new record in this data column, or null.
         internal object NewRowDefault(DataColumn dc)
         {
             foreach (GridEXColumn c in Table.Columns)
