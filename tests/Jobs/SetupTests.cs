@@ -51,10 +51,19 @@ namespace Dalvonor.Treasury.Tests.Jobs
             form.Close();
         }
 
-        // A click on a row's header, as the user picks the row to delete.
+        // A click on a row's header (scrolled into view), as the user picks the row to delete.
         private static void ClickRowHeader(GridEX grid, int row)
         {
             DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            // The mouse wheel scrolls the row into view (up while it is above the shown rows).
+            for (int i = 0; i < 100; i++)
+            {
+                Rectangle shown = view.GetRowDisplayRectangle(row, false);
+                if (shown.Height > 0 && shown.Bottom <= view.ClientSize.Height - SystemInformation.HorizontalScrollBarHeight)
+                    break;
+                typeof(DataGridView).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, shown.Height == 0 ? 120 : -120) });
+            }
             Rectangle header = view.GetCellDisplayRectangle(-1, row, false);
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0);
             foreach (string method in new[] { "OnMouseDown", "OnMouseUp" })
@@ -90,6 +99,22 @@ namespace Dalvonor.Treasury.Tests.Jobs
             }
             Assert.Equal("پروژه", Scalar("SELECT t.FinAccCenterTypeDesc FROM FinAccCenters c JOIN FinAccCenterType t "
                 + "ON t.FinAccCenterTypeID = c.FinAccCenterTypeID WHERE c.FinAccCenterPersianName = @p0", "پروژه " + tag));
+            // ویرایش, Enter from the last centre onto the next line: a centre typed there is saved, and the grid lists the saved centres.
+            SetupScreen.Press(bar, "btnEdit");
+            view.CurrentCell = view.Rows[grid.RowCount - 1].Cells.Cast<DataGridViewCell>().Last(c => c.Visible);
+            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Enter });
+            int added = grid.Row;
+            UserActions.Cell(grid, added, "AccCenterCode", "7" + tag.Substring(2));
+            UserActions.Cell(grid, added, "FinAccCenterPersianName", "دوم " + tag);
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.Press(bar, "btnOk");
+                Assert.Empty(messages.Texts);
+            }
+            Assert.NotNull(Scalar("SELECT 1 FROM FinAccCenters WHERE FinAccCenterPersianName = @p0", "دوم " + tag));
+            // the saved centres and the new-record row
+            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FinAccCenters c JOIN FinAccCenterType t ON t.FinAccCenterTypeID = c.FinAccCenterTypeID "
+                + "WHERE t.FinAccCenterTypeDesc = 'پروژه'")) + 1, view.Rows.Count);
 
             ClickRowHeader(grid, grid.GetRows().First(r => Equals(r.Cells["FinAccCenterPersianName"].Value, "حذف " + tag)).Position);
             using (new ShownMessages())

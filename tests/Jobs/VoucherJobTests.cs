@@ -252,13 +252,22 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(1000.0, Scalar("SELECT SUM(FinTransactionsDDebitPrice + FinTransactionsDCreditPrice)::float8 FROM FinTransactionRow WHERE FinTransactionsHID = @p0", doc));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocID = @p0 AND FinTempDocID IS NULL", doc));
             Run(form.Close);
+            // The voucher window's navigator, moved away and back onto the voucher, shows the number it was issued under.
+            string issuedNo = Convert.ToString(Scalar("SELECT FinTransactionsNo::bigint FROM FinTransactionsH WHERE FinTransactionsHID = @p0", doc));
+            DataRow loaded = Field<DataBindManager>(App.fintransactiondlg, "BindManager").CurrentRow;
+            Control navigator = Field<Control>(App.fintransactiondlg, "ultraNavigator");
+            SetupScreen.Press(navigator, "btnPrevious");
+            bool moved = Field<DataBindManager>(App.fintransactiondlg, "BindManager").CurrentRow != loaded;
+            SetupScreen.Press(navigator, "btnNext");
+            if (!moved)
+                SetupScreen.Press(navigator, "btnPrevious");
+            Assert.Equal(issuedNo, Field<Control>(App.fintransactiondlg, "txtTransactionNo").Text);
             // The voucher window that was open, reached from the search's details, shows the number the voucher was issued under.
             Form search = ProgramStart.Open("mnuSearchTransaction");
             Field<Control>(search, "txtTransactionTitle").Text = tag;
             Run(() => Click(search, "btnSearchNow"));
             Run(() => Click(search, "btnDetail"));
-            Assert.Equal(Convert.ToString(Scalar("SELECT FinTransactionsNo::bigint FROM FinTransactionsH WHERE FinTransactionsHID = @p0", doc)),
-                Field<Control>(App.fintransactiondlg, "txtTransactionNo").Text);
+            Assert.Equal(issuedNo, Field<Control>(App.fintransactiondlg, "txtTransactionNo").Text);
             Run(App.fintransactiondlg.Close);
             Run(search.Close);
         }

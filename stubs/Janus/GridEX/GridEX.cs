@@ -1280,6 +1280,11 @@ namespace Janus.Windows.GridEX
             {
                 r.EndEdit();
             }
+            // Mono's data view announces the ended record as added once more, and its view then shows a row with no record behind it.
+            if (isNew && view.Rows.Count > boundView.Count + (view.AllowUserToAddRows ? 1 : 0) && !view.Rows[boundView.Count].IsNewRow)
+            {
+                view.Rows.RemoveAt(boundView.Count);
+            }
             if (isNew)
             {
                 OnRecordAdded(EventArgs.Empty);
@@ -1686,16 +1691,6 @@ namespace Janus.Windows.GridEX
                 }
             };
             view.CellPainting += ViewCellPainting;
-            view.CellFormatting += (s, e) =>
-            {
-                // The new-record row shows the values of the record started in it.
-                DataRowView pending = e.RowIndex >= 0 && view.AllowUserToAddRows && e.RowIndex == view.NewRowIndex ? PendingNewRow() : null;
-                string member = e.ColumnIndex < 0 ? "" : view.Columns[e.ColumnIndex].DataPropertyName;
-                if (pending != null && member.Length > 0 && e.Value == null)
-                {
-                    e.Value = pending[member];
-                }
-            };
             view.RowPrePaint += (s, e) =>
             {
                 if (FormattingRow != null && e.RowIndex < RowCount)
@@ -2057,13 +2052,14 @@ namespace Janus.Windows.GridEX
                 RowTemplate.Height = 22;
             }
 
-            // Moving into the new-record row starts one record: none while one is started and not ended (the view moves to
-            // the started record, which would start another).
+            // Moving into the new-record row starts one record, in a row of its own above the new-record row: none while one
+            // is started and not ended. (Mono's view would take the new-record row for the record, and go on doing so after
+            // the grid ended the record.)
             protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
             {
                 if (owner.PendingNewRow() == null)
                 {
-                    base.OnUserAddedRow(e);
+                    ((CurrencyManager)BindingContext[DataSource, DataMember]).AddNew();
                 }
             }
 

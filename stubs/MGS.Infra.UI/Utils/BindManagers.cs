@@ -169,9 +169,7 @@ namespace MGS.Infra.UI.Utils
                     if (row.RowState != DataRowState.Deleted
                         && id.Columns.All(c => ControlSupport.SameValue(row[c.ColumnName], c.Value)))
                     {
-                        loading++;
-                        ReadBack(new[] { row });
-                        loading--;
+                        ReadAgain(row);
                         MoveTo(row);
                         return;
                     }
@@ -315,6 +313,14 @@ namespace MGS.Infra.UI.Utils
             }
         }
 
+        // The record as the database holds it now (another window may have changed it since the rows were loaded).
+        protected void ReadAgain(DataRow row)
+        {
+            loading++;
+            ReadBack(new[] { row });
+            loading--;
+        }
+
         // The written rows take what the entity reads back for them (the columns of its view: descriptions, solar dates).
         private void ReadBack(IEnumerable<DataRow> rows)
         {
@@ -451,6 +457,7 @@ namespace MGS.Infra.UI.Utils
             if (EditMode == EditModeStyle.View && index >= 0 && index < RecCount && index != position)
             {
                 position = index;
+                ReadAgain(CurrentRow);
                 Show();
             }
         }
