@@ -99,13 +99,16 @@ namespace Dalvonor.Treasury.Tests.Jobs
             }
             Assert.Equal("پروژه", Scalar("SELECT t.FinAccCenterTypeDesc FROM FinAccCenters c JOIN FinAccCenterType t "
                 + "ON t.FinAccCenterTypeID = c.FinAccCenterTypeID WHERE c.FinAccCenterPersianName = @p0", "پروژه " + tag));
-            // ویرایش, Enter from the last centre onto the next line: a centre typed there is saved, and the grid lists the saved centres.
+            // ویرایش, Enter from the last centre onto the next line: a centre typed there and left with Tab is saved, and the grid
+            // lists the saved centres.
             SetupScreen.Press(bar, "btnEdit");
             view.CurrentCell = view.Rows[grid.RowCount - 1].Cells.Cast<DataGridViewCell>().Last(c => c.Visible);
             typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Enter });
             int added = grid.Row;
             UserActions.Cell(grid, added, "AccCenterCode", "7" + tag.Substring(2));
             UserActions.Cell(grid, added, "FinAccCenterPersianName", "دوم " + tag);
+            for (int i = 0; i < 3; i++)
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Tab });
             using (ShownMessages messages = new ShownMessages())
             {
                 SetupScreen.Press(bar, "btnOk");
@@ -115,6 +118,17 @@ namespace Dalvonor.Treasury.Tests.Jobs
             // the saved centres and the new-record row
             Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FinAccCenters c JOIN FinAccCenterType t ON t.FinAccCenterTypeID = c.FinAccCenterTypeID "
                 + "WHERE t.FinAccCenterTypeDesc = 'پروژه'")) + 1, view.Rows.Count);
+            // A centre typed in the next line is gone after انصراف, and a save after it does not write it.
+            SetupScreen.Press(bar, "btnEdit");
+            view.CurrentCell = view.Rows[grid.RowCount - 1].Cells.Cast<DataGridViewCell>().Last(c => c.Visible);
+            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Enter });
+            UserActions.Cell(grid, grid.Row, "FinAccCenterPersianName", "انصراف " + tag);
+            SetupScreen.Press(bar, "btnCancel");
+            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FinAccCenters c JOIN FinAccCenterType t ON t.FinAccCenterTypeID = c.FinAccCenterTypeID "
+                + "WHERE t.FinAccCenterTypeDesc = 'پروژه'")) + 1, view.Rows.Count);
+            SetupScreen.Press(bar, "btnEdit");
+            SetupScreen.Press(bar, "btnOk");
+            Assert.Null(Scalar("SELECT 1 FROM FinAccCenters WHERE FinAccCenterPersianName = @p0", "انصراف " + tag));
 
             ClickRowHeader(grid, grid.GetRows().First(r => Equals(r.Cells["FinAccCenterPersianName"].Value, "حذف " + tag)).Position);
             using (new ShownMessages())
@@ -140,6 +154,16 @@ namespace Dalvonor.Treasury.Tests.Jobs
             AddRow(funds, "ultraNavigator", "gridResult", "FundCode", "F" + tag, "FundDesc", "صندوق " + tag, "FirstCashPrice", 700, "CashPrice", 700,
                 "FundStatus", true);
             Assert.Equal("صندوق " + tag, Scalar("SELECT FundDesc FROM TreasuryFund WHERE FundCode = @p0", "F" + tag));
+            // Text that is not a number, typed as the opening balance, is refused on save: nothing is written, the rows stay.
+            GridEX grid = SetupScreen.Get<GridEX>(funds, "gridResult");
+            SetupScreen.Press(funds, "btnEdit");
+            int row = grid.GetRows().First(r => Equals(r.Cells["FundCode"].Value, "F" + tag)).Position;
+            UserActions.Cell(grid, row, "FundDesc", "دوم " + tag);
+            UserActions.Cell(grid, row, "FirstCashPrice", "abc");
+            SetupScreen.Press(funds, "btnOk");
+            Assert.Equal("صندوق " + tag, Scalar("SELECT FundDesc FROM TreasuryFund WHERE FundCode = @p0", "F" + tag));
+            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TreasuryFund")), grid.RowCount);
+            SetupScreen.Press(funds, "btnCancel");
             funds.Close();
         }
 

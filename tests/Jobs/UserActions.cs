@@ -53,9 +53,9 @@ namespace Dalvonor.Treasury.Tests.Jobs
                     return i;
         }
 
-        /// <summary>Moves to a cell, starts its edit (the grid's own editor or the custom one), types and leaves the cell;
-        /// false when the grid refused the cell (moved elsewhere) or its edit.</summary>
-        public static bool Cell(Control grid, int row, string column, string text)
+        /// <summary>Moves to a cell, starts its edit (the grid's own editor or the custom one), types and leaves the cell (a custom
+        /// editor with the Tab key when asked); false when the grid refused the cell (moved elsewhere) or its edit.</summary>
+        public static bool Cell(Control grid, int row, string column, string text, bool tab = false)
         {
             DataGridView view = grid.Controls.OfType<DataGridView>().First();
             view.Focus();
@@ -80,7 +80,15 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 Control editor = view.Controls.Cast<Control>().FirstOrDefault(c => c.ContainsFocus);
                 if (editor == null)
                     return false;
-                (editor as TextBoxBase ?? editor.Controls.OfType<TextBoxBase>().First()).Text = text;
+                TextBoxBase box = editor as TextBoxBase ?? editor.Controls.OfType<TextBoxBase>().First();
+                box.Text = text;
+                if (tab)
+                {
+                    Message key = Message.Create(box.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Tab, IntPtr.Zero);
+                    box.PreProcessMessage(ref key);
+                    Pump();
+                    return true;
+                }
             }
             view.Focus();
             Pump();

@@ -50,7 +50,13 @@ namespace Dalvonor.Treasury.Tests.Jobs
         {
             Form form = NewVoucher(tag);
             UltraGrid grid = Field<UltraGrid>(form, "gridRows");
-            TypeRow(grid, "86-01-001", "نقد", "750", null);
+            // The first row's account code is left with Tab: the code is written and the description's cell is next.
+            int debit = NewRow(grid);
+            Assert.True(Cell(grid, debit, "FinAccCode", "86-01-001", tab: true));
+            Assert.Equal("86-01-001", grid.GetRow(debit).Cells["FinAccCode"].Value);
+            Assert.Equal("FinTransactionsDDesc", grid.CurrentColumn.Key);
+            Cell(grid, debit, "FinTransactionsDDesc", "نقد");
+            Assert.True(Cell(grid, debit, "TreasuryTempDocItemDebitPrice", "750"));
             int credit = TypeRow(grid, "86-01-002", "فروش", null, "750");
             Assert.True(Cell(grid, credit, "AccCenter", "مرکز آزمون"));
             Assert.True(Cell(grid, credit, "DocQty", "3"));
@@ -60,6 +66,10 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Empty(Run(vouchers.SaveChanges));
             Assert.Equal(MGS.Infra.UI.EditModeStyle.View, vouchers.EditMode);
             Assert.Equal("86-01-001:750:0:;86-01-002:0:750:861", Rows());
+            // Cells edited to the values they hold (a text cell, an account code's editor) leave the voucher in view mode.
+            Cell(grid, 0, "FinTransactionsDDesc", "نقد");
+            Cell(grid, 0, "FinAccCode", "86-01-001");
+            Assert.Equal(MGS.Infra.UI.EditModeStyle.View, vouchers.EditMode);
             Assert.Equal(3m, Scalar("SELECT i.FinTransactionsDQty FROM TreasuryTempDocItems i JOIN TreasuryTempDocs d ON d.TreasuryTempDocID = i.TreasuryTempDocID "
                 + "WHERE d.TreasuryTempDocDesc = @p0 AND i.FinTransactionsDQty IS NOT NULL", tag));
 

@@ -890,11 +890,12 @@ namespace Janus.Windows.GridEX
             int position = row.Position;
             bool editingThis = view.IsCurrentCellInEditMode && position == Row && cell.Column != null
                 && CurrentColumn == cell.Column;
-            if (dc != null)
+            // (a value the record holds already is not written again: it would count as the user's change)
+            if (dc != null && !Equals(r.Row[dc], ConvertTo(value, dc.DataType)))
             {
                 r.Row[dc] = ConvertTo(value, dc.DataType);
             }
-            else if (cell.Column != null)
+            else if (dc == null && cell.Column != null)
             {
                 Dictionary<GridEXColumn, object> values;
                 if (!unbound.TryGetValue(r.Row, out values))
@@ -1162,7 +1163,12 @@ namespace Janus.Windows.GridEX
             {
                 return false;
             }
-            if (!CommitCurrentRow(Row == dirtyRow))
+            if (!CommitRow(Row, Row == dirtyRow))
+            {
+                return false;
+            }
+            // A record started in the new-record row ends too when the current cell has left it (Tab out of the grid).
+            if (PendingNewRow() != null && !CommitRow(boundView.Count - 1, true))
             {
                 return false;
             }
@@ -1242,11 +1248,10 @@ namespace Janus.Windows.GridEX
             totalBar.Invalidate();
         }
 
-        // Ends the edit of the current record: AddingRecord (new) or UpdatingRecord (edited by the user) first,
+        // Ends the edit of the record at this position: AddingRecord (new) or UpdatingRecord (edited by the user) first,
         // RecordAdded after a new record is in the table.
-        private bool CommitCurrentRow(bool edited)
+        private bool CommitRow(int position, bool edited)
         {
-            int position = Row;
             if (boundView == null || position < 0 || position >= boundView.Count)
             {
                 return true;
@@ -1505,10 +1510,15 @@ namespace Janus.Windows.GridEX
             else if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab)
             {
                 e.Handled = true;
-                FinishCustomEdit(true);
-                view.Focus();
-                MoveNextCell(e.Shift);
+                FinishCustomEditAndMove(e.Shift);
             }
+        }
+
+        private void FinishCustomEditAndMove(bool backwards)
+        {
+            FinishCustomEdit(true);
+            view.Focus();
+            MoveNextCell(backwards);
         }
 
         // Ends a custom edit: raises EndCustomEdit and writes e.Value into the cell unless CancelUpdate is set.
@@ -1528,7 +1538,7 @@ namespace Janus.Windows.GridEX
             {
                 EndCustomEditEventArgs e = new EndCustomEditEventArgs(row, column, editor, row.Cells[column].Value);
                 OnEndCustomEdit(e);
-                if (!e.CancelUpdate)
+                if (!e.CancelUpdate && !Equals(row.Cells[column].Value, e.Value))
                 {
                     row.Cells[column].Value = e.Value;
                     dirtyRow = row.Position;
@@ -1645,7 +1655,7 @@ namespace Janus.Windows.GridEX
             };
             view.RowValidating += (s, e) =>
             {
-                if (quiet == 0 && !CommitCurrentRow(e.RowIndex == dirtyRow))
+                if (quiet == 0 && !CommitRow(Row, e.RowIndex == dirtyRow))
                 {
                     e.Cancel = true;
                 }
@@ -2118,6 +2128,17 @@ namespace Janus.Windows.GridEX
                 return base.ProcessDialogKey(keyData);
             }
 
+            // Tab in a custom editor ends its edit and moves to the next cell (the editor, a container, would move to its own button).
+            protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+            {
+                if ((keyData & ~Keys.Shift) == Keys.Tab && owner.customEditor != null && owner.customEditor.ContainsFocus)
+                {
+                    owner.FinishCustomEditAndMove((keyData & Keys.Shift) != 0);
+                    return true;
+                }
+                return base.ProcessCmdKey(ref msg, keyData);
+            }
+
             private bool NextCellOnEnter
             {
                 get
@@ -2152,7 +2173,7 @@ namespace Janus.Windows.GridEX
                         {
                             return false;
                         }
-                        if (!owner.CommitCurrentRow(CurrentCellAddress.Y == owner.dirtyRow))
+                        if (!owner.CommitRow(CurrentCellAddress.Y, CurrentCellAddress.Y == owner.dirtyRow))
                         {
                             return false;
                         }
@@ -2186,6 +2207,12 @@ namespace Janus.Windows.GridEX
                 }
                 return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
+
+            // Mono's view writes back the value of an edit that changed nothing: the record is left untouched.
+            protected override bool SetValue(int rowIndex, object value)
+            {
+                return Equals(GetValue(rowIndex), value) || base.SetValue(rowIndex, value);
+            }
         }
 
         // A combo cell that stores the value of the item whose text was picked (the view would parse the text as the value).
@@ -2208,6 +2235,12 @@ namespace Janus.Windows.GridEX
                     }
                 }
                 return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            // Mono's view writes back the value of an edit that changed nothing: the record is left untouched.
+            protected override bool SetValue(int rowIndex, object value)
+            {
+                return Equals(GetValue(rowIndex), value) || base.SetValue(rowIndex, value);
             }
         }
 

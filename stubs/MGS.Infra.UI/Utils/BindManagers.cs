@@ -349,6 +349,9 @@ namespace MGS.Infra.UI.Utils
 
         protected virtual void Reject()
         {
+            // A record started in a grid's new-record row is not in the table yet.
+            foreach (DataRowView started in table.DefaultView.Cast<DataRowView>().Where(v => v.IsNew).ToArray())
+                started.CancelEdit();
             table.RejectChanges();
             Bind();
         }
@@ -573,7 +576,8 @@ namespace MGS.Infra.UI.Utils
                 if (children == null)
                     continue;
                 table.ExtendedProperties[grid.Relation] = children;
-                grid.UpdateData();
+                if (!grid.UpdateData())
+                    return false;
                 DropBlankRows(children, grid.Relation.ForeignKeyColumn, grid);
                 // New masters get their key from the database; the child rows follow it when the facade saves.
                 foreach (DataRow child in children.Rows)
@@ -744,8 +748,10 @@ namespace MGS.Infra.UI.Utils
 
         protected override bool Collect()
         {
-            if (grid.UpdateData())
-                DropBlankRows(table, null, grid);
+            // (false when a typed value does not fit its column: the grid keeps it in its cell)
+            if (!grid.UpdateData())
+                return false;
+            DropBlankRows(table, null, grid);
             return true;
         }
 
