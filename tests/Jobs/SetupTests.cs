@@ -162,7 +162,7 @@ namespace Dalvonor.Treasury.Tests.Jobs
             UserActions.Cell(grid, row, "FirstCashPrice", "abc");
             SetupScreen.Press(funds, "btnOk");
             Assert.Equal("صندوق " + tag, Scalar("SELECT FundDesc FROM TreasuryFund WHERE FundCode = @p0", "F" + tag));
-            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TreasuryFund")), grid.RowCount);
+            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TreasuryFund")) + 1, grid.Controls.OfType<DataGridView>().Single().Rows.Count);
             SetupScreen.Press(funds, "btnCancel");
             funds.Close();
         }
