@@ -160,10 +160,26 @@ namespace Dalvonor.Treasury.Tests.Jobs
             int row = grid.GetRows().First(r => Equals(r.Cells["FundCode"].Value, "F" + tag)).Position;
             UserActions.Cell(grid, row, "FundDesc", "دوم " + tag);
             UserActions.Cell(grid, row, "FirstCashPrice", "abc");
-            SetupScreen.Press(funds, "btnOk");
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.Press(funds, "btnOk");
+                Assert.Equal("مقدار ستون «موجودی ابتدای دوره صندوق» در ردیف " + (row + 1) + " معتبر نیست.", messages.All);
+            }
             Assert.Equal("صندوق " + tag, Scalar("SELECT FundDesc FROM TreasuryFund WHERE FundCode = @p0", "F" + tag));
-            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TreasuryFund")) + 1, grid.Controls.OfType<DataGridView>().Single().Rows.Count);
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TreasuryFund")) + 1, view.Rows.Count);
             SetupScreen.Press(funds, "btnCancel");
+            // انصراف drops a line typed in the new-record row, its unusable opening balance still in the cell.
+            SetupScreen.Press(funds, "btnEdit");
+            UserActions.Cell(grid, view.NewRowIndex, "FundCode", "H" + tag);
+            UserActions.Cell(grid, view.NewRowIndex - 1, "FirstCashPrice", "xyz");
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.Press(funds, "btnCancel");
+                Assert.Empty(messages.Texts);
+            }
+            Assert.Equal(MGS.Infra.UI.EditModeStyle.View, UserActions.Field<MGS.Infra.UI.Utils.GridBindManager>(funds, "gridBindManager").EditMode);
+            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TreasuryFund")) + 1, view.Rows.Count);
             funds.Close();
         }
 

@@ -166,10 +166,20 @@ namespace Dalvonor.Treasury.Tests.Jobs
             UltraGrid rows = (UltraGrid)form.Controls.Find("grdDetails", true)[0];
             Assert.True(UserActions.Cell(rows, 0, "FinAccCode", debit));
             Assert.Equal(debit, rows.GetRow(0).Cells["FinAccCode"].Value);
+            // Two rows typed in the new-record line: the first ends on moving to the second, the second as the button is clicked.
+            DataGridView view = rows.Controls.OfType<DataGridView>().Single();
+            foreach (string[] typed in new[] { new[] { debit, "FinTransactionsTempDDebitPrice" }, new[] { credit, "FinTransactionsTempDCreditPrice" } })
+            {
+                Assert.True(UserActions.Cell(rows, view.NewRowIndex, "FinAccCode", typed[0]));
+                Assert.True(UserActions.Cell(rows, view.NewRowIndex - 1, "FinTransactionsTempDDesc", "adj"));
+                Assert.True(UserActions.Cell(rows, view.NewRowIndex - 1, typed[1], "10"));
+            }
             Assert.Contains("تغییرات مورد نظر اعمال شد", Click(form, "btnSave"));
+            Assert.Equal(4, rows.RowCount);
             Assert.Contains("عملیات مورد نظر با موفقیت انجام شد", Click(form, "btnRegister"));
 
-            Assert.Equal(75f, QueryBFL.ExecuteScalar("SELECT SUM(r.FinTransactionsDDebitPrice) FROM FinTransactionsTempH h JOIN FinTransactionRow r "
+            Assert.Equal(2L, QueryBFL.ExecuteScalar("SELECT COUNT(*) FROM FinTransactionsTempRow WHERE FinTransactionsTempHID = @p0 AND FinTransactionsTempDDesc = 'adj'", voucher));
+            Assert.Equal(85f, QueryBFL.ExecuteScalar("SELECT SUM(r.FinTransactionsDDebitPrice) FROM FinTransactionsTempH h JOIN FinTransactionRow r "
                 + "ON r.FinTransactionsHID = h.FinTransactionsHID JOIN FinAccCodes a ON a.FinAccID = r.FinAccID WHERE h.FinTransactionsTempHID = @p0 "
                 + "AND a.FinAccCompleteCode = @p1", voucher, debit));
             form.Close();
@@ -389,7 +399,9 @@ namespace Dalvonor.Treasury.Tests.Jobs
 
         private static void Press(Control root, string button)
         {
-            ((Button)root.Controls.Find(button, true)[0]).PerformClick();
+            Button pressed = (Button)root.Controls.Find(button, true)[0];
+            pressed.Focus();
+            pressed.PerformClick();
             Application.DoEvents();
         }
 

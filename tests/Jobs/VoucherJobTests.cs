@@ -73,10 +73,14 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(3m, Scalar("SELECT i.FinTransactionsDQty FROM TreasuryTempDocItems i JOIN TreasuryTempDocs d ON d.TreasuryTempDocID = i.TreasuryTempDocID "
                 + "WHERE d.TreasuryTempDocDesc = @p0 AND i.FinTransactionsDQty IS NOT NULL", tag));
 
-            Assert.True(Cell(grid, 0, "TreasuryTempDocItemDebitPrice", "900"));
-            Assert.True(Cell(grid, 1, "TreasuryTempDocItemCreditPrice", "900"));
+            // Amounts typed with their group separators are read as numbers; one entered and left as it shows leaves view mode on.
+            Assert.True(Cell(grid, 0, "TreasuryTempDocItemDebitPrice", "1,200"));
+            Assert.True(Cell(grid, 1, "TreasuryTempDocItemCreditPrice", "1,200"));
             Assert.Empty(Run(vouchers.SaveChanges));
-            Assert.Equal("86-01-001:900:0:;86-01-002:0:900:861", Rows());
+            Assert.Equal("86-01-001:1200:0:;86-01-002:0:1200:861", Rows());
+            Assert.True(Cell(grid, 0, "TreasuryTempDocItemDebitPrice", "1,200"));
+            Assert.True(Cell(grid, 1, "FinTransactionsDDesc", "فروش"));
+            Assert.Equal(MGS.Infra.UI.EditModeStyle.View, vouchers.EditMode);
 
             Run(vouchers.Delete);
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));

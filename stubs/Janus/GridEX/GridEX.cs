@@ -807,7 +807,7 @@ namespace Janus.Windows.GridEX
         }
 
         // A new record of the data, made in the grid or by its owner, gets the columns' default values.
-        private void NewRowDefaults(object sender, DataTableNewRowEventArgs e)
+        protected internal virtual void NewRowDefaults(object sender, DataTableNewRowEventArgs e)
         {
             foreach (DataColumn dc in e.Row.Table.Columns)
             {
@@ -2019,6 +2019,14 @@ namespace Janus.Windows.GridEX
             view.Focus();
         }
 
+        // The record being edited, or started in the new-record row, is ended when the focus leaves the grid (a click on a
+        // button beside it), as Janus's UpdateOnLeave does.
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            UpdateData();
+        }
+
         protected override void OnContextMenuChanged(EventArgs e)
         {
             base.OnContextMenuChanged(e);
@@ -2204,6 +2212,18 @@ namespace Janus.Windows.GridEX
                 if (view != null && view.Parse(this, formattedValue, cellStyle, out value))
                 {
                     return value;
+                }
+                // A number is read with the group separators that its format shows ("300,000"; Mono's view refuses them).
+                // (the type is the data column's: a column made before the grid was bound holds any value)
+                DataRowView record = RowIndex < 0 ? null : DataGridView.Rows[RowIndex].DataBoundItem as DataRowView;
+                string member = OwningColumn == null ? "" : OwningColumn.DataPropertyName;
+                Type type = record != null && record.Row.Table.Columns.Contains(member) ? record.Row.Table.Columns[member].DataType : ValueType;
+                TypeCode code = type == null ? TypeCode.Empty : Type.GetTypeCode(type);
+                decimal number;
+                if (code >= TypeCode.SByte && code <= TypeCode.Decimal && formattedValue is string
+                    && decimal.TryParse((string)formattedValue, NumberStyles.Number, cellStyle.FormatProvider ?? CultureInfo.CurrentCulture, out number))
+                {
+                    return Convert.ChangeType(number, type, CultureInfo.InvariantCulture);
                 }
                 return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }

@@ -12,6 +12,7 @@ using Janus.Windows.GridEX;
 using MGS.Infra.Common.Utils;
 using MGS.Infra.Tiers;
 using MGS.Infra.Tiers.Interfaces;
+using MGS.Infra.UI.Utils;
 using MessageBox = MGS.Infra.UI.Messages.MessageBox;
 
 namespace MGS.Infra.UI.Controls.Ultra.Grid
@@ -376,6 +377,26 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
                 }
             }
             return true;
+        }
+
+        // A record started in the grid goes into the table with the values typed, as into a bind manager's table (a form may
+        // bind a copy of an entity table, whose columns keep their rules, as FinTempDocsInFinSystem does).
+        protected internal override void NewRowDefaults(object sender, DataTableNewRowEventArgs e)
+        {
+            BindManagerBase.Prepare(e.Row.Table);
+            base.NewRowDefaults(sender, e);
+        }
+
+        // A save stops when a typed text does not fit its column (the grid keeps it in its cell): the user is told which.
+        bool IGrid.UpdateData()
+        {
+            if (UpdateData())
+                return true;
+            UltraGridColumn column = view.IsCurrentCellInEditMode ? Column(view.CurrentCellAddress.X) : null;
+            if (column != null)
+                MessageBox.ShowMessage(string.Format("مقدار ستون «{0}» در ردیف {1} معتبر نیست.", column.Caption, view.CurrentCellAddress.Y + 1),
+                    "خطا", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return false;
         }
 
         // A text typed in a column with an input mask must fill the mask (e.g. "000": three digits).

@@ -746,6 +746,14 @@ namespace MGS.Infra.UI.Utils
             return row;
         }
 
+        protected override void Reject()
+        {
+            // A cell's edit still open (a text its column refused) ends unkept before the record it is on is dropped.
+            if (Ultra != null)
+                Ultra.Refetch();
+            base.Reject();
+        }
+
         protected override bool Collect()
         {
             // (false when a typed value does not fit its column: the grid keeps it in its cell)
