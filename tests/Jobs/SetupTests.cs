@@ -90,8 +90,12 @@ namespace Dalvonor.Treasury.Tests.Jobs
             UserActions.Cell(grid, grid.Row, "AccCenterCode", tag.Substring(1));
             // Enter in the row's last cell starts an empty row, which the save leaves out.
             DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            // A key pressed in the grid; the rows the grid shows for the stored project centres, with the new-record row.
+            void Key(Keys key) => typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { key });
+            int Shown() => Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FinAccCenters c JOIN FinAccCenterType t ON t.FinAccCenterTypeID = c.FinAccCenterTypeID "
+                + "WHERE t.FinAccCenterTypeDesc = 'پروژه'")) + 1;
             view.CurrentCell = view.Rows[grid.Row].Cells.Cast<DataGridViewCell>().Last(c => c.Visible);
-            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Enter });
+            Key(Keys.Enter);
             using (ShownMessages messages = new ShownMessages())
             {
                 SetupScreen.Press(bar, "btnOk");
@@ -103,12 +107,12 @@ namespace Dalvonor.Treasury.Tests.Jobs
             // lists the saved centres.
             SetupScreen.Press(bar, "btnEdit");
             view.CurrentCell = view.Rows[grid.RowCount - 1].Cells.Cast<DataGridViewCell>().Last(c => c.Visible);
-            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Enter });
+            Key(Keys.Enter);
             int added = grid.Row;
             UserActions.Cell(grid, added, "AccCenterCode", "7" + tag.Substring(2));
             UserActions.Cell(grid, added, "FinAccCenterPersianName", "دوم " + tag);
             for (int i = 0; i < 3; i++)
-                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Tab });
+                Key(Keys.Tab);
             using (ShownMessages messages = new ShownMessages())
             {
                 SetupScreen.Press(bar, "btnOk");
@@ -116,16 +120,14 @@ namespace Dalvonor.Treasury.Tests.Jobs
             }
             Assert.NotNull(Scalar("SELECT 1 FROM FinAccCenters WHERE FinAccCenterPersianName = @p0", "دوم " + tag));
             // the saved centres and the new-record row
-            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FinAccCenters c JOIN FinAccCenterType t ON t.FinAccCenterTypeID = c.FinAccCenterTypeID "
-                + "WHERE t.FinAccCenterTypeDesc = 'پروژه'")) + 1, view.Rows.Count);
+            Assert.Equal(Shown(), view.Rows.Count);
             // A centre typed in the next line is gone after انصراف, and a save after it does not write it.
             SetupScreen.Press(bar, "btnEdit");
             view.CurrentCell = view.Rows[grid.RowCount - 1].Cells.Cast<DataGridViewCell>().Last(c => c.Visible);
-            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { Keys.Enter });
+            Key(Keys.Enter);
             UserActions.Cell(grid, grid.Row, "FinAccCenterPersianName", "انصراف " + tag);
             SetupScreen.Press(bar, "btnCancel");
-            Assert.Equal(Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FinAccCenters c JOIN FinAccCenterType t ON t.FinAccCenterTypeID = c.FinAccCenterTypeID "
-                + "WHERE t.FinAccCenterTypeDesc = 'پروژه'")) + 1, view.Rows.Count);
+            Assert.Equal(Shown(), view.Rows.Count);
             SetupScreen.Press(bar, "btnEdit");
             SetupScreen.Press(bar, "btnOk");
             Assert.Null(Scalar("SELECT 1 FROM FinAccCenters WHERE FinAccCenterPersianName = @p0", "انصراف " + tag));
