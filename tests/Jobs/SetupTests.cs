@@ -121,11 +121,19 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.NotNull(Scalar("SELECT 1 FROM FinAccCenters WHERE FinAccCenterPersianName = @p0", "دوم " + tag));
             // the saved centres and the new-record row
             Assert.Equal(Shown(), view.Rows.Count);
-            // A centre typed in the next line is gone after انصراف, and a save after it does not write it.
+            // A centre typed in the next line with its code cell entered and left empty is refused; after انصراف it is gone, and
+            // a save after it does not write it.
             SetupScreen.Press(bar, "btnEdit");
             view.CurrentCell = view.Rows[grid.RowCount - 1].Cells.Cast<DataGridViewCell>().Last(c => c.Visible);
             Key(Keys.Enter);
+            UserActions.Cell(grid, grid.Row, "AccCenterCode", "");
             UserActions.Cell(grid, grid.Row, "FinAccCenterPersianName", "انصراف " + tag);
+            using (ShownMessages messages = new ShownMessages())
+            {
+                SetupScreen.Press(bar, "btnOk");
+                Assert.NotEmpty(messages.Texts);
+            }
+            Assert.Null(Scalar("SELECT 1 FROM FinAccCenters WHERE FinAccCenterPersianName = @p0", "انصراف " + tag));
             SetupScreen.Press(bar, "btnCancel");
             Assert.Equal(Shown(), view.Rows.Count);
             SetupScreen.Press(bar, "btnEdit");

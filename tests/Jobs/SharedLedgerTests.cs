@@ -174,6 +174,11 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 Assert.True(UserActions.Cell(rows, view.NewRowIndex - 1, "FinTransactionsTempDDesc", "adj"));
                 Assert.True(UserActions.Cell(rows, view.NewRowIndex - 1, typed[1], "10"));
             }
+            // "abc" as the pending row's amount: ثبت تغییرات shows the refusal and writes nothing, until the amount is typed again.
+            UserActions.Cell(rows, view.NewRowIndex - 1, "FinTransactionsTempDCreditPrice", "abc");
+            Assert.Equal(new[] { "مقدار ستون «بستانکار» در ردیف 4 معتبر نیست." }, Click(form, "btnSave"));
+            Assert.Equal(0L, QueryBFL.ExecuteScalar("SELECT COUNT(*) FROM FinTransactionsTempRow WHERE FinTransactionsTempHID = @p0 AND FinTransactionsTempDDesc = 'adj'", voucher));
+            UserActions.Cell(rows, view.NewRowIndex - 1, "FinTransactionsTempDCreditPrice", "10");
             Assert.Contains("تغییرات مورد نظر اعمال شد", Click(form, "btnSave"));
             Assert.Equal(4, rows.RowCount);
             Assert.Contains("عملیات مورد نظر با موفقیت انجام شد", Click(form, "btnRegister"));
@@ -400,8 +405,10 @@ namespace Dalvonor.Treasury.Tests.Jobs
         private static void Press(Control root, string button)
         {
             Button pressed = (Button)root.Controls.Find(button, true)[0];
+            // (a grid that refuses its typed text keeps the focus, and the click does not reach the button)
             pressed.Focus();
-            pressed.PerformClick();
+            if (pressed.Focused)
+                pressed.PerformClick();
             Application.DoEvents();
         }
 

@@ -73,7 +73,9 @@ namespace Dalvonor.Treasury.Tests.Jobs
                 else
                     view.EditingControl.Text = text;
                 view.NotifyCurrentCellDirty(true);
-                view.EndEdit();
+                // (text the cell refuses stays in it, as when the user clicks elsewhere)
+                if (view.CommitEdit(DataGridViewDataErrorContexts.Commit))
+                    view.EndEdit();
             }
             else
             {

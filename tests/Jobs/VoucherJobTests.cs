@@ -81,6 +81,17 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.True(Cell(grid, 0, "TreasuryTempDocItemDebitPrice", "1,200"));
             Assert.True(Cell(grid, 1, "FinTransactionsDDesc", "فروش"));
             Assert.Equal(MGS.Infra.UI.EditModeStyle.View, vouchers.EditMode);
+            // "xyz" as the amount of a row started in the new-record line stays in its cell, and no other row can be chosen;
+            // انصراف drops the row and leaves the voucher in view mode with its stored rows.
+            Run(vouchers.Edit);
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            Assert.True(Cell(grid, view.NewRowIndex, "FinTransactionsDDesc", "رد"));
+            Cell(grid, view.NewRowIndex - 1, "TreasuryTempDocItemDebitPrice", "xyz");
+            Assert.False(Cell(grid, 0, "FinTransactionsDDesc", "نقد"));
+            Button cancel = (Button)Field<Control>(form, "ultraNavigator").Controls.Find("btnCancel", true)[0];
+            Assert.Empty(Run(() => { cancel.Focus(); cancel.PerformClick(); }));
+            Assert.Equal(MGS.Infra.UI.EditModeStyle.View, vouchers.EditMode);
+            Assert.Equal(3, view.Rows.Count);
 
             Run(vouchers.Delete);
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));
@@ -223,16 +234,20 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Form form = ProgramStart.Open("mnuReceive");
             GridBindManager payments = Field<GridBindManager>(form, "gridBindManager");
             UltraGrid grid = Field<UltraGrid>(form, "gridPayment");
+            // A cheque's number and amount typed in the payment at this row (the amount first), with the other cells.
+            void Fill(int row, string number, string price)
+            {
+                Cell(grid, row, "DocPrice", price);
+                Cell(grid, row, "DocTypeId", "چک");
+                Cell(grid, row, "DocNo", number);
+                Cell(grid, row, "DocDate", MGS.Infra.Common.Utils.DateHelper.ToShortDateString(DateTime.Today));
+                Cell(grid, row, "CreateDate", MGS.Infra.Common.Utils.DateHelper.ToShortDateString(DateTime.Today));
+                Cell(grid, row, "DocSubject", "دریافت");
+                Cell(grid, row, "FinAccCompleteCode", "86-01-001");
+                Cell(grid, row, "AssignmentAccountId", "860001");
+            }
             Run(payments.AddNew);
-            int row = grid.Row;
-            Cell(grid, row, "DocTypeId", "چک");
-            Cell(grid, row, "DocNo", tag);
-            Cell(grid, row, "DocDate", MGS.Infra.Common.Utils.DateHelper.ToShortDateString(DateTime.Today));
-            Cell(grid, row, "CreateDate", MGS.Infra.Common.Utils.DateHelper.ToShortDateString(DateTime.Today));
-            Cell(grid, row, "DocSubject", "دریافت");
-            Cell(grid, row, "DocPrice", "4200");
-            Cell(grid, row, "FinAccCompleteCode", "86-01-001");
-            Cell(grid, row, "AssignmentAccountId", "860001");
+            Fill(grid.Row, tag, "4200");
             Assert.Empty(Run(payments.SaveChanges));
             grid.MoveTo(grid.RowCount - 1);
             Run(() => Click(form, "btnToTheFund"));
@@ -245,6 +260,15 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Equal(4200.0, items.Rows[0][1]);
             Assert.Equal(new object[] { "86-01-001", 0.0, 4200.0, 1, "چک " + tag + "  " + MGS.Infra.Common.Utils.DateHelper.ToShortDateString(DateTime.Today)
                 + " صندوق آزمون" }, items.Rows[1].ItemArray);
+            // A payment typed in the new-record line: its amount, refused at first, keeps the cell until it is typed again, and the
+            // save stores the payment with the period that the form gives a new record.
+            Run(payments.Edit);
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            Cell(grid, view.NewRowIndex, "DocPrice", "15x00");
+            Assert.False(Cell(grid, 0, "DocSubject", "دریافت"));
+            Fill(view.NewRowIndex - 1, tag + "b", "1500");
+            Assert.Empty(Run(payments.SaveChanges));
+            Assert.Equal(App.finAccSysInfo.CurrentFinPeriodID, Convert.ToInt64(Scalar("SELECT FinPeriodId FROM TreasuryPayment WHERE DocNo = @p0", tag + "b")));
             Run(form.Close);
         }
 

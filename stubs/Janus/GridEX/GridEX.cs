@@ -1159,7 +1159,7 @@ namespace Janus.Windows.GridEX
         {
             FinishCustomEdit(true);
             int position = Row;
-            if (view.IsCurrentCellInEditMode && !view.EndEdit())
+            if (!view.CommitOpenEdit(true) || view.IsCurrentCellInEditMode && !view.EndEdit())
             {
                 return false;
             }
@@ -2016,7 +2016,14 @@ namespace Janus.Windows.GridEX
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
-            view.Focus();
+            if (view.EditingControl != null)
+            {
+                view.EditingControl.Focus();
+            }
+            else
+            {
+                view.Focus();
+            }
         }
 
         // The record being edited, or started in the new-record row, is ended when the focus leaves the grid (a click on a
@@ -2081,6 +2088,37 @@ namespace Janus.Windows.GridEX
                 }
             }
 
+            // Text the current cell refuses keeps its edit, and the record it is in, as they are (Mono's EndEdit would end the
+            // record, started in the new-record row or edited, behind the grid's back).
+            internal bool CommitOpenEdit(bool focusEditor)
+            {
+                if (!IsCurrentCellInEditMode || CommitEdit(DataGridViewDataErrorContexts.Commit))
+                {
+                    return true;
+                }
+                if (focusEditor && EditingControl != null)
+                {
+                    EditingControl.Focus();
+                }
+                return false;
+            }
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                if (CommitOpenEdit(true))
+                {
+                    base.OnMouseDown(e);
+                }
+            }
+
+            protected override void OnLeave(EventArgs e)
+            {
+                if (CommitOpenEdit(false))
+                {
+                    base.OnLeave(e);
+                }
+            }
+
             internal bool Parse(DataGridViewCell cell, object formattedValue, DataGridViewCellStyle style, out object value)
             {
                 Type type = cell.OwningColumn != null && cell.OwningColumn.ValueType != null ? cell.OwningColumn.ValueType : cell.ValueType;
@@ -2120,7 +2158,7 @@ namespace Janus.Windows.GridEX
                     if ((keyData & (Keys.Control | Keys.Alt)) == 0 && NextCellOnEnter)
                     {
                         Point cell = CurrentCellAddress;
-                        if (IsCurrentCellInEditMode && !EndEdit())
+                        if (!CommitOpenEdit(true) || IsCurrentCellInEditMode && !EndEdit())
                         {
                             return true;
                         }
@@ -2171,7 +2209,7 @@ namespace Janus.Windows.GridEX
                 {
                     CurrentCellChangingEventArgs e = new CurrentCellChangingEventArgs();
                     owner.OnCurrentCellChanging(e);
-                    if (e.Cancel)
+                    if (e.Cancel || !CommitOpenEdit(true))
                     {
                         return false;
                     }
@@ -2213,9 +2251,14 @@ namespace Janus.Windows.GridEX
                 {
                     return value;
                 }
+                DataRowView record = RowIndex < 0 ? null : DataGridView.Rows[RowIndex].DataBoundItem as DataRowView;
+                // An empty text is the data's null, as a bound grid gives it.
+                if (record != null && "".Equals(formattedValue))
+                {
+                    return DBNull.Value;
+                }
                 // A number is read with the group separators that its format shows ("300,000"; Mono's view refuses them).
                 // (the type is the data column's: a column made before the grid was bound holds any value)
-                DataRowView record = RowIndex < 0 ? null : DataGridView.Rows[RowIndex].DataBoundItem as DataRowView;
                 string member = OwningColumn == null ? "" : OwningColumn.DataPropertyName;
                 Type type = record != null && record.Row.Table.Columns.Contains(member) ? record.Row.Table.Columns[member].DataType : ValueType;
                 TypeCode code = type == null ? TypeCode.Empty : Type.GetTypeCode(type);

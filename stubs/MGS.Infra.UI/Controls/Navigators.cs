@@ -43,6 +43,9 @@ namespace MGS.Infra.UI.Controls
             ok = Add("btnOk", "ذخیره", m => m.SaveChanges());
             cancel = Add("btnCancel", "انصراف", m => m.RejectChanges());
             RightToLeft = RightToLeft.Yes;
+            // (its buttons leave the grids' checks to the bind manager, which collects their edits: انصراف drops a refused one)
+            CausesValidation = false;
+            buttons.ForEach(b => b.CausesValidation = false);
             Size = new Size(300, 28);
             UpdateButtons();
         }

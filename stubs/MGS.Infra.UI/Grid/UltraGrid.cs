@@ -399,6 +399,18 @@ namespace MGS.Infra.UI.Controls.Ultra.Grid
             return false;
         }
 
+        // A text the current cell refuses keeps the focus in its cell (given back after the message), and a button clicked
+        // meanwhile does not run.
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (!e.Cancel && EditMode == EditMode.EditOn && !((IGrid)this).UpdateData())
+            {
+                e.Cancel = true;
+                BeginInvoke((Action)(() => Focus()));
+            }
+        }
+
         // A text typed in a column with an input mask must fill the mask (e.g. "000": three digits).
         private static bool FillsMask(string inputMask, object value)
         {
