@@ -507,7 +507,10 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 					break;
 				case "SEARCHDESCTAB":
                     if (gridCodes.SelectedItems.Count <= 0)
+                    {
+                        DialogResult = DialogResult.None;
                         return;
+                    }
                     SelectThisGridRow(gridCodes.SelectedItems[0].GetRow().Cells["IDKEY"].Value);
 					break;
 			}
@@ -660,6 +663,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
             switch (e.KeyCode)
             {
                 case System.Windows.Forms.Keys.Enter:
+                    if (accCode == null)
+                        return;
                     CloseForm(accCode);
                     break;
                 case System.Windows.Forms.Keys.F8:
