@@ -122,6 +122,11 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 				FinAccDataRow = dt.Rows[0];
 				this.finID = Convert.ToInt64(dt.Rows[0][FinAccCodesTableBase.FinAccID.ColumnName]);
 			}
+			else
+			{
+				finAccDataRow = null;
+				this.finID = -1;
+			}
 			//Revision7
 			System.EventArgs e = new System.EventArgs();
 			OnFinAccChange(e);
