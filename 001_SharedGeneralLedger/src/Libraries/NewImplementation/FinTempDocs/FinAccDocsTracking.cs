@@ -166,6 +166,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
 		private void grdHeader_SelectionChanged(object sender, System.EventArgs e)
 		{
 			decimal FinEntityID = GeneralModules.ConvertObjectToDecimal(cmbFinEntities.SelectedValue);
+			if (_HashDocIDFields[FinEntityID] == null)
+				return;
 			if (grdHeader.Columns.ThisKeyPosition(_HashDocIDFields[FinEntityID].ToString()) >= 0)
 			{
 
