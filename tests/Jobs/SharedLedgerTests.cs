@@ -255,6 +255,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.Contains("سیستم در انتقال انواع مرکز >نوع مرکز NULL < دچار مشکل شد", shown);
             Assert.True(import.FindForm().Visible);
             Assert.Equal(0L, QueryBFL.ExecuteScalar("SELECT COUNT(*) FROM FinAccCenterType WHERE FinAccCenterTypeDesc LIKE @p0", name + "%"));
+            // Nor is the first record's match logged.
+            Assert.Equal(0L, QueryBFL.ExecuteScalar("SELECT COUNT(*) FROM Transfer_Logs WHERE Transfer_BranchID = @p0 AND Transfer_SysTableName = @p1", there, name));
         }
 
         [Fact]

@@ -205,13 +205,13 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
             {
                 if (MustAddLog(_DtSysTables, tableName))
                 {
-                    string query = string.Format("SELECT {0} FROM {1} WHERE {2}={3} AND {4}='{5}' AND {6}='{7}' AND {8}={9} Order By {10} Desc"
+                    string query = string.Format("SELECT {0} FROM {1} WHERE {2}={3} AND {4}='{5}' AND {6}='{7}' AND {8}='{9}' Order By {10} Desc"
                                             , ImportExportCommon.Transfer_LogsColumns.Transfer_LogPkMatchID.ToString()
                                             , ImportExportCommon.TableNames.Transfer_Logs.ToString()
                                             , ImportExportCommon.Transfer_LogsColumns.Transfer_BranchID.ToString(), BranchID
                                             , ImportExportCommon.Transfer_LogsColumns.Transfer_SysTableSystem.ToString(), SysName.Replace("'", "''")
                                             , ImportExportCommon.Transfer_LogsColumns.Transfer_SysTableName.ToString(), tableName.Replace("'", "''")
-                                            , ImportExportCommon.Transfer_LogsColumns.Transfer_LogPkID.ToString(), oldValue
+                                            , ImportExportCommon.Transfer_LogsColumns.Transfer_LogPkID.ToString(), (oldValue ?? String.Empty).Replace("'", "''")
                                             , ImportExportCommon.Transfer_LogsColumns.Transfer_LogDateTime);
 
                     newValue = GeneralModules.ConvertObjectToString((object)ImportExportCommon.ExecuteQueryScalar(ConnString, query));
@@ -250,14 +250,15 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 
             if (MustAddLog(_DtSysTables, tableName))
             {
-                string values = string.Format("'{0}', '{1}', {2}, {3}, CAST({4} AS NUMERIC), {5}, N'{6}', '{7}'"
-                                    , SysName.Replace("'", "''"), tableName.Replace("'", "''"), (short)2, BranchID, oldValue, newValue
+                string values = string.Format("'{0}', '{1}', {2}, {3}, CAST('{4}' AS NUMERIC), {5}, N'{6}', '{7}'"
+                                    , SysName.Replace("'", "''"), tableName.Replace("'", "''"), (short)2, BranchID, (oldValue ?? String.Empty).Replace("'", "''"), String.IsNullOrEmpty(newValue) ? "NULL" : "'" + newValue.Replace("'", "''") + "'"
                                     , (UserDesc ?? String.Empty).Replace("'", "''"), DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
 
                 string query = string.Format("INSERT INTO {0} VALUES ({1})"
                                     , ImportExportCommon.TableNames.Transfer_Logs.ToString(), values);
 
-                ImportExportCommon.ExecuteQueryScalar(ConnString, query);
+                using (SqlCommand logCommand = new SqlCommand(query, _ImportConnection, _ImportTransaction))
+                    logCommand.ExecuteNonQuery();
             }
         }
 
@@ -419,6 +420,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 
             if (AfterInitParam != null)
                 AfterInitParam(error, queryType, tableName, fieldName, ref ret);
+            else if (error != null)
+                throw error;
 
             return ret;
         }
@@ -454,7 +457,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
                     }
                     else
                     {
-                        query = query.Replace(mParams[i], fieldValue);
+                        query = query.Replace(mParams[i], fieldValue.Replace("'", "''"));
                     }
                 }
                 else
