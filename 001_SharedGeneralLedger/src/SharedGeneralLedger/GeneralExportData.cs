@@ -107,8 +107,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 
         private DataTable FetchData(string tableName, string viewName, string where, string orderBy)
         {
-            where = where.Replace("@Param_StartDate@", string.Format("'{0}'", dttFrom.GregorianValue.ToShortDateString()));
-            where = where.Replace("@Param_EndDate@", string.Format("'{0}'", dttTo.GregorianValue.ToShortDateString()));
+            where = where.Replace("@Param_StartDate@", string.Format("'{0}'", ReadOnUi(() => dttFrom.GregorianValue).ToShortDateString()));
+            where = where.Replace("@Param_EndDate@", string.Format("'{0}'", ReadOnUi(() => dttTo.GregorianValue).ToShortDateString()));
 
             string strSelectQuery = string.Format("SELECT * FROM {0} {1}", viewName, where);
             if (!string.IsNullOrEmpty(orderBy))
@@ -117,13 +117,18 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
             if (MustAddLog(_DtSysTables, tableName))
             {
                 string afterInexColValues = string.Format("'{0}', '{1}', {2}, {3}, CAST({4} AS NUMERIC), {5}, N'{6}', '{7}'",
-                    this.SysName, tableName, (short)ImportExportCommon.LogStatus.ToDestination, this.DestinationBranchID, GetTablePkColumnName(_DtSysTables, tableName),
+                    this.SysName, tableName, (short)ImportExportCommon.LogStatus.ToDestination, ReadOnUi(() => this.DestinationBranchID), GetTablePkColumnName(_DtSysTables, tableName),
                     "NULL", (this.UserDesc ?? string.Empty).Replace("'", "''"), DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
                 strSelectQuery += string.Format("; INSERT INTO {0} SELECT {1} FROM {2} {3}", ImportExportCommon.TableNames.Transfer_Logs.ToString(), afterInexColValues, viewName, where);
             }
 
             DataTable dt = Dalvonor.QUARERIO.SharedGeneralLedger.ImportExport.ImportExportCommon.FetchDataFromDB(this.ConnString, strSelectQuery, tableName);
             return dt;
+        }
+
+        private T ReadOnUi<T>(Func<T> read)
+        {
+            return this.InvokeRequired ? (T)this.Invoke(read) : read();
         }
 
         private DataTable FetchDetailsData(string headerTableName, GridEXRow row)
@@ -446,6 +451,14 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.backgroundWorker1.DoWork -= new DoWorkEventHandler(backgroundWorker1_DoWork);
+            if (e.Error != null)
+            {
+                _CurrentTableIndex = -1;
+                picWait.Visible = false;
+                lblStatus.Visible = false;
+                MessageBox.ShowMessage(e.Error.Message);
+                return;
+            }
             _CurrentTableIndex++;
             timer1.Enabled = true;
         }
