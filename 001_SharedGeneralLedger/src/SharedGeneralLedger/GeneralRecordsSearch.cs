@@ -309,7 +309,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 
 		private void ChangeSearchBy()
 		{
-			if (cmbSearchBy.SelectedIndex == 0)
+			if (cmbSearchBy.SelectedIndex == 0 && cmbSearchBy.Items.Count > 1)
 				cmbSearchBy.SelectedIndex = 1;
 			else
 				cmbSearchBy.SelectedIndex = 0;
@@ -341,7 +341,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 						&& gridCodes.GetRow(rowCount).Cells["CheckBoxColumn"].Value != System.DBNull.Value)
 					{
 						if (Convert.ToBoolean(gridCodes.GetRow(rowCount).Cells["CheckBoxColumn"].Value))
-							checkedBoxIDs.Add(gridCodes.GetRow(rowCount).Cells["IDKEY"].Value);
+							checkedBoxIDs.Add(gridCodes.GetRow(rowCount).Cells[idItem].Value);
 					}
 				}
 			}
@@ -355,8 +355,9 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 			{
 				for (int rowCount = 0; rowCount < gridCodes.RowCount; rowCount++)
 				{
-					if (Convert.ToBoolean(gridCodes.GetRow(rowCount).Cells["CheckBoxColumn"].Value))
-						allIDs.Add(gridCodes.GetRow(rowCount).Cells["IDKEY"].Value);
+					if (gridCodes.GetRow(rowCount).Cells["CheckBoxColumn"].Value != System.DBNull.Value
+						&& Convert.ToBoolean(gridCodes.GetRow(rowCount).Cells["CheckBoxColumn"].Value))
+						allIDs.Add(gridCodes.GetRow(rowCount).Cells[idItem].Value);
 				}
 			}
 			return allIDs;
