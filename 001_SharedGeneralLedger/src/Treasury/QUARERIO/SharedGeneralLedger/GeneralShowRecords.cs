@@ -200,12 +200,9 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 		{
 			ArrayList Ids = new ArrayList();
 
-			for (int i = 0; i < grdRecords.RowCount; i++)
+			foreach (DataRow dataRow in grdRecords.GetDataSource().Rows)
 			{
-				if	(grdRecords.GetRow(i).RowType == Janus.Windows.GridEX.RowType.Record)
-				{
-					Ids.Add(grdRecords.GetRow(i).Cells[IdDataMember].Value);
-				}
+				Ids.Add(dataRow[IdDataMember]);
 			}
 
 			return Ids;
@@ -217,7 +214,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 
 			if	(grdRecords.Row >= 0 &&	grdRecords.GetRow().RowType == Janus.Windows.GridEX.RowType.Record)
 			{
-				DtbRecords.Rows.RemoveAt(grdRecords.Row);
+				DtbRecords.Rows.Remove(DtbRecords.Rows.Find(grdRecords.GetRow().Cells[IdDataMember].Value));
 			}
 			grdRecords.SetDataSource(DtbRecords);
 
