@@ -157,11 +157,14 @@ namespace Dalvonor.Treasury.Tests.Jobs
         [Fact]
         public void OtherSystemsVoucherIsRegisteredInTheLedger()
         {
-            long voucher = TempVoucher(75);
+            long earlier = TempVoucher(5), voucher = TempVoucher(75);
+            Sql("UPDATE FinTransactionsTempH SET FinTransactionsTempHDate = FinTransactionsTempHDate - interval '1 day' WHERE FinTransactionsTempHID = @p0", earlier);
             Sql("UPDATE FinTransactionsTempRow SET FinAccCode = '' WHERE FinTransactionsTempHID = @p0 AND FinTransactionsTempDRow = 1", voucher);
             Form form = ProgramStart.Open("mnuTransactionOtherSystems");
             Click(form, "btnShow");
             UltraGrid vouchers = (UltraGrid)form.Controls.Find("grdHeader", true)[0];
+            // The list sorted newest first, as by a click on its header: the changes are saved to the voucher chosen.
+            vouchers.RootTable.SortKeys.Add(new GridEXSortKey(vouchers.RootTable.Columns["FinTransactionsTempHID"], Janus.Windows.GridEX.SortOrder.Descending));
             vouchers.Row = vouchers.GetRows().ToList().FindIndex(r => Convert.ToInt64(r.Cells["FinTransactionsTempHID"].Value) == voucher);
             UltraGrid rows = (UltraGrid)form.Controls.Find("grdDetails", true)[0];
             Assert.True(UserActions.Cell(rows, 0, "FinAccCode", debit));

@@ -535,7 +535,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (grdHeader.GetRow().RowType == RowType.Record)
+            if (grdHeader.GetRow() != null && grdHeader.GetRow().RowType == RowType.Record)
             {
                 if (this.grdHeader.Row >= 0)
                 {
@@ -551,7 +551,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
                         }
                     }
                     FinTransactionsTempHBFL finTemp = new FinTransactionsTempHBFL();
-                    if (finTemp.SaveChanges(this.grdHeader.GetDataSource().Rows[this.grdHeader.Row], changes))
+                    if (finTemp.SaveChanges(((DataRowView)this.grdHeader.GetRow().DataRow).Row, changes))
                     {
                         grdHeader_SelectionChanged(this.grdDetails, EventArgs.Empty);
                         MessageBox.ShowMessage("تغییرات مورد نظر اعمال شد");
