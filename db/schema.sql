@@ -679,11 +679,6 @@ CREATE TABLE Transfer_Logs (
     PRIMARY KEY (Transfer_LogID)
 );
 
--- SQL Server's ISNULL, as the shared ledger's SQL calls it: the value, or the fallback when it is null.
-CREATE FUNCTION isnull(value anycompatible, fallback anycompatible) RETURNS anycompatible AS $$
-    SELECT coalesce(value, fallback)
-$$ LANGUAGE sql IMMUTABLE;
-
 -- Groups an entity's temporary documents (FinTempDocs and their items) into temporary vouchers (FinTransactionsTempH
 -- and FinTransactionsTempRow), as FinTempDocsManager registers them: the ungrouped documents whose IDs
 -- "paramFinTempDocIDs" lists (comma-separated; when empty, those of the date range). With "paramUseDefaultGrouping" the

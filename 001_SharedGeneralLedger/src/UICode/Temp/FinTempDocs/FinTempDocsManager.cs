@@ -230,7 +230,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
                                                                                     );
             }
 
-            string selectQuery = string.Format("SELECT {0}, (CAST(ISNULL({2}, 0) AS int) <> 0) AS {3} FROM {1} ",
+            string selectQuery = string.Format("SELECT {0}, (CAST(COALESCE({2}, 0) AS int) <> 0) AS {3} FROM {1} ",
                                                  columsList
                                                 , fromList
                                                 , FinTempDocsColumns.FinTransactionsTempHID.ToString()
