@@ -85,6 +85,16 @@ namespace Dalvonor.Treasury.BizFacadeLayer
             using (NpgsqlTransaction transaction = connection.BeginTransaction())
             {
                 FinTransactionsHBFL.LockLedger(connection, transaction);
+                long[] registered = (long[])Command(connection, transaction, "SELECT COALESCE(array_agg(t.FinTransactionsTempHID::bigint), '{}') FROM "
+                    + "(SELECT FinTransactionsTempHID, FinTransactionsHID FROM FinTransactionsTempH WHERE FinTransactionsTempHID = ANY(@p0) FOR UPDATE) t "
+                    + "WHERE t.FinTransactionsHID IS NOT NULL", ids).ExecuteScalar();
+                if (registered.Length > 0)
+                {
+                    foreach (long registeredId in registered)
+                        errors.Rows.Add(Convert.ToString(registeredId), "", "", "", "از روی این سند ، سند حسابداری صادر شده است");
+                    errorMessage = "کدسرفصلها یا مراکز هزینه در سیستم یافت نشد";
+                    return errors;
+                }
                 foreach (DataRow header in headers.Rows)
                 {
                     object tempId = header[FinTransactionsTempHTableBase.FinTransactionsTempHID.ColumnName];
