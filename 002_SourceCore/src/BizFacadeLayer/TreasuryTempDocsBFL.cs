@@ -136,9 +136,21 @@ namespace Dalvonor.Treasury.BizFacadeLayer
                 row[periodColumn] = FinTransactionsHBFL.PeriodOfDate(connection, transaction, Convert.ToDateTime(row[TreasuryTempDocsTableBase.TreasuryTempDocDate.ColumnName]));
             long number;
             if (!long.TryParse(Convert.ToString(row[numberColumn]).Trim(), out number) || number <= 0)
-                row[numberColumn] = Convert.ToString(FinTransactionsHBFL.Scalar(connection, transaction, "SELECT COALESCE(MAX(CASE WHEN TreasuryTempDocNo ~ '^ *[0-9]+ *$' "
-                    + "THEN trim(TreasuryTempDocNo)::bigint END), 0) + 1 FROM TreasuryTempDocs WHERE FinPeriodId = @p0", Convert.ToDouble(row[periodColumn])));
+                row[numberColumn] = Convert.ToString(Math.Max(Convert.ToInt64(FinTransactionsHBFL.Scalar(connection, transaction, "SELECT COALESCE(MAX(CASE WHEN TreasuryTempDocNo ~ '^ *[0-9]+ *$' "
+                    + "THEN trim(TreasuryTempDocNo)::bigint END), 0) + 1 FROM TreasuryTempDocs WHERE FinPeriodId = @p0", Convert.ToDouble(row[periodColumn]))),
+                    NextInTable(row, periodColumn, numberColumn)));
             row[TreasuryTempDocsTableBase.FinTempDocID.ColumnName] = DBNull.Value;
+        }
+
+        // The number after those of the other new documents of the same period in the table (1 without any).
+        private static long NextInTable(DataRow row, string periodColumn, string numberColumn)
+        {
+            long next = 1, number;
+            foreach (DataRow other in row.Table.Rows)
+                if (other != row && other.RowState == DataRowState.Added && Convert.ToString(other[periodColumn]) == Convert.ToString(row[periodColumn])
+                    && long.TryParse(Convert.ToString(other[numberColumn]).Trim(), out number) && number >= next)
+                    next = number + 1;
+            return next;
         }
 
         // Gives the changed rows of a document their defaults (kind 0 for a row entered by hand, no amount as 0); whether any changed.
