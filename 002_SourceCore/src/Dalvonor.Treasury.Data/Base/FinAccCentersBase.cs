@@ -158,7 +158,7 @@ namespace Dalvonor.Treasury.Data.Base
 			{
 				get
 				{
-					return (bool)this[FinAccCentersTableBase.FinAccCenterIsBlock.ColumnName];
+					return (this[FinAccCentersTableBase.FinAccCenterIsBlock.ColumnName] as bool?) ?? false;
 				}
 				set
 				{
