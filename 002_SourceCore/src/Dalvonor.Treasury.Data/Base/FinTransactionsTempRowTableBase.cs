@@ -241,7 +241,8 @@ namespace Dalvonor.Treasury.Data.Base
 			{
 				get
 				{ 
-					return (decimal)this[FinTransactionsTempRowTableBase.FinTransactionsTempDQty.ColumnName];
+					object qty = this[FinTransactionsTempRowTableBase.FinTransactionsTempDQty.ColumnName];
+					return qty is DBNull ? default(decimal) : (decimal)qty;
 				}
 				set
 				{
