@@ -372,6 +372,7 @@ namespace Dalvonor.Treasury.UI
             string selectedFullPath;
 
             FinAccEventArgs args = new FinAccEventArgs();
+            if (this.tvwFinAccCodes.SelectedNode == null) return string.Empty;
             args = (FinAccEventArgs)this.tvwFinAccCodes.SelectedNode.Tag;
             if (args == null) return string.Empty;
             selectedFullPath = this.tvwFinAccCodes.SelectedNode.FullPath.Replace(tvwFinAccCodes.Nodes[0].Text, args.FinAccRow[Dalvonor.Treasury.Data.Base.FinAccCodesTableBase.FinAccCompleteCode.ColumnName].ToString());
@@ -511,10 +512,10 @@ namespace Dalvonor.Treasury.UI
                 nextIneernode = new TreeNode();
 
                 nextIneernode = GetNextIneerNode(anode, direction);
-                if (nextIneernode == null) SearchJobEnd = true;
+                SearchJobEnd = nextIneernode == null;
                 while (nextIneernode != null)
                 {
-                    anode = SearchOnTree(SearchString, nextIneernode, WholeTextSearch, direction, out SearchJobEnd);
+                    anode = MatchNode(SearchString, nextIneernode, WholeTextSearch);
                     if (anode != null)
                     {
                         SearchJobEnd = false;
@@ -528,6 +529,19 @@ namespace Dalvonor.Treasury.UI
                 SearchJobEnd = true;
                 return null;
             }
+        }
+        private TreeNode MatchNode(string SearchString, TreeNode node, bool WholeTextSearch)
+        {
+            LoadNodeInfoDirect(node);
+            DataRow row = (node == RootNode) ? null : ((FinAccEventArgs)node.Tag).FinAccRow;
+            if (row == null) return null;
+            string code = row[Dalvonor.Treasury.Data.Base.FinAccCodesTableBase.FinAccCompleteCode.ColumnName].ToString();
+            string name = row[Dalvonor.Treasury.Data.Base.FinAccCodesTableBase.FinAccPersianName.ColumnName].ToString();
+            bool found = WholeTextSearch ? (code == SearchString || name == SearchString)
+                                         : (code.IndexOf(SearchString) != -1 || name.IndexOf(SearchString) != -1);
+            if (!found) return null;
+            tvwFinAccCodes.SelectedNode = node;
+            return node;
         }
         #region Search MemberFunctions
         public TreeNode GetNextIneerNode(TreeNode thisNode, FrmQuickSearch.Direct direction)
