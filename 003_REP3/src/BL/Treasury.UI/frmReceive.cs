@@ -45,9 +45,9 @@ namespace Dalvonor.Treasury.UI
 
             if ((gridBindManager.EditMode == EditModeStyle.EditorDetailLevel ||
                 gridBindManager.EditMode == EditModeStyle.Editor)
-                && (gridDocs.GetRow().Position > 0))
+                && (gridDocs.GetRow().Position >= 0))
             {
-                if (gridDocs.Row > 0)
+                if (gridDocs.Row >= 0)
                 {
                     object currentValue = gridDocs.GetValue(colIndex);
                     if (gridDocs.GetRow(gridDocs.Row).Cells[colIndex].Column.Key == "FinAccCodeBank" ||
