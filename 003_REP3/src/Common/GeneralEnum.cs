@@ -62,7 +62,8 @@ namespace Dalvonor.Treasury.UI.Common
 			    Result.Add(GeneralEnum.TreasuryOprationType.ReturnBank, "برگشت از بانک");
 			    Result.Add(GeneralEnum.TreasuryOprationType.ReturnCustomer, "برگشت مشتری");
 			    Result.Add(GeneralEnum.TreasuryOprationType.FinishPass, "وصولی بانک");
-			    return Result[DocType];
+			    string Label;
+			    return Result.TryGetValue(DocType, out Label) ? Label : DocType.ToString();
 		
 		    }
 	}
