@@ -478,7 +478,7 @@ namespace Dalvonor.Treasury.UI
                     if (row.Cells["FinAccCodeInfo"].Value == null ||
                         row.Cells["FinAccCodeInfo"].Value == DBNull.Value)
                     {
-                        txtBudget.TextWithMask = e.Value.ToString();
+                        txtBudget.TextWithMask = Convert.ToString(e.Value);
                     }
                     else
                     {
@@ -521,8 +521,6 @@ namespace Dalvonor.Treasury.UI
 
                 if (txtBudget.FinAccItem != null && txtBudget.FinAccItem.FinAccDataRow != null)
                 {
-                    e.Row.Cells["FinAccCodeInfo"].Value = txtBudget.FinAccItem.FinAccDataRow;
-
                     #region finAcc last level & block
                     if (!txtBudget.FinAccItem.IsLastLevel(Convert.ToInt64(txtBudget.FinAccItem.FinAccDataRow[FinAccCodesTable.FinAccID.ColumnName])))
                     {
@@ -536,6 +534,9 @@ namespace Dalvonor.Treasury.UI
                     }
 
                     #endregion
+                    if (e.CancelUpdate)
+                        return;
+                    e.Row.Cells["FinAccCodeInfo"].Value = txtBudget.FinAccItem.FinAccDataRow;
                     switch (e.Column.Key)
                     {
                         case "FinAccCodeBank":
