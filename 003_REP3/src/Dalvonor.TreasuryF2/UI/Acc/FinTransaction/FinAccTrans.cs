@@ -168,14 +168,24 @@ namespace Dalvonor.Treasury.UI
             GridEXRow CurrentRow;
             GridEXRow PrevRow;
             PrevRow = gridRows.GetRow(StartRow);
+            object[] PrevValues = GetRowValues(PrevRow);
             for (int row = StartRow; row < Count; row++)
             {
                 gridRows.MoveNext();
                 CurrentRow = gridRows.GetRow();
+                object[] CurrValues = GetRowValues(CurrentRow);
                 for (int col = 0; col < PrevRow.Cells.Count - 1; col++)
-                    gridRows.SetValue(col, PrevRow.Cells[col].Value);
+                    gridRows.SetValue(col, PrevValues[col]);
                 PrevRow = CurrentRow;
+                PrevValues = CurrValues;
             }
+        }
+        private static object[] GetRowValues(GridEXRow row)
+        {
+            object[] values = new object[row.Cells.Count];
+            for (int col = 0; col < values.Length; col++)
+                values[col] = row.Cells[col].Value;
+            return values;
         }
         public void GotoTransactionByFrmGoto(FrmQuickSearch.FindEventArgs e)
         {
