@@ -229,6 +229,7 @@ namespace Dalvonor.Treasury.UI
             catch
             {
                 MessageBox.ShowMessage("سیستم قادر به انتقال فایل ، روی سرور نیست\nلطفا از درست بودن تنظیمات برنامه ، مطمئن شوید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                _BackgroundWorkerExecuteStatus = BackgroundWorkerExecuteStatus.Error;
                 return;
             }
 
@@ -272,7 +273,9 @@ namespace Dalvonor.Treasury.UI
             SetUI(false);
             backgroundWorker1.DoWork -= new System.ComponentModel.DoWorkEventHandler(backgroundWorker1_DoWork);
 
-            if (_BackgroundWorkerExecuteStatus == BackgroundWorkerExecuteStatus.Success)
+            if (e.Error != null)
+                MessageBox.ShowMessage(e.Error.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else if (_BackgroundWorkerExecuteStatus == BackgroundWorkerExecuteStatus.Success)
                 MessageBox.ShowMessage("عملیات انتقال اسناد ، با موفقیت انجام شد", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
