@@ -38,7 +38,8 @@ namespace Dalvonor.Treasury.UI
             }
             else
             {
-                if (Convert.ToBoolean(accCode[FinAccCodesTableBase.FinAccHaveDocument.ColumnName]))
+                if (accCode[FinAccCodesTableBase.FinAccHaveDocument.ColumnName] != DBNull.Value
+                    && Convert.ToBoolean(accCode[FinAccCodesTableBase.FinAccHaveDocument.ColumnName]))
                 {
                     if (gridRows.Columns.ThisKeyPosition("DocNo") >= 0)
                         gridRows.Columns.GetColumnInPosition(gridRows.Columns.ThisKeyPosition("DocNo")).Selectable = true;
@@ -400,7 +401,8 @@ namespace Dalvonor.Treasury.UI
                         );
                     if (dtSumBeforeThisRow.Rows.Count > 0
                         && dtSumBeforeThisRow.Rows[0]["SumDebitPriceBeforeThisRow"] != DBNull.Value
-                        && gr.Cells["TreasuryTempDocItemDebitPrice"] != null)
+                        && gr.Cells["TreasuryTempDocItemDebitPrice"] != null
+                        && gr.Cells["TreasuryTempDocItemDebitPrice"].Value != DBNull.Value)
                     {
                         if (Convert.ToSingle(dtSumBeforeThisRow.Rows[0]["SumDebitPriceBeforeThisRow"])
                             + Convert.ToSingle(gr.Cells["TreasuryTempDocItemDebitPrice"].Value) > Convert.ToSingle(FinAccInfo[FinAccCodesTableBase.FinAccDebitLimit.ColumnName]))
@@ -430,7 +432,8 @@ namespace Dalvonor.Treasury.UI
                         );
                     if (dtSumBeforeThisRow.Rows.Count > 0
                         && dtSumBeforeThisRow.Rows[0]["SumCreditPriceBeforeThisRow"] != DBNull.Value
-                        && gr.Cells["TreasuryTempDocItemCreditPrice"] != null)
+                        && gr.Cells["TreasuryTempDocItemCreditPrice"] != null
+                        && gr.Cells["TreasuryTempDocItemCreditPrice"].Value != DBNull.Value)
                     {
                         if (Convert.ToSingle(dtSumBeforeThisRow.Rows[0]["SumCreditPriceBeforeThisRow"])
                             + Convert.ToSingle(gr.Cells["TreasuryTempDocItemCreditPrice"].Value) > Convert.ToSingle(FinAccInfo[FinAccCodesTableBase.FinAccCreditLimit.ColumnName]))
