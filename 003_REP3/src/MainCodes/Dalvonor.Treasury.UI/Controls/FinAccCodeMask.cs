@@ -391,6 +391,8 @@ namespace Dalvonor.Treasury.UI.Controls
 
         private void TrimText()
         {
+            if (this.maskedEditBox.Text.Replace("-", "").Trim() == "")
+                return;
             string[] textMaskParts = this.maskedEditBox.Text.Split(new char[] { '-' });
             string[] maskParts = this.maskedEditBox.Mask.Split(new char[] { '-' });
 
