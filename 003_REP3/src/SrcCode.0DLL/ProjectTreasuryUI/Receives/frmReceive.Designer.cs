@@ -174,13 +174,13 @@ namespace Dalvonor.Treasury.UI
         private void SetEditableCols(string strCompleteCode, MGS.Infra.UI.Controls.Ultra.Grid.UltraGrid grid)
         {
 
-            if (gridPayment.Row < 0)
+            if (grid.Row < 0)
                 return;
 
             FinAccCodesBFL finAccCodeBFL = new FinAccCodesBFL();
             DataRow dataRow = null;
             // Get current row
-            Janus.Windows.GridEX.GridEXRow row = grid.GetRow(gridPayment.Row);
+            Janus.Windows.GridEX.GridEXRow row = grid.GetRow(grid.Row);
 
             dataRow = finAccCodeBFL.GetFinAccInfoByCompleteCode(strCompleteCode);
             if (dataRow != null)
@@ -215,7 +215,7 @@ namespace Dalvonor.Treasury.UI
                         {
                             if (gridDocs.Row > 0)
                             {
-                                object val = gridPayment.GetRow(gridDocs.Row - 1).Cells[colIndex].Value;
+                                object val = gridDocs.GetRow(gridDocs.Row - 1).Cells[gridDocs.CurrentColumn.Index].Value;
                                 ((Dalvonor.Treasury.UI.Controls.FinAccCodeMask)sender).TextWithMask = val.ToString();
                             }
                         }
@@ -286,8 +286,6 @@ namespace Dalvonor.Treasury.UI
                 fm = (Dalvonor.Treasury.UI.Controls.FinAccCodeMask)e.EditControl;
                 if (fm.FinAccItem != null && fm.FinAccItem.FinAccDataRow != null)
                 {
-                    e.Row.Cells["FinAccCodeInfo"].Value = fm.FinAccItem.FinAccDataRow;
-
                     //--------------------validations----------------------
                     //چک کردن اينکه سرفصل آخرين سطح بوده يا خير
                     if (fm.FinAccItem.IsLastLevel(Convert.ToInt64(fm.FinAccItem.FinAccDataRow[FinAccCodesTableBase.FinAccID.ColumnName])) == false)
@@ -302,6 +300,11 @@ namespace Dalvonor.Treasury.UI
                         MGS.Infra.UI.Messages.MessageBox.ShowMessage("سرفصل مورد نظر غير فعال ميباشد. لذا امکان صدور سند با اين سرفصل ميسر نميباشد.");
                         e.CancelUpdate = true;
                     }
+
+                    if (e.CancelUpdate)
+                        return;
+
+                    e.Row.Cells["FinAccCodeInfo"].Value = fm.FinAccItem.FinAccDataRow;
 
                     switch (e.Column.Key)
                     {
