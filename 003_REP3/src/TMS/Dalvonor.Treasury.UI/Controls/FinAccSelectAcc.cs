@@ -772,7 +772,10 @@ namespace Dalvonor.Treasury.UI.Controls
                     if (gridCodes.SelectedItems.Count > 0)
                         SelectThisGridRow(gridCodes.SelectedItems[0].GetRow().Cells["IDKEY"].Value);
                     else
+                    {
+                        DialogResult = DialogResult.None;
                         return;
+                    }
                     break;
             }
 
@@ -925,6 +928,8 @@ namespace Dalvonor.Treasury.UI.Controls
             switch (e.KeyCode)
             {
                 case System.Windows.Forms.Keys.Return:
+                    if (accCode == null)
+                        return;
                     CloseForm(accCode);
                     break;
                 case System.Windows.Forms.Keys.F8:
@@ -1257,6 +1262,8 @@ namespace Dalvonor.Treasury.UI.Controls
 
         private void TrimText()
         {
+            if (txtFinAccCode.Text.Replace("-", "").Trim() == "")
+                return;
             string[] items = txtFinAccCode.Text.Split('-');
             string[] mask = txtFinAccCode.Mask.Split('-');
             for (int index = 0; index < items.Length; index++)
