@@ -191,7 +191,7 @@ namespace Dalvonor.Treasury.UI
                         break;
                 }
 
-                var check = new FinAccCodesBFL().GetByCriteria(Criteria.EqualCriteria(FinAccCodesTableBase.FinAccID.ColumnName, newDocsDR[TreasuryTempDocItemsTableBase.FinAccId.ColumnName])).Rows[0][FinAccCodesTableBase.FinAccHaveDocument.ColumnName];
+                var check = new FinAccCodesBFL().GetByCriteria(Criteria.EqualCriteria(FinAccCodesTableBase.FinAccID.ColumnName, newDocsDR[TreasuryTempDocItemsTableBase.FinAccId.ColumnName])).Rows.Cast<DataRow>().Select(r => r[FinAccCodesTableBase.FinAccHaveDocument.ColumnName]).FirstOrDefault();
                 var isAttach = false;
                 if (check != DBNull.Value && check != null)
                 {
