@@ -320,11 +320,21 @@ namespace Dalvonor.Treasury.Tests.Jobs
                     new OdbcCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../db/sanad.sql")), sanad).ExecuteNonQuery();
                 new OdbcCommand("UPDATE Sanad SET ExpStatus = '1' WHERE ExpStatus = '0'", sanad).ExecuteNonQuery();
                 new OdbcCommand("INSERT INTO Sanad (SanadNum, Row, SanadDate, KolCode, MoeenCode, "
-                    + "TafziliCode, SanadDescription, BedehAmount, BestanAmount, \"From\") VALUES ('" + tag + "', 1, '00/01/01', '86', '01', '001', '" + tag + "', 610, 0, "
-                    + "'انبار'), ('" + tag + "', 2, '00/01/01', '86', '01', '003', '" + tag + "', 0, 610, 'انبار')", sanad).ExecuteNonQuery();
+                    + "TafziliCode, SanadDescription, BedehAmount, BestanAmount, \"From\", CodeItem1) VALUES ('" + tag + "', 1, '00/01/01', '86', '01', '001', '" + tag + "', 610, 0, "
+                    + "'انبار', NULL), ('" + tag + "', 2, '00/01/01', '86', '01', '003', '" + tag + "', 0, 610, 'انبار', 'no centre')", sanad).ExecuteNonQuery();
             }
             Form form = ProgramStart.Open("mnuTempTransactions");
             Assert.Equal(tag, Field<Control>(form, "txtTempTransactionNo").Text);
+            // A row naming a cost centre that the ledger lacks stops the transfer, and no part of the voucher stays in the ledger.
+            Assert.DoesNotContain(Run(() => Click(form, "btnMoveTempTrans")), m => m.Contains("با موفقيت"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM FinTransactionRow WHERE FinTransactionsDDesc = @p0", tag));
+            Run(form.Close);
+            using (OdbcConnection sanad = new OdbcConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionStringToAccess"]))
+            {
+                sanad.Open();
+                new OdbcCommand("UPDATE Sanad SET CodeItem1 = NULL WHERE SanadNum = '" + tag + "'", sanad).ExecuteNonQuery();
+            }
+            form = ProgramStart.Open("mnuTempTransactions");
 
             Assert.Contains(Run(() => Click(form, "btnMoveTempTrans")), m => m.Contains("با موفقيت"));
             long voucher = Convert.ToInt64(Scalar("SELECT MAX(FinTransactionsHID)::bigint FROM FinTransactionRow WHERE FinTransactionsDDesc = @p0", tag));

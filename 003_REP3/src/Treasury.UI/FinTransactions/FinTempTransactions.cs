@@ -154,6 +154,7 @@ namespace Dalvonor.Treasury.UI
             catch
             {
                 MGS.Infra.UI.Messages.MessageBox.ShowMessage("عمليات به روز رساني با اشکال روبرو شده است.");
+                throw;
             }
             finally
             {
@@ -165,6 +166,8 @@ namespace Dalvonor.Treasury.UI
         private void Initializ()
         {
             dtTemptransNo = GetTempTransNo();
+            if (dtTemptransNo == null)
+                dtTemptransNo = new DataTable();
 
             if (dtTemptransNo.Rows.Count > 0)
                 dtTemptransInfo = GetTempTransFromAccess(dtTemptransNo.Rows[0]["SanadDate"].ToString(), dtTemptransNo.Rows[0]["SanadNum"].ToString());
@@ -434,6 +437,7 @@ namespace Dalvonor.Treasury.UI
                 return 2;
             }
 
+            Identity id = new Identity(FinTransactionsHTableBase.FinTransactionsHID);
             try
             {
                 MYear = System.Convert.ToInt32("13" + txtTempTransDate.Text.Substring(0, 2));
@@ -449,7 +453,6 @@ namespace Dalvonor.Treasury.UI
                 dr["FinTransactiontype"] = 0;
                 dr["FintransactionsHStatus"] = 0;
                 FreeDataRow idRow = new FreeDataRow(dr);
-                Identity id = new Identity(FinTransactionsHTableBase.FinTransactionsHID);
                 finTransactionsHBFL.Insert(idRow,ref id);
 
                 //دریافت ای دی هدر سند حسابداری
@@ -534,12 +537,15 @@ namespace Dalvonor.Treasury.UI
                         DateTime transDateTrans = new DateTime(MYear, MMonth, MDay, pc);
                         drTrans["FinTransactionsDDate"] = transDateTrans;
                     }
+                    else
+                        drTrans["FinTransactionsDDate"] = DBNull.Value;
                     idRow = new FreeDataRow(drTrans);
                     finTransactionRowBFL.Insert(idRow);
                 }
 
                 //به روز رسانی وضعیت سند
                 UpdateTemptransTable(txtTempTransactionNo.Text, txtTempTransDate.Text);
+                parenId = -1;
 
                 //فراخوانی محیط اولیه برای انتقال سند موقت بعدی در صورت وجود
                 Initializ();
@@ -547,8 +553,11 @@ namespace Dalvonor.Treasury.UI
                 Cursor = Cursors.Default;
                 return 1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (parenId != -1)
+                    finTransactionsHBFL.DeleteTrans(id);
+                MGS.Infra.UI.Messages.MessageBox.ShowMessage(ex.Message);
                 return 0;
             }
         }
