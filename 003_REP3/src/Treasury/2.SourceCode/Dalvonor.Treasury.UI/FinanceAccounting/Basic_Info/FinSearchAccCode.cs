@@ -880,6 +880,11 @@ namespace Dalvonor.Treasury.UI
 				condition = Criteria.EqualCriteria(FinAccCodesTableBase.FinAccHaveQty.ColumnName,"True");
 				crit = Criteria.AndCriteria(crit,condition);
 			}
+			if(this.chkFinAccHaveTime.Checked)
+			{
+				condition = Criteria.EqualCriteria(FinAccCodesTableBase.FinAccHaveTime.ColumnName,"True");
+				crit = Criteria.AndCriteria(crit,condition);
+			}
 			if(this.chkFinAccHaveCurrency.Checked)
 			{
 				condition = Criteria.EqualCriteria(FinAccCodesTableBase.FinAccHaveCurrency.ColumnName,"True");
