@@ -268,13 +268,13 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
             switch (Convert.ToInt16(this.RemainderTypeFilter))
             {
                 case ((Int16)ERemFilter.HaveRem):
-                    strRowFilter += "(SumCreditRemainder > 0 OR SumDebitRemainder > 0)";
+                    strRowFilter += "(SumCreditRemainderQty > 0 OR SumDebitRemainderQty > 0)";
                     break;
                 case ((Int16)ERemFilter.HaveDebit):
-                    strRowFilter += "SumDebitRemainder > 0";
+                    strRowFilter += "SumDebitRemainderQty > 0";
                     break;
                 case ((Int16)ERemFilter.HaveCredit):
-                    strRowFilter += "SumCreditRemainder > 0";
+                    strRowFilter += "SumCreditRemainderQty > 0";
                     break;
             }
             if (!SelectedOptionsKey.Contains(ReportOptionsInfo.GetAccWithoutTransactionInfo().strKey))
