@@ -296,7 +296,8 @@ namespace Dalvonor.Treasury.UI
                 DataRow FinAccCodeRow = (DataRow)FinAccCode.GetByID(criteria);
                 if (FinAccCodeRow != null)
                 {
-                    if (Convert.ToBoolean(FinAccCodeRow[FinAccCodesTableBase.FinAccHaveCenter.ColumnName]) == true
+                    if (FinAccCodeRow[FinAccCodesTableBase.FinAccHaveCenter.ColumnName] != System.DBNull.Value
+                        && Convert.ToBoolean(FinAccCodeRow[FinAccCodesTableBase.FinAccHaveCenter.ColumnName]) == true
                         && (row.Cells["AccCenter"].Value == null || row.Cells["AccCenter"].Value == DBNull.Value))
                     {
                         MGS.Infra.UI.Messages.MessageBox.ShowMessage("سرفصل انتخاب شده مرکز پذير ميباشد. لطفا مرکز آنرا مشخص نماييد.", "يادآوري", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
