@@ -285,7 +285,7 @@ namespace Dalvonor.Treasury.UI
                             objValue != DBNull.Value && Convert.ToDouble(objValue) == 0)
                             objValue = gridRows.GetRow(gridRows.Row - 1).Cells["TreasuryTempDocItemDebitPrice"].Value;
 
-                        if (objValue != null)
+                        if (objValue != null && objValue != DBNull.Value)
                             ((MGS.Infra.UI.Controls.TextBox)sender).Text = Convert.ToDouble(objValue).ToString(App.finAccSysInfo.PriceValFormat);
                     }
                 }
@@ -395,7 +395,7 @@ namespace Dalvonor.Treasury.UI
                 st = gridRows.GetValue(gridRows.CurrentColumn.Index).ToString().Substring(start + e.FindString.Length,
                                                                                           all - start - e.FindString.Length);
 
-                gridRows.SetValue(gridRows.CurrentColumn.Index, e.ReplaceString + st);
+                gridRows.SetValue(gridRows.CurrentColumn.Index, gridRows.GetValue(gridRows.CurrentColumn.Index).ToString().Substring(0, start) + e.ReplaceString + st);
                 tmp = TextSearch(e.FindString, e.ReplaceString, SearchRowPos, e.wholetextSearch, e.direction);
                 if (tmp == -1)
                     return;
