@@ -2027,11 +2027,11 @@ namespace Dalvonor.Treasury.UI
                 int year = DateHelper.GetYear(csd);
                 int inMonth = Convert.ToInt16(cmbInMonth.SelectedValue);
                 int toMonth = Convert.ToInt16(cmbToMonth.SelectedValue);
-                if (inMonth < month) year++;
+                int inYear = year;
+                if (inMonth < month) inYear++;
                 if (toMonth < month) year++;
-                int daysInInMonth = DateHelper.GetDaysInMonth(year,inMonth);
+                int daysInInMonth = DateHelper.GetDaysInMonth(inYear,inMonth);
                 int daysInToMonth = DateHelper.GetDaysInMonth(year, toMonth);
-                int daysInToMonthBefore = DateHelper.GetDaysInMonth(year, toMonth <= 1 ? 1 : toMonth - 1);
 
                 Criteria crt = Criteria.EqualCriteria(TreasuryPaymentTableBase.FinPeriodId.ColumnName, App.finAccSysInfo.CurrentFinPeriodID);
                 if (rptClass.SelectedFinCodes.Count > 0)
@@ -2056,8 +2056,8 @@ namespace Dalvonor.Treasury.UI
                     {
                         crt = Criteria.AndCriteria(crt,
                         Criteria.BetweenCriteria(chkCreateDate.Checked ? Dalvonor.Treasury.Data.Base.TreasuryPaymentTableBase.CreateDate.ColumnName : TreasuryPaymentTableBase.DocDate.ColumnName,
-                        DateHelper.ToDateTime(year, inMonth, 1),
-                        DateHelper.ToDateTime(year, inMonth, daysInInMonth)));
+                        DateHelper.ToDateTime(inYear, inMonth, 1),
+                        DateHelper.ToDateTime(inYear, inMonth, daysInInMonth)));
                     }
                     if (rdDateRange.Checked)
                             crt = Criteria.AndCriteria(crt, Criteria.BetweenCriteria(chkCreateDate.Checked ? Dalvonor.Treasury.Data.Base.TreasuryPaymentTableBase.CreateDate.ColumnName : TreasuryPaymentTableBase.DocDate.ColumnName, dtFrom.GregorianValue, dtTo.GregorianValue));
@@ -2091,7 +2091,13 @@ namespace Dalvonor.Treasury.UI
                     {
                         if (string.IsNullOrEmpty(txtToPriceSrch.Text))
                             txtToPriceSrch.Text = txtFromPriceSrch.Text;
-                        crt = Criteria.AndCriteria(crt, Criteria.BetweenCriteria(TreasuryPaymentTableBase.DocPrice.ColumnName, Convert.ToInt64(txtFromPriceSrch.Text), Convert.ToInt64(txtToPriceSrch.Text)));
+                        long fromPrice, toPrice;
+                        if (!long.TryParse(txtFromPriceSrch.Text, out fromPrice) || !long.TryParse(txtToPriceSrch.Text, out toPrice))
+                        {
+                            MGS.Infra.UI.Messages.MessageBox.ShowMessage("لطفا مبلغ را به صورت عددی وارد کنید");
+                            return;
+                        }
+                        crt = Criteria.AndCriteria(crt, Criteria.BetweenCriteria(TreasuryPaymentTableBase.DocPrice.ColumnName, fromPrice, toPrice));
                     }
 
                     TreasuryPaymentBFL bfl = new TreasuryPaymentBFL();
@@ -2136,7 +2142,7 @@ namespace Dalvonor.Treasury.UI
                                                 DateHelper.ToDateTime(year, toMonth, daysInToMonth)));
                     }
                     TreasuryPaymentBFL t = new TreasuryPaymentBFL();
-                    DataSet ds = t.ReportPass(DateHelper.ToDateTime(year, toMonth - 1, daysInToMonthBefore),
+                    DataSet ds = t.ReportPass(DateHelper.ToDateTime(year, toMonth, 1).AddDays(-1),
                         DateHelper.ToDateTime(year, toMonth, daysInToMonth), crt.SQL);
                     DataSet dsData = new DataSet("dsData");
                     if (ds.Tables.Count == 0)
@@ -2153,7 +2159,7 @@ namespace Dalvonor.Treasury.UI
                     report.RegBusinessObject("dsData", dsData);
                     report.Load(Path.GetDirectoryName(ReportPath) + "\\ReportPass.mrt");
                     report.Dictionary.Variables["ReportDate"].Value = Shaar.General.UtilProject.GeneralModules.ConvertToSolarDate(DateTime.Now);
-                    report.Dictionary.Variables["ToReportPreDate"].Value = Shaar.General.UtilProject.GeneralModules.ConvertToSolarDate(DateHelper.ToDateTime(year, toMonth - 1, daysInToMonthBefore));
+                    report.Dictionary.Variables["ToReportPreDate"].Value = Shaar.General.UtilProject.GeneralModules.ConvertToSolarDate(DateHelper.ToDateTime(year, toMonth, 1).AddDays(-1));
                     report.Dictionary.Variables["ToReportDate"].Value = Shaar.General.UtilProject.GeneralModules.ConvertToSolarDate(DateHelper.ToDateTime(year, toMonth, daysInToMonth));
                     report.Dictionary.Variables["MonthName"].Value = cmbToMonth.SelectedItem.Text;
                     report.Compile();
@@ -2726,6 +2732,7 @@ namespace Dalvonor.Treasury.UI
                         System.Windows.Forms.MessageBox.Show("لطفا در انتخاب سال مالی دقت کنید");
                         return;
                     }
+                    this.AddRecordToGridRanges(this.txtAddRange.Text);
 
                 }
                 else
