@@ -1326,6 +1326,13 @@ namespace Dalvonor.Treasury.UI
 
             MGS.Data.Criteria value1 = MGS.Data.Criteria.GreaterThanCriteria(Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.TreasuryTempDocNo.ColumnName, -1);
             MGS.Data.Criteria tempCriteria;
+            decimal transNo;
+            if ((this.txtTransactionNoFrom.Text != "" && !decimal.TryParse(this.txtTransactionNoFrom.Text.Trim(), out transNo)) || (this.txtTransactionNoTo.Text != "" && !decimal.TryParse(this.txtTransactionNoTo.Text.Trim(), out transNo)))
+            {
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+                System.Windows.Forms.MessageBox.Show("شماره سند بايد عددي باشد");
+                return;
+            }
             if (this.txtTransactionNoFrom.Text != "" && this.txtTransactionNoTo.Text == "")
             {
                 tempCriteria = MGS.Data.Criteria.GreaterThanOrEqualCriteria(Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.TreasuryTempDocNo.ColumnName, System.Convert.ToDecimal(this.txtTransactionNoFrom.Text.Trim()));
