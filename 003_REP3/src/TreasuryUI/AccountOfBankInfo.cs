@@ -252,7 +252,7 @@ namespace Dalvonor.Treasury.UI
                     Janus.Windows.GridEX.GridEXRow row = e.Row;
                     if (row.Cells["FinAccCodeInfo"].Value == null || row.Cells["FinAccCodeInfo"].Value == System.DBNull.Value)
                     {
-                        editControl.TextWithMask = e.Value.ToString();
+                        editControl.TextWithMask = Convert.ToString(e.Value);
                     }
                     else
                     {
@@ -290,13 +290,14 @@ namespace Dalvonor.Treasury.UI
                 finAccMask = (Controls.FinAccCodeMask)e.EditControl;
                 if (finAccMask.FinAccItem != null && finAccMask.FinAccItem.FinAccDataRow != null)
                 {
-                    e.Row.Cells["FinAccCodeInfo"].Value = finAccMask.FinAccItem.FinAccDataRow;
-
                     if (Convert.ToBoolean(finAccMask.FinAccItem.FinAccDataRow[Dalvonor.Treasury.Data.Base.FinAccCodesTableBase.FinAccIsBlock.ColumnName]) == true)
                     {
                         MGS.Infra.UI.Messages.MessageBox.ShowMessage("سرفصل مورد نظر غير فعال ميباشد. لذا امکان صدور سند با اين سرفصل ميسر نميباشد.");
                         e.CancelUpdate = true;
+                        return;
                     }
+
+                    e.Row.Cells["FinAccCodeInfo"].Value = finAccMask.FinAccItem.FinAccDataRow;
 
                     switch (e.Column.Key)
                     {
