@@ -432,6 +432,9 @@ namespace Dalvonor.Treasury.UI
                 if(e.Control)
                 {
                     if (this.frmQuickSrch == null || this.frmQuickSrch.IsDisposed) this.frmQuickSrch = new FrmQuickSearch();
+                    frmQuickSrch.FindNext -= new FrmQuickSearch.FindNextEventHandler(frmQuickSrch_FindNext);
+                    frmQuickSrch.FindFirst -= new FrmQuickSearch.FindFirstEventHandler(frmQuickSrch_FindFirst);
+                    frmQuickSrch.Replace -= new FrmQuickSearch.ReplaceEventHandler(frmQuickSrch_Replace);
                     frmQuickSrch.FindNext += new FrmQuickSearch.FindNextEventHandler(frmQuickSrch_FindNext);
                     frmQuickSrch.FindFirst += new FrmQuickSearch.FindFirstEventHandler(frmQuickSrch_FindFirst);
                     frmQuickSrch.Replace += new FrmQuickSearch.ReplaceEventHandler(frmQuickSrch_Replace);
@@ -651,6 +654,8 @@ namespace Dalvonor.Treasury.UI
         }
             private void TrimText()
             {
+                if (txtFinAccCode.Text.Replace("-", "").Trim() == "")
+                    return;
                 string[] fill = txtFinAccCode.Text.Split('-');
                 string[] mask = txtFinAccCode.Mask.Split('-');
                 for (int i = 0; i < fill.Length; i++)
