@@ -780,7 +780,7 @@ namespace Dalvonor.Treasury.UI
 					return;
 				}
 			}
-			if (rddate.Checked)
+			if (rddate.Checked && btnFind.Text != "جستجو")
 			{
 				if (dtpDate.Value != "")
 				{
