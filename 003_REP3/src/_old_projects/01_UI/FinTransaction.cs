@@ -71,6 +71,10 @@ namespace Dalvonor.Treasury.UI
 						#region  جستجو
 						if (frmQuickSrch == null || frmQuickSrch.IsDisposed)
 							frmQuickSrch = new FrmQuickSearch();
+						frmQuickSrch.FindNext -= new FrmQuickSearch.FindNextEventHandler(frmQuickSrch_FindNext);
+						frmQuickSrch.FindFirst -= new FrmQuickSearch.FindFirstEventHandler(frmQuickSrch_FindFirst);
+						frmQuickSrch.Replace -= new FrmQuickSearch.ReplaceEventHandler(frmQuickSrch_Replace);
+						frmQuickSrch.Goto -= new FrmQuickSearch.GotoEventHandler(frmQuickSrch_Goto);
 						frmQuickSrch.FindNext += new FrmQuickSearch.FindNextEventHandler(frmQuickSrch_FindNext);
 						frmQuickSrch.FindFirst += new FrmQuickSearch.FindFirstEventHandler(frmQuickSrch_FindFirst);
 						if (BindManager.EditMode == MGS.Infra.UI.EditModeStyle.AddNew || BindManager.EditMode == MGS.Infra.UI.EditModeStyle.Edit)
@@ -265,8 +269,8 @@ namespace Dalvonor.Treasury.UI
 								&& gridRows.GetRow().Cells["CurrencyPrice"].Value != DBNull.Value)
 								{
 									GeneralCurrencyRateBFL oRateBFL = new GeneralCurrencyRateBFL();
-									if (gridRows.GetRow().Cells["TreasuryTempDocItemCreditPrice"].Value == DBNull.Value
-										|| gridRows.GetRow().Cells["TreasuryTempDocItemCreditPrice"].Value == null)
+									if (gridRows.GetRow().Cells["TreasuryTempDocItemDebitPrice"].Value == DBNull.Value
+										|| gridRows.GetRow().Cells["TreasuryTempDocItemDebitPrice"].Value == null)
 									{
 										float rate = oRateBFL.GetLastRate(gridRows.GetRow().Cells["CurrencyID"].Value);
 										if (rate != 0)
@@ -351,6 +355,10 @@ namespace Dalvonor.Treasury.UI
 						#region  جستجو
 						if (frmQuickSrch == null || frmQuickSrch.IsDisposed)
 							frmQuickSrch = new FrmQuickSearch();
+						frmQuickSrch.FindNext -= new FrmQuickSearch.FindNextEventHandler(frmQuickSrch_FindNext);
+						frmQuickSrch.FindFirst -= new FrmQuickSearch.FindFirstEventHandler(frmQuickSrch_FindFirst);
+						frmQuickSrch.Replace -= new FrmQuickSearch.ReplaceEventHandler(frmQuickSrch_Replace);
+						frmQuickSrch.Goto -= new FrmQuickSearch.GotoEventHandler(frmQuickSrch_Goto);
 						frmQuickSrch.FindNext += new FrmQuickSearch.FindNextEventHandler(frmQuickSrch_FindNext);
 						frmQuickSrch.FindFirst += new FrmQuickSearch.FindFirstEventHandler(frmQuickSrch_FindFirst);
 						if (BindManager.EditMode == MGS.Infra.UI.EditModeStyle.AddNew || BindManager.EditMode == MGS.Infra.UI.EditModeStyle.Edit)
@@ -364,7 +372,7 @@ namespace Dalvonor.Treasury.UI
 						frmQuickSrch.Goto += new FrmQuickSearch.GotoEventHandler(frmQuickSrch_Goto);
 						frmQuickSrch.PageMode = FrmQuickSearch.ActiveTabPage.Find;
 
-						if (gridRows.CurrentColumn != null)
+						if (gridRows.CurrentColumn != null && gridRows.GetValue(gridRows.CurrentColumn.Key) != null)
 							frmQuickSrch.DefaultSearchText = gridRows.GetValue(
 								gridRows.CurrentColumn.Key).ToString();
 
@@ -379,12 +387,15 @@ namespace Dalvonor.Treasury.UI
 						#region  جستجو و جایگزینی
 						if (frmQuickSrch == null || frmQuickSrch.IsDisposed)
 							frmQuickSrch = new FrmQuickSearch();
+						frmQuickSrch.FindNext -= new FrmQuickSearch.FindNextEventHandler(frmQuickSrch_FindNext);
+						frmQuickSrch.FindFirst -= new FrmQuickSearch.FindFirstEventHandler(frmQuickSrch_FindFirst);
+						frmQuickSrch.Replace -= new FrmQuickSearch.ReplaceEventHandler(frmQuickSrch_Replace);
 						frmQuickSrch.FindNext += new FrmQuickSearch.FindNextEventHandler(frmQuickSrch_FindNext);
 						frmQuickSrch.FindFirst += new FrmQuickSearch.FindFirstEventHandler(frmQuickSrch_FindFirst);
 						frmQuickSrch.Replace += new FrmQuickSearch.ReplaceEventHandler(frmQuickSrch_Replace);
 						frmQuickSrch.PageMode = FrmQuickSearch.ActiveTabPage.Replace;
 
-						if (gridRows.CurrentColumn != null)
+						if (gridRows.CurrentColumn != null && gridRows.GetValue(gridRows.CurrentColumn.Key) != null)
 							frmQuickSrch.DefaultSearchText = gridRows.GetValue(
 								gridRows.CurrentColumn.Key).ToString();
 
