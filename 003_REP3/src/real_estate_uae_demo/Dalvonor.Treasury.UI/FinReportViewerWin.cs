@@ -548,7 +548,7 @@ namespace Dalvonor.Treasury.UI
 			{	
 				//چرخش از طريق گريد
 				// در صورت عدم موفقيت از طريق همان سطرسازمانی جاري به سطح پايين خواهيم رفت
-				if (this.gridReport.Columns.ThisKeyPosition("ROWKEY") >0)
+				if (this.gridReport.Columns.ThisKeyPosition("ROWKEY") >0 && this.gridReport.SelectedItems.Count >0)
 					arrayItems.Add (this.gridReport.SelectedItems[0].GetRow().Cells["ROWKEY"].Value);
 				else
 					return;
@@ -994,6 +994,8 @@ namespace Dalvonor.Treasury.UI
 					go = GoDownLevel(arrayItemsCodes,arrayItemsCenters);
 					if (go)
 						return ;
+					arrayItemsCodes = new ArrayList();
+					arrayItemsCenters = new ArrayList();
 				}
 
 			}
