@@ -44,7 +44,6 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 
 
 		public delegate void FinAccChangeHandler(object sender, System.EventArgs e);
-		//Revision7
 		public event FinAccChangeHandler FinAccChange;
 
 		protected void OnFinAccChange(System.EventArgs e)
@@ -54,7 +53,6 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 				FinAccChange(this, e);
 			}
 		}
-		//Revision7
 
 		private DataRow finAccDataRow = null;
 		public System.Data.DataRow FinAccDataRow 
@@ -127,10 +125,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 				finAccDataRow = null;
 				this.finID = -1;
 			}
-			//Revision7
 			System.EventArgs e = new System.EventArgs();
 			OnFinAccChange(e);
-			//Revision7
 		}
 
 		
@@ -143,10 +139,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 			if(FinAccDataRow==null) return;
 			completeCode = FinAccDataRow[FinAccCodesTableBase.FinAccCompleteCode.ColumnName].ToString();
 
-			//Revision7
 			System.EventArgs e = new System.EventArgs();
 			OnFinAccChange(e);
-			//Revision7
 		}
 		
 		public void UpdateInfo(DataRow dr)
@@ -158,10 +152,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
                 completeCode = dr[FinAccCodesTableBase.FinAccCompleteCode.ColumnName].ToString();
                 this.finID = Convert.ToInt64(dr[FinAccCodesTableBase.FinAccID.ColumnName]);				
 
-				//Revision7
 				System.EventArgs e = new System.EventArgs();
 				OnFinAccChange(e);
-				//Revision7
             }
 		}
 
