@@ -111,8 +111,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 		{
 			FinAccCodesBFL bfl = new FinAccCodesBFL();
 			
-			DataTable dt = new DataTable(); 
-			dt = (DataTable)bfl.GetByCriteria(
+			DataTable dt = (DataTable)bfl.GetByCriteria(
 					Criteria.EqualCriteria(FinAccCodesTableBase.FinAccCompleteCode.ColumnName,strCode));
 
 			if (dt.Rows.Count >0)
@@ -134,7 +133,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 		{
 			FinAccCodesBFL bfl = new FinAccCodesBFL();
 			Identity id = new Identity(FinAccCodesTableBase.FinAccID);
-			id.Columns[0].Value = (Int64)codeID;
+			id.Columns[0].Value = codeID;
 			finAccDataRow = (DataRow)bfl.GetByID(id);
 			if(FinAccDataRow==null) return;
 			completeCode = FinAccDataRow[FinAccCodesTableBase.FinAccCompleteCode.ColumnName].ToString();

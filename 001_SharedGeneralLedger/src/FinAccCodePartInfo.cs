@@ -92,8 +92,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 			this.Clear();
 			FinAccCodesBFL bfl = new FinAccCodesBFL();
 			
-			DataTable dt = new DataTable(); 
-			dt = (DataTable)bfl.GetByCriteria(
+			DataTable dt = (DataTable)bfl.GetByCriteria(
 				Criteria.EqualCriteria(FinAccCodesTableBase.FinAccCompleteCodeWithDash.ColumnName,strCode));
 
 			if (dt.Rows.Count >0)
@@ -110,8 +109,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
 		{
 			FinAccCodesBFL bfl = new FinAccCodesBFL();
 			
-			DataTable dt = new DataTable(); 
-			dt = (DataTable)bfl.GetByCriteria(
+			DataTable dt = (DataTable)bfl.GetByCriteria(
 				Criteria.EqualCriteria(FinAccCodesTableBase.FinAccID.ColumnName,finAccID));
 
 			if (dt.Rows.Count >0)

@@ -214,7 +214,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
                                             , ImportExportCommon.Transfer_LogsColumns.Transfer_LogPkID.ToString(), (oldValue ?? String.Empty).Replace("'", "''")
                                             , ImportExportCommon.Transfer_LogsColumns.Transfer_LogDateTime);
 
-                    newValue = GeneralModules.ConvertObjectToString((object)ImportExportCommon.ExecuteQueryScalar(ConnString, query));
+                    newValue = GeneralModules.ConvertObjectToString(ImportExportCommon.ExecuteQueryScalar(ConnString, query));
                 }
             }
 
@@ -882,7 +882,7 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger
                                 , ImportExportCommon.Transfer_BranchsColumns.Transfer_BranchDesc
                                 , ImportExportCommon.TableNames.Transfer_Branchs, ImportExportCommon.Transfer_BranchsColumns.Transfer_BranchID, BranchID);
 
-            string branchDesc = GeneralModules.ConvertObjectToString((object)ImportExportCommon.ExecuteQueryScalar(ConnString, query));
+            string branchDesc = GeneralModules.ConvertObjectToString(ImportExportCommon.ExecuteQueryScalar(ConnString, query));
 
             if (string.IsNullOrEmpty(branchDesc))
                 throw new Exception("شعبه جاری مشخص نشده است");

@@ -515,9 +515,7 @@ namespace Dalvonor.Treasury.UI
                 e.Column.Key == "FinAccCodeEntezami" ||
                 e.Column.Key == "FinAccCodeSecondEntezami")
             {
-                Controls.FinAccCodeMask txtBudget = new Controls.FinAccCodeMask();
-
-                txtBudget = (Controls.FinAccCodeMask)e.EditControl;
+                Controls.FinAccCodeMask txtBudget = (Controls.FinAccCodeMask)e.EditControl;
 
                 if (txtBudget.FinAccItem != null && txtBudget.FinAccItem.FinAccDataRow != null)
                 {

@@ -286,8 +286,7 @@ namespace Dalvonor.Treasury.UI
         {
             if (e.Column.Key == "FinAccCodeCredit" || e.Column.Key == "FinAccCodeDebit")
             {
-                Controls.FinAccCodeMask finAccMask = new Controls.FinAccCodeMask();
-                finAccMask = (Controls.FinAccCodeMask)e.EditControl;
+                Controls.FinAccCodeMask finAccMask = (Controls.FinAccCodeMask)e.EditControl;
                 if (finAccMask.FinAccItem != null && finAccMask.FinAccItem.FinAccDataRow != null)
                 {
                     if (Convert.ToBoolean(finAccMask.FinAccItem.FinAccDataRow[Dalvonor.Treasury.Data.Base.FinAccCodesTableBase.FinAccIsBlock.ColumnName]) == true)

@@ -133,8 +133,7 @@ namespace Dalvonor.Treasury.UI
 			if (App.IsDesignMode) return;
 
 			FinAccCodesBFL finAccCodesBFL = new FinAccCodesBFL();
-			DataTable dt = new DataTable();
-			dt = (DataTable)finAccCodesBFL.GetByCriteria(Criteria.EqualCriteria(FinAccCodesTableBase.FinAccCompleteCode.ColumnName,strCode));
+			DataTable dt = (DataTable)finAccCodesBFL.GetByCriteria(Criteria.EqualCriteria(FinAccCodesTableBase.FinAccCompleteCode.ColumnName,strCode));
 			if(dt.Rows.Count > 0)
 			{
 				this.FinAccDataRow = dt.Rows[0];

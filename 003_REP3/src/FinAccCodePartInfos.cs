@@ -69,8 +69,7 @@ namespace Dalvonor.Treasury.UI
 			this.Clear();
 
 			FinAccCodesBFL finAccCodesBFL = new FinAccCodesBFL();
-			DataTable dt = new DataTable();
-			dt = (DataTable)finAccCodesBFL.GetByCriteria(Criteria.EqualCriteria(FinAccCodesTableBase.FinAccCompleteCodeWithDash.ColumnName,strCode));
+			DataTable dt = (DataTable)finAccCodesBFL.GetByCriteria(Criteria.EqualCriteria(FinAccCodesTableBase.FinAccCompleteCodeWithDash.ColumnName,strCode));
 			if(dt.Rows.Count > 0)
 			{
 				if(dt.Rows[0][FinAccCodesTableBase.FinAccID.ColumnName] != DBNull.Value)
@@ -84,8 +83,7 @@ namespace Dalvonor.Treasury.UI
 		private void AddLevel(long finAccID)
 		{
 			FinAccCodesBFL finAccCodesBFL = new FinAccCodesBFL();
-			DataTable dt = new DataTable();
-			dt = (DataTable)finAccCodesBFL.GetByCriteria(Criteria.EqualCriteria(FinAccCodesTableBase.FinAccID.ColumnName,finAccID));
+			DataTable dt = (DataTable)finAccCodesBFL.GetByCriteria(Criteria.EqualCriteria(FinAccCodesTableBase.FinAccID.ColumnName,finAccID));
 			if(dt.Rows.Count > 0)
 			{
 				FinAccCodePartInfo finAccInfo = new FinAccCodePartInfo();

@@ -212,8 +212,7 @@ namespace Dalvonor.Treasury.UI
         {
             DataTable finAccCodesChild = new DataTable();
             FinAccEventArgs finAccEventArg;
-            FinAccEventArgs finAccEventArg1 = new FinAccEventArgs();
-            finAccEventArg1 = (FinAccEventArgs)node.Tag;
+            FinAccEventArgs finAccEventArg1 = (FinAccEventArgs)node.Tag;
           
            
             finAccCodesChild = fl.GetFinAccCodesChild(finAccEventArg1.FinAccRow[Dalvonor.Treasury.Data.Base.FinAccCodesTableBase.FinAccID.ColumnName]);

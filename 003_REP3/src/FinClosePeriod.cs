@@ -224,9 +224,7 @@ namespace Dalvonor.Treasury.UI
 
         private void btnAddFinAccListFromTree_Click(object sender, EventArgs e)
         {
-            DataTable FinAccOnlyTerminalNodes = new DataTable();
-
-            FinAccOnlyTerminalNodes = finAccCodesTree.GetFinCodesOnlyTerminalNodes(App.finAccSysInfo.GetCompleteLevelLen(finAccCodesTree.LevelType, (int)FinAccDigitTypes.AccDigit));
+            DataTable FinAccOnlyTerminalNodes = finAccCodesTree.GetFinCodesOnlyTerminalNodes(App.finAccSysInfo.GetCompleteLevelLen(finAccCodesTree.LevelType, (int)FinAccDigitTypes.AccDigit));
             if (FinAccOnlyTerminalNodes == null)
                 return;
             foreach (DataRow dRow in FinAccOnlyTerminalNodes.Rows)

@@ -1834,8 +1834,7 @@ namespace Dalvonor.Treasury.UI
         }
         private void btnAddFinAccListFromTree_Click(object sender, System.EventArgs e)
         {
-            DataTable dt = new DataTable();
-            dt = finAccCodesTree.GetFinCodesOnlyTerminalNodes(App.finAccSysInfo.GetCompleteLevelLen(finAccCodesTree.LevelType,3));
+            DataTable dt = finAccCodesTree.GetFinCodesOnlyTerminalNodes(App.finAccSysInfo.GetCompleteLevelLen(finAccCodesTree.LevelType,3));
             if (dt == null) return;
             foreach (DataRow row in dt.Rows)
             {
@@ -2194,8 +2193,7 @@ namespace Dalvonor.Treasury.UI
             if (rptClass.RptItemsStatus.ConvertIndepCodeToDependent)
             {
                 FinAccCodesBFL fAccCodeBfl = new FinAccCodesBFL();
-                DataTable dTable = new DataTable();
-                dTable = fAccCodeBfl.GetFinAccDependIDForTheseIndepend(dtSelectedAccCode.Rows);
+                DataTable dTable = fAccCodeBfl.GetFinAccDependIDForTheseIndepend(dtSelectedAccCode.Rows);
                 foreach (DataRow row in dTable.Rows)
                     rptClass.SelectedFinCodes.Add(row["FinAccID"].ToString());
             }

@@ -537,8 +537,7 @@ namespace Dalvonor.Treasury.UI
 			{
 				long lngParentID = Convert.ToInt64 (tvwNavigation.SelectedNode.Tag );
 				FinAccCodesBFL bfl = new FinAccCodesBFL();
-				DataTable dt = new DataTable();
-				dt = bfl.GetFinAccCodesChild (lngParentID );
+				DataTable dt = bfl.GetFinAccCodesChild (lngParentID );
 				foreach (DataRow  r in dt.Rows)
 				{
 					arrayItems.Add (r [FinAccCodesTableBase .FinAccID .ColumnName ]);
@@ -982,8 +981,7 @@ namespace Dalvonor.Treasury.UI
 			{
 				long lngParentID = Convert.ToInt64 (tvwNavigation.SelectedNode.Tag );
 				FinAccCodesBFL bfl = new FinAccCodesBFL();
-				DataTable dt = new DataTable();
-				dt = bfl.GetFinAccCodesChild (lngParentID );
+				DataTable dt = bfl.GetFinAccCodesChild (lngParentID );
 				if (dt.Rows.Count > 0 )
 				{
 					foreach (DataRow  r in dt.Rows)

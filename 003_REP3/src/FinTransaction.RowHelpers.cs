@@ -53,8 +53,7 @@ namespace Dalvonor.Treasury.UI
 
         public void ReBuildRowIndexs(bool messageBox)
         {
-            DataTable rows = new DataTable();
-            rows = gridRows.GetDataSource();
+            DataTable rows = gridRows.GetDataSource();
             int i = 1;
             foreach (DataRow dr in rows.Rows)
                 if (dr.RowState != DataRowState.Deleted)

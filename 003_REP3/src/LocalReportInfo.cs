@@ -187,8 +187,7 @@ namespace Dalvonor.Treasury.UI
         }
         public void RunPrintJob()
         {
-            LocalReport MyReport = new LocalReport();
-            MyReport = GetReport();
+            LocalReport MyReport = GetReport();
             if (MyReport == null)
                 return;
 

@@ -282,8 +282,7 @@ namespace Dalvonor.Treasury.UI
         {
             if (e.Column.Key == TreasuryPaymentTableBase.FinAccCompleteCode.ColumnName)
             {
-                Controls.FinAccCodeMask fm = new Dalvonor.Treasury.UI.Controls.FinAccCodeMask();
-                fm = (Dalvonor.Treasury.UI.Controls.FinAccCodeMask)e.EditControl;
+                Controls.FinAccCodeMask fm = (Dalvonor.Treasury.UI.Controls.FinAccCodeMask)e.EditControl;
                 if (fm.FinAccItem != null && fm.FinAccItem.FinAccDataRow != null)
                 {
                     //--------------------validations----------------------
@@ -495,8 +494,7 @@ namespace Dalvonor.Treasury.UI
         {
             if (e.Column.Key == TreasuryPaymentTableBase.FinAccCompleteCode.ColumnName)
             {
-                Controls.FinAccCodeMask fm = new Dalvonor.Treasury.UI.Controls.FinAccCodeMask();
-                fm = (Dalvonor.Treasury.UI.Controls.FinAccCodeMask)e.EditControl;
+                Controls.FinAccCodeMask fm = (Dalvonor.Treasury.UI.Controls.FinAccCodeMask)e.EditControl;
                 if (fm.FinAccItem != null && fm.FinAccItem.FinAccDataRow != null)
                 {
                     e.Row.Cells["FinAccCodeInfo"].Value = fm.FinAccItem.FinAccDataRow;

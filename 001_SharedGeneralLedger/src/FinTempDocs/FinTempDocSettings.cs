@@ -433,8 +433,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
                 {
                     ComboBox cmbOperation = new ComboBox();
                     List<ComboBox.ComboItem> dataSource = new List<ComboBox.ComboItem>();
-                    dataSource.Add(new ComboBox.ComboItem("=", (object)"="));
-                    dataSource.Add(new ComboBox.ComboItem("<>", (object)"<>"));
+                    dataSource.Add(new ComboBox.ComboItem("=", "="));
+                    dataSource.Add(new ComboBox.ComboItem("<>", "<>"));
                     cmbOperation.ShowNull = false;
                     cmbOperation.DisplayMember = "Text";
                     cmbOperation.ValueMember = "Value";
@@ -490,8 +490,8 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
             {
                 ComboBox cmbMode = new ComboBox();
                 List<ComboBox.ComboItem> dataSource = new List<ComboBox.ComboItem>();
-                dataSource.Add(new ComboBox.ComboItem("بدهکار", (object)(int)FinTempDocItemEditor.ItemModes.Deptor));
-                dataSource.Add(new ComboBox.ComboItem("بستانکار", (object)(int)FinTempDocItemEditor.ItemModes.Creditor));
+                dataSource.Add(new ComboBox.ComboItem("بدهکار", (int)FinTempDocItemEditor.ItemModes.Deptor));
+                dataSource.Add(new ComboBox.ComboItem("بستانکار", (int)FinTempDocItemEditor.ItemModes.Creditor));
                 cmbMode.ShowNull = false;
                 cmbMode.DisplayMember = "Text";
                 cmbMode.ValueMember = "Value";

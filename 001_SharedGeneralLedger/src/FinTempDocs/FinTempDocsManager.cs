@@ -471,7 +471,6 @@ namespace Dalvonor.QUARERIO.SharedGeneralLedger.FinTempDocs
         {
             //--------------------- Columns -------------------------------------------
             MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn column = new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
-            column =new MGS.Infra.UI.Controls.Ultra.Grid.UltraGridColumn();
             column.Caption = FinTempDocsColumns.FinTempDocID.ToString();
             column.DataMember = FinTempDocsColumns.FinTempDocID.ToString();
             column.Visible = false;

@@ -83,8 +83,7 @@ namespace Dalvonor.Treasury.UI.Controls
                 Initialize(null);
                 Initialized = true;
             }
-            DataTable dt = new DataTable();
-            dt = (System.Data.DataTable)fl.GetByCriteria(cr);
+            DataTable dt = (System.Data.DataTable)fl.GetByCriteria(cr);
             gridCodes.SetDataBinding(dt, "");
         }
 
@@ -329,8 +328,7 @@ namespace Dalvonor.Treasury.UI.Controls
                         MGS.Data.Criteria cr_DependID = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.FinAccCodesTableBase.FinAccParentID.ColumnName, Convert.ToInt32(gr.GetRow().Cells["IDKEY"].Value));
                         MGS.Data.Criteria cr_IndependCode = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.FinAccCodesTableBase.FinAccCode.ColumnName, SelectedFinAccCode);
                         MGS.Data.Criteria cr = MGS.Data.Criteria.AndCriteria(cr_DependID, cr_IndependCode);
-                        DataTable dt = new DataTable();
-                        dt = (System.Data.DataTable)fl.GetByCriteria(cr);
+                        DataTable dt = (System.Data.DataTable)fl.GetByCriteria(cr);
                         long pk = -1;
                         if (dt.Rows.Count > 0)
                         {

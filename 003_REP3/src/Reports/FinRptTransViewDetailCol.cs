@@ -14,8 +14,7 @@ namespace Dalvonor.Treasury.UI.Reports
             ReportFileName = "TransViewDetailCol.rdlc";
             RptOptionsList.Add(ReportOptionsInfo.GetHaveCenterColInfo());
             RptOptionsList.Add(ReportOptionsInfo.GetShowDocColumns());
-            ReportOptionInfo RptOptionInfoPrintDateInfo = new ReportOptionInfo();
-            RptOptionInfoPrintDateInfo = ReportOptionsInfo.GetPrintDateInfo();
+            ReportOptionInfo RptOptionInfoPrintDateInfo = ReportOptionsInfo.GetPrintDateInfo();
             RptOptionInfoPrintDateInfo.DefaultValue = false;
             RptOptionsList.Add(RptOptionInfoPrintDateInfo);
             RptWinViewerFinRptTransViewDetailCol ReportWinViewer = new RptWinViewerFinRptTransViewDetailCol();

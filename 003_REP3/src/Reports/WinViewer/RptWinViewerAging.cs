@@ -61,8 +61,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
             dtStart = objTransH.GetTransDateByNo(StartTransNo, PeriodID);
             FinReportsBFL obj = new FinReportsBFL();
             dt = obj.GetAgingInfo(GetCodesListForXml(FinCodes),GetCodesList(FinCenters),dtStart,0,1);
-            DataView viwer = new DataView();
-            viwer = dt.DefaultView;
+            DataView viwer = dt.DefaultView;
             System.Windows.Forms.Cursor.Current = Cursors.Default;
             return viwer;
         }

@@ -402,8 +402,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
             else
                 dataTableReport = finReportsBFL.GetBalance4Info(GetCodesListForXml(FinCodes), GetCodesList(FinCenters), PeriodID, StartTransNo, EndTransNo, FinAccLevel, false, false, false, GetCodesList(FinTransTypes), IncudeTransType);
 
-            DataView dvReport = new DataView();
-            dvReport = dataTableReport.DefaultView;
+            DataView dvReport = dataTableReport.DefaultView;
             string strCondition = dvReport.RowFilter.Trim();
             if (strCondition != "")
                 strCondition += " AND ";

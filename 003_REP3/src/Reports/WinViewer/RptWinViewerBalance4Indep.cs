@@ -121,8 +121,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
 			Dalvonor.Treasury.BizFacadeLayer.FinReportsBFL rprt=new Dalvonor.Treasury.BizFacadeLayer.FinReportsBFL();
 			dt = rprt.GetBalance4IndepInfo(GetCodesList(FinCodes),GetCodesList(FinCenters),PeriodID,StartTransNo,EndTransNo,false,false,false,GetCodesList(FinTransTypes),IncudeTransType);
 			
-			System.Data.DataView rdr = new System.Data.DataView();
-			rdr = dt.DefaultView;
+			System.Data.DataView rdr = dt.DefaultView;
 			string strFilter = rdr.RowFilter.Trim();
 			
 			if(strFilter!="") strFilter+=" AND ";

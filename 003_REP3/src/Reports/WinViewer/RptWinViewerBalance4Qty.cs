@@ -259,8 +259,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
                 dt = obj.GetBalance4Info(GetCodesListForXml(FinCodes), GetCodesList(FinCenters), PeriodID, StartTransNo, EndTransNo, FinAccLevel,
                                             false, false, false, GetCodesList(FinTransTypes), IncudeTransType);
 
-            DataView viwer = new DataView();
-            viwer = dt.DefaultView;
+            DataView viwer = dt.DefaultView;
 
             string strRowFilter = viwer.RowFilter.Trim();
             if (strRowFilter != "")

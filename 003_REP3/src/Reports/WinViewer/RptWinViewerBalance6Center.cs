@@ -124,8 +124,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
 			_tblBalance6Info = _tblBalance6InfoBFL.GetBalance8CenterInfo(this.GetCodesList(FinCenters), PeriodID, StartTransNo, EndTransNo, this.GetCodesList(FinTransTypes), IncudeTransType);
 
 
-			DataView _dataViewBalance8 = new DataView();
-			_dataViewBalance8 = _tblBalance6Info.DefaultView;
+			DataView _dataViewBalance8 = _tblBalance6Info.DefaultView;
 
 			string strRowFilter = _dataViewBalance8.RowFilter.Trim();
 			if(strRowFilter != "")

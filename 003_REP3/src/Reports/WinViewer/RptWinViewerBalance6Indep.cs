@@ -189,8 +189,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
 				GetCodesList(FinCodes), GetCodesList(FinCenters), PeriodID, StartTransNo, EndTransNo
 				, false, false, false, GetCodesList(FinTransTypes), IncudeTransType);
 
-			DataView resultView = new DataView();
-			resultView = result.DefaultView;
+			DataView resultView = result.DefaultView;
 			string strRowFilter = resultView.RowFilter.Trim();
 			if (strRowFilter != "")
 				strRowFilter += " AND ";

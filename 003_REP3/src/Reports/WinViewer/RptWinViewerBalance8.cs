@@ -396,8 +396,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
                 dt = FinRptBFL.GetBalance8Info(GetCodesListForXml(FinCodes), GetCodesList(FinCenters), PeriodID, StartTransNo, EndTransNo, FinAccLevel, false, false, false, GetCodesList(FinTransTypes), IncludeTransType, SelectedOptionsKey.Contains(ReportOptionsInfo.GetFirstPeriodInSeprateColumn().strKey));
 
             /** create an dataview from the datatable  **/
-            DataView dataview = new DataView();
-            dataview = dt.DefaultView;
+            DataView dataview = dt.DefaultView;
             string strFilter = dataview.RowFilter.Trim();
             if (strFilter != "") strFilter += " AND ";
             switch (Convert.ToInt16(RemainderTypeFilter))

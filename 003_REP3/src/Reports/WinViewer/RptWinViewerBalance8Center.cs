@@ -100,8 +100,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
 			FinReportsBFL finRepList = new FinReportsBFL();
 			dt = finRepList.GetBalance8CenterInfo( GetCodesList(FinCenters ) , PeriodID , StartTransNo , EndTransNo ,
 			GetCodesList(FinTransTypes) , IncudeTransType);
-			DataView dView = new DataView();
-			dView = dt.DefaultView;
+			DataView dView = dt.DefaultView;
 			string filEx = dView.RowFilter.Trim();
 			if (filEx != "") filEx += " AND ";
 			switch (Convert.ToInt16(RemainderTypeFilter))

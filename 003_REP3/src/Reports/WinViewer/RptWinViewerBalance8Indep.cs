@@ -242,8 +242,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
             FinReportsBFL rptH = new FinReportsBFL();
             dt = rptH.GetBalance8IndepInfo(GetCodesList(FinCodes), GetCodesList(FinCenters), PeriodID, StartTransNo, EndTransNo, false, false, false, GetCodesList(FinTransTypes), IncudeTransType);
 
-            System.Data.DataView dv = new System.Data.DataView();
-            dv = dt.DefaultView;
+            System.Data.DataView dv = dt.DefaultView;
             string RowFilter1 = dv.RowFilter.Trim();
             if (RowFilter1 != "")
                 RowFilter1 += " AND ";

@@ -151,8 +151,7 @@ namespace Dalvonor.Treasury.UI.Reports.WinViewer
             FinReportsBFL report = new FinReportsBFL();
             vTbl = report.GetTransDocAnalyze(this.GetCodesList(FinCodes), this.GetCodesList(FinCenters), PeriodID, StartTransNo, EndTransNo,
                                           FinAccLevel,0);
-            DataView dv = new DataView();
-            dv = vTbl.DefaultView;
+            DataView dv = vTbl.DefaultView;
             if ((!this.SelectedOptionsKey.Contains(ReportOptionsInfo.GetDocItemsCloseInfo().strKey))
                 && this.SelectedOptionsKey.Contains(ReportOptionsInfo.GetDocItemsOpenInfo().strKey))
 
