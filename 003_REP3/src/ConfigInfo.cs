@@ -59,8 +59,8 @@ namespace Dalvonor.Treasury.UI
         private void FillGridComboe()
         {
             GeneralTableBFL generalBFL = new GeneralTableBFL();
-            generalBFL.Criteria =  Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, 700);
-            DataTable dtOpTypesDescription = (DataTable)generalBFL.GetByCriteria(Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, 700));
+            generalBFL.Criteria =  Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, (int)Common.GeneralEnum.TreasuryGeneralType.TreasuryOprationType);
+            DataTable dtOpTypesDescription = (DataTable)generalBFL.GetByCriteria(Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, (int)Common.GeneralEnum.TreasuryGeneralType.TreasuryOprationType));
 
             Janus.Windows.GridEX.GridEXValueListItemCollection oprationTypeValueList = gridResult.RootTable.Columns[Dalvonor.Treasury.Data.Base.TreasuryConfigTableBase.TreasuryOprationType.ColumnName].ValueList;
 

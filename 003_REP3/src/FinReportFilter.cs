@@ -1698,7 +1698,7 @@ namespace Dalvonor.Treasury.UI
             lstTransactionType.ValueMember = GeneralTableTableBase.GeneralCode.ColumnName;
             lstTransactionType.DisplayMember = GeneralTableTableBase.GeneralName.ColumnName;
             lstTransactionType.Service = new GeneralTableBFL();
-            lstTransactionType.Criteria = Criteria.EqualCriteria(GeneralTableTableBase.GeneralType.ColumnName, 702);
+            lstTransactionType.Criteria = Criteria.EqualCriteria(GeneralTableTableBase.GeneralType.ColumnName, (int)GeneralType.FinTransType);
             if (lstTransactionType.Items.Count > 1)
             {
                 lstTransactionType.SetSelected(0, false);

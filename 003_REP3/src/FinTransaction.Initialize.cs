@@ -227,7 +227,7 @@ namespace Dalvonor.Treasury.UI
             cmbDocType.DisplayMember = GeneralTableTableBase.GeneralName.ColumnName;
             cmbDocType.DataMember = TreasuryTempDocsTableBase.DocType.ColumnName;
             cmbDocType.Service = new GeneralTableBFL();
-            cmbDocType.Criteria = Criteria.EqualCriteria(GeneralTableTableBase.GeneralType.ColumnName, 702);
+            cmbDocType.Criteria = Criteria.EqualCriteria(GeneralTableTableBase.GeneralType.ColumnName, (int)GeneralType.FinTransType);
             if (cmbDocType.Items.Count > 1) cmbDocType.SelectedIndex = 1;
             #endregion
         }

@@ -147,7 +147,7 @@ namespace Dalvonor.Treasury.UI
       col.LookupValueDataMember = GeneralTableTableBase.GeneralCode.ColumnName;
       GeneralTableBFL service = new GeneralTableBFL();
       service.Criteria = Criteria.EqualCriteria(GeneralTableTableBase.GeneralType.ColumnName
-        , 700);
+        , (int)Common.GeneralEnum.TreasuryGeneralType.TreasuryOprationType);
       col.Service = service;
       col.HeaderAlignment = TextAlignment.Center;
       grdDetails.Columns.Add(col);

@@ -1095,7 +1095,7 @@ namespace Dalvonor.Treasury.UI
             lstTransactionType.ValueMember = Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralCode.ColumnName;
             lstTransactionType.DisplayMember = Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralName.ColumnName;
             lstTransactionType.Service = new Dalvonor.Treasury.BizFacadeLayer.GeneralTableBFL();
-            lstTransactionType.Criteria = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, 702);
+            lstTransactionType.Criteria = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, (int)Dalvonor.Treasury.BizFacadeLayer.GeneralType.FinTransType);
             lstTransactionType.SelectedItems.Clear();
         }
 

@@ -74,7 +74,7 @@ namespace Dalvonor.Treasury.UI
 
             GeneralTableBFL generalTableBFL = new GeneralTableBFL();
             generalTableBFL.Criteria = MGS.Data.Criteria.EqualCriteria(
-                GeneralTableTableBase.GeneralType.ColumnName, 700);
+                GeneralTableTableBase.GeneralType.ColumnName, (int)Common.GeneralEnum.TreasuryGeneralType.TreasuryOprationType);
             colCommonCol.Service = generalTableBFL;
 
             colCommonCol.HeaderAlignment = Janus.Windows.GridEX.TextAlignment.Center;

@@ -231,7 +231,7 @@ namespace Dalvonor.Treasury.UI
 
             var cGeneral = new Dalvonor.Treasury.BizFacadeLayer.GeneralTableBFL ();
 
-            cGeneral.Criteria = MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, 701);
+            cGeneral.Criteria = MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, (int)Common.GeneralEnum.TreasuryGeneralType.TreasuryDocType);
 
             this.cmbDocTypeSrch.DisplayMember = Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralName.ColumnName;
             this.cmbDocTypeSrch.ValueMember = Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralCode.ColumnName;
@@ -245,8 +245,8 @@ namespace Dalvonor.Treasury.UI
             //***********نوع واریز
             var cGeneral = new Dalvonor.Treasury.BizFacadeLayer.GeneralTableBFL ();
 
-            cGeneral.Criteria = MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, 701);
-            var dt = (DataTable) cGeneral.GetByCriteria (MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, 701));
+            cGeneral.Criteria = MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, (int)Common.GeneralEnum.TreasuryGeneralType.TreasuryDocType);
+            var dt = (DataTable) cGeneral.GetByCriteria (MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, (int)Common.GeneralEnum.TreasuryGeneralType.TreasuryDocType));
             for (int i = 0; i <= dt.Rows.Count - 1; i++)
             {
                 var row = dt.Rows[i];
@@ -255,8 +255,8 @@ namespace Dalvonor.Treasury.UI
 
             //*******نوع سند
             cGeneral = new Dalvonor.Treasury.BizFacadeLayer.GeneralTableBFL ();
-            cGeneral.Criteria = MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, 703);
-            var dt1 = (DataTable) cGeneral.GetByCriteria (MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, 703));
+            cGeneral.Criteria = MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, (int)Common.GeneralEnum.TreasuryGeneralType.TreasuryDocSubjectType);
+            var dt1 = (DataTable) cGeneral.GetByCriteria (MGS.Data.Criteria.EqualCriteria (Dalvonor.Treasury.Data.Base.GeneralTableTableBase.GeneralType.ColumnName, (int)Common.GeneralEnum.TreasuryGeneralType.TreasuryDocSubjectType));
             for (int i = 0; i <= dt1.Rows.Count - 1; i++)
             {
                 var row = dt1.Rows[i];
