@@ -268,7 +268,8 @@ namespace Dalvonor.Treasury.Data.Base
 				{
 					// Get the value for this column. Business rules are used in the data
 					// view to validate and allow null data.
-					return (float)(this[FinEntityInfoTemplateCriteriaTableBase.FinEntityItemID.ColumnName]);
+					object itemID = this[FinEntityInfoTemplateCriteriaTableBase.FinEntityItemID.ColumnName];
+					return itemID is DBNull ? default(float) : (float)itemID;
 				}
 
 				set
