@@ -129,7 +129,8 @@ namespace Dalvonor.Treasury.Data.Base
 			{
 				get
 				{ 
-					return (float)this[FinTransactionsTempHTableBase.FinPeriodID.ColumnName];
+					object periodID = this[FinTransactionsTempHTableBase.FinPeriodID.ColumnName];
+					return periodID is DBNull ? default(float) : (float)periodID;
 				}
 				set
 				{
