@@ -152,6 +152,7 @@ namespace Dalvonor.Treasury.UI
 			this._finAccDataRow = (DataRow)finAccCodesBFL.GetByID(id);
 			if(this._finAccDataRow == null)
 				return;
+			this._finID = codeID;
 			this._completeCode = this.FinAccDataRow[FinAccCodesTableBase.FinAccCompleteCode.ColumnName].ToString();
 			EventArgs e = new EventArgs();
 			this.OnFinAccChange(e);
