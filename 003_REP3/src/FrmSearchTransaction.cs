@@ -1353,17 +1353,37 @@ namespace Dalvonor.Treasury.UI
                 tempCriteria = MGS.Data.Criteria.LikeCriteria(Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.TreasuryTempDocDesc.ColumnName, "%" + this.txtTransactionTitle.Text.Trim() + "%");
                 value1 = MGS.Data.Criteria.AndCriteria(value1, tempCriteria);
             }
+            if (this.txtTransactionEnglishTitle.Text != "")
+            {
+                tempCriteria = MGS.Data.Criteria.LikeCriteria(Dalvonor.Treasury.Data.Base.FinTransactionsHTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.FinTransactionsHTableBase.FinTransactionsHEnglishTitle.ColumnName, "%" + this.txtTransactionEnglishTitle.Text.Trim() + "%");
+                value1 = MGS.Data.Criteria.AndCriteria(value1, tempCriteria);
+            }
 
             if (this.lstTransactionType.SelectedItems.Count >= 1)
             {
                 MGS.Infra.UI.Controls.ListBox.ComboItem temp = (MGS.Infra.UI.Controls.ListBox.ComboItem)this.lstTransactionType.SelectedItems[0];
 
-                tempCriteria = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DocType.ColumnName, (decimal)temp.Value);
+                tempCriteria = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DocType.ColumnName, System.Convert.ToDecimal(temp.Value));
 
                 for (int i = 1; i < this.lstTransactionType.SelectedItems.Count; i = i + 1)
                 {
                     temp = (MGS.Infra.UI.Controls.ListBox.ComboItem)this.lstTransactionType.SelectedItems[i];
-                    MGS.Data.Criteria tempCriteria2 = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DocType.ColumnName, (decimal)temp.Value);
+                    MGS.Data.Criteria tempCriteria2 = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.TreasuryTempDocsTableBase.DocType.ColumnName, System.Convert.ToDecimal(temp.Value));
+                    tempCriteria = MGS.Data.Criteria.OrCriteria(tempCriteria, tempCriteria2);
+                }
+
+                value1 = MGS.Data.Criteria.AndCriteria(value1, tempCriteria);
+            }
+            if (this.lstStatus.SelectedItems.Count >= 1)
+            {
+                MGS.Infra.UI.Controls.ListBox.ComboItem temp = (MGS.Infra.UI.Controls.ListBox.ComboItem)this.lstStatus.SelectedItems[0];
+
+                tempCriteria = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.FinTransactionsHTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.FinTransactionsHTableBase.FinTransactionsHStatus.ColumnName, System.Convert.ToInt32(temp.Value));
+
+                for (int i = 1; i < this.lstStatus.SelectedItems.Count; i = i + 1)
+                {
+                    temp = (MGS.Infra.UI.Controls.ListBox.ComboItem)this.lstStatus.SelectedItems[i];
+                    MGS.Data.Criteria tempCriteria2 = MGS.Data.Criteria.EqualCriteria(Dalvonor.Treasury.Data.Base.FinTransactionsHTableBase.DataTableName + "." + Dalvonor.Treasury.Data.Base.FinTransactionsHTableBase.FinTransactionsHStatus.ColumnName, System.Convert.ToInt32(temp.Value));
                     tempCriteria = MGS.Data.Criteria.OrCriteria(tempCriteria, tempCriteria2);
                 }
 

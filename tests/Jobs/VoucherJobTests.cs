@@ -199,6 +199,8 @@ namespace Dalvonor.Treasury.Tests.Jobs
             long first = Document(tag, 120), doc = Document(tag, 300);
             Form form = ProgramStart.Open("mnuSearchTransaction");
             Field<Control>(form, "txtTransactionTitle").Text = tag;
+            ListBox type = Field<ListBox>(form, "lstTransactionType"), status = Field<ListBox>(form, "lstStatus");
+            type.SetSelected(Enumerable.Range(0, type.Items.Count).First(i => Convert.ToInt32(((MGS.Infra.UI.Controls.ListBox.ComboItem)type.Items[i]).Value) == 1), true);
             Run(() => Click(form, "btnSearchNow"));
             Janus.Windows.GridEX.GridEX grid = Field<Janus.Windows.GridEX.GridEX>(form, "gridRows");
             Assert.Equal(2, grid.RowCount);
@@ -218,6 +220,20 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Assert.True(App.fintransactiondlg.Visible);
             Assert.Equal(tag, Field<Control>(App.fintransactiondlg, "txtTransactionTitle").Text);
             Run(App.fintransactiondlg.Close);
+            // The English title and the status are those of the voucher a document was issued as.
+            QueryBFL.ExecuteNonQuery("INSERT INTO FinTransactionsH (FinTransactionsHID, FinPeriodID, FinTransactionsNo, FinTransactionsDate, FinTransactionsHReferNo, "
+                + "FinTransactionsHEnglishTitle, FinTransactionsHStatus, FinTransactionType) VALUES (@p0, @p1, 0, @p2, 0, @p3, 1, 1)", (float)first,
+                (double)App.finAccSysInfo.CurrentFinPeriodID, DateTime.Today, "en" + tag);
+            QueryBFL.ExecuteNonQuery("UPDATE TreasuryTempDocs SET FinTempDocID = TreasuryTempDocID WHERE TreasuryTempDocID = @p0", first);
+            Field<Control>(form, "txtTransactionEnglishTitle").Text = "en" + tag;
+            Run(() => Click(form, "btnSearchNow"));
+            Assert.Equal(new[] { first }, Enumerable.Range(0, grid.RowCount).Select(i => Convert.ToInt64(grid.GetRow(i).Cells["TreasuryTempDocID"].Value)).Distinct());
+            Field<Control>(form, "txtTransactionEnglishTitle").Text = "";
+            status.SetSelected(Enumerable.Range(0, status.Items.Count).First(i => Convert.ToInt32(((MGS.Infra.UI.Controls.ListBox.ComboItem)status.Items[i]).Value) == 1), true);
+            Run(() => Click(form, "btnSearchNow"));
+            Assert.Equal(new[] { first }, Enumerable.Range(0, grid.RowCount).Select(i => Convert.ToInt64(grid.GetRow(i).Cells["TreasuryTempDocID"].Value)).Distinct());
+            QueryBFL.ExecuteNonQuery("DELETE FROM FinTransactionsH WHERE FinTransactionsHID = @p0", (float)first);
+            QueryBFL.ExecuteNonQuery("UPDATE TreasuryTempDocs SET FinTempDocID = NULL WHERE TreasuryTempDocID = @p0", first);
             Run(form.Close);
         }
 

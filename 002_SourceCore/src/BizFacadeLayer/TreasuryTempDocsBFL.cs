@@ -206,15 +206,16 @@ namespace Dalvonor.Treasury.BizFacadeLayer
 
         #region Search (FrmSearchTransaction)
 
-        // The documents with their rows, accounts (v_FinAccCodes), totals (SumDebitPrice, SumCreditPrice), type name and period,
-        // under the names FrmSearchTransaction's condition uses.
+        // The documents with their rows, accounts (v_FinAccCodes), totals (SumDebitPrice, SumCreditPrice), type name, period
+        // and issued voucher (FinTransactionsH: its English title and status), under the names FrmSearchTransaction's condition uses.
         private const string SearchSource = " FROM (SELECT d.*, (SELECT SUM(x.TreasuryTempDocItemDebitPrice::float8) FROM " + AllItems + " x "
             + "WHERE x.TreasuryTempDocID = d.TreasuryTempDocID) AS SumDebitPrice, (SELECT SUM(x.TreasuryTempDocItemCreditPrice::float8) FROM " + AllItems + " x "
             + "WHERE x.TreasuryTempDocID = d.TreasuryTempDocID) AS SumCreditPrice FROM " + DocumentsQuery + " d) TreasuryTempDocs "
             + "LEFT JOIN " + AllItems + " TreasuryTempDocItems ON TreasuryTempDocItems.TreasuryTempDocID = TreasuryTempDocs.TreasuryTempDocID "
             + "LEFT JOIN v_FinAccCodes ON v_FinAccCodes.FinAccID = TreasuryTempDocItems.FinAccId "
             + "LEFT JOIN GeneralTable ON GeneralTable.GeneralType = 702 AND GeneralTable.GeneralCode = TreasuryTempDocs.DocType "
-            + "LEFT JOIN FinPeriodInfo ON FinPeriodInfo.FinPeriodID = TreasuryTempDocs.FinPeriodId ";
+            + "LEFT JOIN FinPeriodInfo ON FinPeriodInfo.FinPeriodID = TreasuryTempDocs.FinPeriodId "
+            + "LEFT JOIN FinTransactionsH ON FinTransactionsH.FinTransactionsHID = TreasuryTempDocs.FinTempDocID ";
 
         private const string HeaderColumns = "TreasuryTempDocs.FinPeriodId AS \"FinPeriodID\", TreasuryTempDocs.TreasuryTempDocID AS \"TreasuryTempDocID\", "
             + "TreasuryTempDocs.TreasuryTempDocNo AS \"TreasuryTempDocNo\", TreasuryTempDocs.TreasuryTempDocDate AS \"TreasuryTempDocDate\", "
