@@ -2179,7 +2179,7 @@ namespace Dalvonor.Treasury.UI
             for (int i = 0; i < lstTransactionType.SelectedItems.Count; i++)
             {
                 cmbItem = (MGS.Infra.UI.Controls.ListBox.ComboItem)lstTransactionType.SelectedItems[i];
-                rptClass.SelectedFinTransTypes.Add(((decimal)cmbItem.Value).ToString());
+                rptClass.SelectedFinTransTypes.Add(Convert.ToDecimal(cmbItem.Value).ToString());
             }
             if (rdoIncludeTransType.Checked)
                 rptClass.IncludeTransType = true;

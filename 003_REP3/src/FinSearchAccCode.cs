@@ -909,11 +909,11 @@ namespace Dalvonor.Treasury.UI
 			if(this.lstDefaultCurrency.SelectedItems.Count >= 1)
 			{
 				ComboItem item = (ComboItem)this.lstDefaultCurrency.SelectedItems[0];
-				condition = Criteria.EqualCriteria(FinAccCodesTableBase.CurrencyID.ColumnName,(decimal)item.Value);
+				condition = Criteria.EqualCriteria(FinAccCodesTableBase.CurrencyID.ColumnName,Convert.ToDecimal(item.Value));
 				for(int i=1 ; i<this.lstDefaultCurrency.SelectedItems.Count ; i++)
 				{
 					item = (ComboItem)this.lstDefaultCurrency.SelectedItems[i];
-					Criteria y = Criteria.EqualCriteria(FinAccCodesTableBase.CurrencyID.ColumnName,(decimal)item.Value);
+					Criteria y = Criteria.EqualCriteria(FinAccCodesTableBase.CurrencyID.ColumnName,Convert.ToDecimal(item.Value));
 					condition = Criteria.OrCriteria(condition,y);
 				}
 				crit = Criteria.AndCriteria(crit,condition);

@@ -170,6 +170,10 @@ namespace Dalvonor.Treasury.Tests.Jobs
             SetupScreen.Press(search, "btnSearchNow");
             Assert.Equal(0, found.RecordCount);
             status.SelectedIndex = status.FindStringExact("فعال");
+            ListBox currency = SetupScreen.Get<ListBox>(search, "lstDefaultCurrency");
+            currency.SetSelected(0, true);
+            QueryBFL.ExecuteNonQuery("UPDATE FinAccCodes SET CurrencyID = @p1 WHERE FinAccCompleteCode = @p0", root + "-01-001",
+                ((MGS.Infra.UI.Controls.ListBox.ComboItem)currency.SelectedItem).Value);
             SetupScreen.Press(search, "btnSearchNow");
             Assert.Equal(root + "-01-001", found.GetRow(0).Cells["FinAccCompleteCode"].Value);
 

@@ -65,6 +65,9 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Find<CheckBox>(filter, "chkDocNo").Checked = true;
             Find<Janus.Windows.GridEX.EditControls.NumericEditBox>(filter, "txtFromTransNo").Value = 2;
             Find<Janus.Windows.GridEX.EditControls.NumericEditBox>(filter, "txtToTransNo").Value = 4;
+            ListBox types = Find<ListBox>(filter, "lstTransactionType");
+            types.SetSelected(Enumerable.Range(0, types.Items.Count).First(i => Convert.ToInt32(((MGS.Infra.UI.Controls.ListBox.ComboItem)types.Items[i]).Value) == 1), true);
+            Find<RadioButton>(filter, "rdoIncludeTransType").Checked = true;
             FinReportViewerWin level1 = Ok(filter);
 
             string[] sums = { "SumDebitPricePrev", "SumCreditPricePrev", "SumDebitPrice", "SumCreditPrice", "SumDebit", "SumCredit",
