@@ -218,9 +218,9 @@ namespace Dalvonor.Treasury.UI
 								if (!(gridRows.GetRow(i).RowIndex == gridRows.GetRow().RowIndex))
 								{
 									if (!(gridRows.GetRow(i).Cells["TreasuryTempDocItemDebitPrice"].Value == DBNull.Value))
-										sumDebit += (decimal)gridRows.GetRow(i).Cells["TreasuryTempDocItemDebitPrice"].Value;
+										sumDebit += Convert.ToDecimal(gridRows.GetRow(i).Cells["TreasuryTempDocItemDebitPrice"].Value);
 									if (!(gridRows.GetRow(i).Cells["TreasuryTempDocItemCreditPrice"].Value == DBNull.Value))
-										sumCredit += (decimal)gridRows.GetRow(i).Cells["TreasuryTempDocItemCreditPrice"].Value;
+										sumCredit += Convert.ToDecimal(gridRows.GetRow(i).Cells["TreasuryTempDocItemCreditPrice"].Value);
 								}
 							}
 							if (sumDebit < sumCredit)

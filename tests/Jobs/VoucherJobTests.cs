@@ -104,10 +104,16 @@ namespace Dalvonor.Treasury.Tests.Jobs
             Form form = NewVoucher(tag);
             UltraGrid grid = Field<UltraGrid>(form, "gridRows");
             TypeRow(grid, "86-01-001", "نقد", "100", null);
-            TypeRow(grid, "86-01-003", "بانک", null, "90");
+            int credit = TypeRow(grid, "86-01-003", "بانک", null, "90");
 
             Assert.Contains(Run(Field<DataBindManager>(form, "BindManager").SaveChanges), m => m.Contains("سند تراز نيست"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TreasuryTempDocs WHERE TreasuryTempDocDesc = @p0", tag));
+            // F8 on a row's amount gives the row what balances the voucher.
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            view.CurrentCell = view.Rows[credit].Cells["TreasuryTempDocItemCreditPrice"];
+            Run(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.F8) }));
+            Assert.Equal(100m, Convert.ToDecimal(grid.GetRow(credit).Cells["TreasuryTempDocItemCreditPrice"].Value));
+            Assert.Empty(Run(Field<DataBindManager>(form, "BindManager").SaveChanges));
             Run(form.Close);
         }
 
