@@ -283,11 +283,17 @@ namespace MGS.Infra.UI.Controls
                 return;
             List<ComboItem> items = ControlSupport.Lookup(service, criteria, displayMember, valueMember, ShowNull,
                 NullDisplayText, (text, value) => new ComboItem(text, value));
+            // Items, not a DataSource: a bound list box selects its first item again when the user takes every choice away.
             DataSource = null;
-            base.DisplayMember = "Text";
-            base.ValueMember = "Value";
-            DataSource = items;
+            Items.Clear();
+            Items.AddRange(items.ToArray());
             SelectedIndex = -1;
+        }
+
+        public new object SelectedValue
+        {
+            get { return DataSource == null && SelectedItem is ComboItem ? ((ComboItem)SelectedItem).Value : base.SelectedValue; }
+            set { SetValue(value); }
         }
 
         public object GetValue()
